@@ -60,7 +60,7 @@ namespace selvalin.CLASS.DB_CLASS
 
                     #region [ 초기 사용자 시리얼키 insert ]
 
-                    DbRegUserDetailList(ref comm, SERIAL_DATA);                    
+                    DbRegUserDetailList(comm, SERIAL_DATA);                    
 
                     #endregion
                 }
@@ -85,7 +85,7 @@ namespace selvalin.CLASS.DB_CLASS
         /// <summary>
         /// 디비에 사용자 등록
         /// </summary>
-        void DbRegUserDetailList(ref MySqlCommand comm, string[] strSerial)
+        void DbRegUserDetailList(MySqlCommand comm, string[] strSerial)
         {
             #region [ 레지스트리 등록 ]
 

@@ -1,0 +1,145 @@
+using System;
+using MySql.Data.MySqlClient;
+
+namespace selvalin
+{
+    public partial class DBCONN
+    {
+        /// <summary>
+        /// Start of the day, month, quarter ("quater"), half or year that holds d.
+        /// </summary>
+        public DateTime make_start(DateTime d, string unit)
+        {
+            switch (unit)
+            {
+                case "month": return new DateTime(d.Year, d.Month, 1);
+                case "quater": return new DateTime(d.Year, (d.Month - 1) / 3 * 3 + 1, 1);
+                case "half": return new DateTime(d.Year, d.Month <= 6 ? 1 : 7, 1);
+                case "year": return new DateTime(d.Year, 1, 1);
+                default: return d.Date;
+            }
+        }
+
+        /// <summary>
+        /// Last second (23:59:59) of the day, month, quarter, half or year that holds d.
+        /// </summary>
+        public DateTime make_end(DateTime d, string unit)
+        {
+            DateTime start = make_start(d, unit);
+            switch (unit)
+            {
+                case "month": start = start.AddMonths(1); break;
+                case "quater": start = start.AddMonths(3); break;
+                case "half": start = start.AddMonths(6); break;
+                case "year": start = start.AddYears(1); break;
+                default: start = start.AddDays(1); break;
+            }
+            return start.AddSeconds(-1);
+        }
+
+        /// <summary>Users row: 0 ucode, 1 uname.</summary>
+        public string[] get_user(string num)
+        {
+            return get_row("select ucode, uname from Users where num=@num", num, 2);
+        }
+
+        /// <summary>Office row: 0 ocode, 1 onames.</summary>
+        public string[] get_office(string num)
+        {
+            return get_row("select ocode, onames from Office where num=@num", num, 2);
+        }
+
+        /// <summary>Bank row: 0 bacode, 1 banumber, 2 baname.</summary>
+        public string[] get_bank(string num)
+        {
+            return get_row("select bacode, banumber, baname from Bank where num=@num", num, 3);
+        }
+
+        /// <summary>Card row: 0 bacode, 1 baname.</summary>
+        public string[] get_card(string num)
+        {
+            return get_row("select bacode, baname from Card where num=@num", num, 2);
+        }
+
+        /// <summary>Item row: 0 icode, 1 igname, 2 iuname, 3 itype, 4 iuact, 5 irelative.</summary>
+        public string[] get_item(string num)
+        {
+            return get_row("select icode, igname, iuname, itype, iuact, irelative from Item where num=@num", num, 6);
+        }
+
+        /// <summary>
+        /// For a cash in/out slip: 0 the direction ("입금"/"출금"), 1 the related customer's name, 2 the related employee's name.
+        /// </summary>
+        public string[] get_item_realation(string type, string keyindex)
+        {
+            string[] re = new string[] { "", "", "" };
+            string[] inout = get_row("select itype, ref_num from Inouts where keyindex=@num and atype=5", keyindex, 2);
+            re[0] = inout[0] == "1" ? "출금" : "입금";
+            string relative = get_item(type)[5];
+            if (relative == "2")
+                re[1] = get_office(inout[1])[1];
+            else if (relative == "3")
+                re[2] = get_user(inout[1])[1];
+            return re;
+        }
+
+        /// <summary>
+        /// Splits a unit price into { supply, tax } by the slip's tax option: 0 adds the rate on top, 1 takes it out of the price, any other is tax free.
+        /// </summary>
+        public string[] tax_calcu2(string price, string amount, string amount_option)
+        {
+            string[] value = new string[] { "0", "0" };
+            try
+            {
+                double rate = amount == null || amount.Trim() == "" ? 0 : Convert.ToDouble(amount);
+                double total = Convert.ToDouble(price);
+                if (amount_option == "0")
+                {
+                    value[0] = total.ToString();
+                    value[1] = Math.Round(total * rate / 100, p_num).ToString();
+                }
+                else if (amount_option == "1")
+                {
+                    value[0] = Math.Round(total / (rate / 100 + 1), p_num).ToString();
+                    value[1] = (total - Convert.ToDouble(value[0])).ToString();
+                }
+                else
+                {
+                    value[0] = total.ToString();
+                }
+            }
+            catch (Exception e)
+            {
+                exception(e.ToString());
+            }
+            return value;
+        }
+
+        private string[] get_row(string query, string num, int count)
+        {
+            string[] re = new string[count];
+            for (int i = 0; i < count; i++)
+                re[i] = "";
+            try
+            {
+                using (MySqlConnection conn = new MySqlConnection(connectionstring))
+                using (MySqlCommand comm = new MySqlCommand(query, conn))
+                {
+                    comm.Parameters.Add("@num", num);
+                    conn.Open();
+                    using (MySqlDataReader reader = comm.ExecuteReader())
+                    {
+                        if (reader.Read())
+                            for (int i = 0; i < count; i++)
+                                re[i] = reader[i].ToString();
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                exception(e.ToString());
+            }
+            return re;
+        }
+    }
+}

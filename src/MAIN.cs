@@ -1,0 +1,192 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace selvalin
+{
+    /// <summary>
+    /// The main window: the company database, the menu of screens and the open child windows.
+    /// </summary>
+    public partial class MAIN : XtraForm
+    {
+        private static MAIN instance;
+        public DBCONN Dbconn;
+        public string id;
+        /// <summary>A screen is busy; others wait for it.</summary>
+        public bool running;
+        /// <summary>Ask before a slip window closes.</summary>
+        public bool close = true;
+        /// <summary>Handles of the open screens.</summary>
+        public ArrayList handl = new ArrayList();
+        /// <summary>The default date of new slips.</summary>
+        public DateEdit Datetimepicker;
+        private MenuStrip menu;
+
+        /// <summary>
+        /// The menu: each group and the screens it opens, by the names the screens take.
+        /// </summary>
+        private static readonly string[][] menu_groups = new string[][]
+        {
+            new string[] { "환경설정", "사업장변경" },
+        };
+
+        public static MAIN GetInstance()
+        {
+            return instance;
+        }
+
+        public MAIN(string id)
+        {
+            instance = this;
+            this.id = id;
+            InitializeComponent();
+            Dbconn = new DBCONN(false, id);
+            DBCONN_Helper.mdbconn = Dbconn;
+            SelvaLin_Common.main = this;
+            Text = "이지판매 - " + Dbconn.office_title;
+            start_setting();
+        }
+
+        private void InitializeComponent()
+        {
+            menu = new MenuStrip();
+            Datetimepicker = new DateEdit();
+            foreach (string[] group in menu_groups)
+            {
+                ToolStripMenuItem top = new ToolStripMenuItem(group[0]);
+                for (int i = 1; i < group.Length; i++)
+                {
+                    string name = group[i];
+                    top.DropDownItems.Add(name, null, (s, e) => Menu_click(name));
+                }
+                menu.Items.Add(top);
+            }
+            Datetimepicker.DateTime = DateTime.Today;
+            Datetimepicker.Dock = DockStyle.Top;
+            IsMdiContainer = true;
+            MainMenuStrip = menu;
+            ClientSize = new Size(1024, 700);
+            Controls.Add(Datetimepicker);
+            Controls.Add(menu);
+        }
+
+        /// <summary>
+        /// What the start leaves to the main window: settings and database versions, the user login and the web id.
+        /// </summary>
+        private void start_setting()
+        {
+            Dbconn.Check_config_version();
+            Dbconn.ChecK_db_version();
+            if (Dbconn.login)
+            {
+                int num = login_dialog();
+                if (num < 0)
+                    Environment.Exit(0);
+                Dbconn.user_num = num;
+            }
+            DataTable admin = Dbconn.Db_load_admin();
+            if (admin != null && admin.Rows.Count > 0 && admin.Columns.Contains("web_id"))
+                clsEasyFax.WebID = admin.Rows[0]["web_id"].ToString();
+        }
+
+        /// <summary>
+        /// Asks for the user name and password until Dbconn.Login knows them; -1 when the user gives up.
+        /// </summary>
+        private int login_dialog()
+        {
+            using (Form form = new Form())
+            {
+                TextEdit user = new TextEdit { Left = 90, Top = 12, Width = 150 };
+                TextEdit pass = new TextEdit { Left = 90, Top = 40, Width = 150, PasswordChar = '*' };
+                SimpleButton ok = new SimpleButton { Text = "확인", Left = 90, Top = 70, DialogResult = DialogResult.OK };
+                form.Text = "사용자 로그인";
+                form.ClientSize = new Size(260, 105);
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.AcceptButton = ok;
+                form.Controls.AddRange(new Control[] { new Label { Text = "사용자", Left = 12, Top = 15 }, user, new Label { Text = "암호", Left = 12, Top = 43 }, pass, ok });
+                while (form.ShowDialog() == DialogResult.OK)
+                {
+                    int num = Dbconn.Login(user.Text, pass.Text);
+                    if (num >= 0)
+                        return num;
+                    XtraMessageBox.Show("사용자 또는 암호가 맞지 않습니다.", "로그인");
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Opens the screen that the menu names.
+        /// </summary>
+        public void Menu_click(string name)
+        {
+            switch (name)
+            {
+                case "사업장변경":
+                    office_change();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Shows a screen as a child window, titled with the company, and keeps its handle.
+        /// </summary>
+        private void show_child(Form frm, string name)
+        {
+            frm.MdiParent = this;
+            frm.Text = name + "-" + Dbconn.office_title;
+            handl.Add(frm.Handle);
+            frm.Show();
+        }
+
+        /// <summary>
+        /// A screen closes: its handle leaves the list.
+        /// </summary>
+        public void form_close(IntPtr handle)
+        {
+            handl.Remove(handle);
+        }
+
+        /// <summary>
+        /// Picks another company of the account in OFFICE and opens its database.
+        /// </summary>
+        private void office_change()
+        {
+            DataSet set = new DataSet("probe");
+            string path = Application.StartupPath + "\\probe.xml";
+            if (System.IO.File.Exists(path))
+                set.ReadXml(path);
+            if (!set.Tables.Contains("basic"))
+                set.Tables.Add("basic");
+            if (!set.Tables["basic"].Columns.Contains("select"))
+                set.Tables["basic"].Columns.Add("select");
+            if (set.Tables["basic"].Rows.Count == 0)
+                set.Tables["basic"].Rows.Add(set.Tables["basic"].NewRow());
+            set.Tables["basic"].Rows[0]["select"] = Dbconn.num;
+            if (set.Tables.Contains("office"))
+                set.Tables.Remove("office");
+            DataTable office = set.Tables.Add("office");
+            office.Columns.Add("num");
+            office.Columns.Add("name");
+            office.Columns.Add("office_Text");
+            for (int i = 0; i < Dbconn.nums.Count; i++)
+                office.Rows.Add(Dbconn.nums[i], Dbconn.names[i], Dbconn.offices[i]);
+            set.WriteXml(path);
+
+            OFFICE form = new OFFICE(this);
+            form.ShowDialog();
+            if (form.change_db)
+            {
+                Dbconn.Disconnect();
+                Dbconn = new DBCONN(false, id);
+                DBCONN_Helper.mdbconn = Dbconn;
+                Text = "이지판매 - " + Dbconn.office_title;
+                start_setting();
+            }
+        }
+    }
+}
