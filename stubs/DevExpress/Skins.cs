@@ -7,7 +7,7 @@ using DevExpress.Utils.Drawing;
 namespace DevExpress.Skins
 {
     public interface ISkinProvider { string SkinName { get; } }
-    public static class RectangleHelper
+    public static partial class RectangleHelper
     {
         public static Rectangle GetCenterBounds(Rectangle bounds, Size size)
         {
@@ -18,7 +18,7 @@ namespace DevExpress.Skins
 
 namespace DevExpress.Skins.XtraForm
 {
-    public class FormPainter
+    public partial class FormPainter
     {
         readonly Control owner;
         public FormPainter(Control owner, ISkinProvider provider) { this.owner = owner; }

@@ -13,7 +13,7 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
 
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
@@ -22,7 +22,7 @@ namespace DevExpress.Utils
         public HKeyPrefix HotkeyPrefix { get; set; }
     }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
@@ -32,7 +32,7 @@ namespace DevExpress.Utils
         public bool UseImage { get; set; }
     }
 
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         public AppearanceObject() { }
         public AppearanceObject(AppearanceObject other) { if (other != null) Assign(other); }
@@ -66,14 +66,14 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SuperToolTip { }
-    public class ToolTipController : Component
+    public partial class SuperToolTip { }
+    public partial class ToolTipController : Component
     {
         public ToolTipController() { }
         public ToolTipController(IContainer c) { c?.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
     }
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs { }
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs { }
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     public struct PointFloat
@@ -84,7 +84,7 @@ namespace DevExpress.Utils
     }
     public struct SizeF2 { }
 
-    public class FormatInfo
+    public partial class FormatInfo
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
@@ -97,7 +97,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class ImageCollection : Component
+    public partial class ImageCollection : Component
     {
         public ImageCollection() { }
         public ImageCollection(IContainer c) { c?.Add(this); }
@@ -108,7 +108,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    public class GraphicsCache
+    public partial class GraphicsCache
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
         public Graphics Graphics { get; }

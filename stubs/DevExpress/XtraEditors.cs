@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum BestFitMode { Default, Full }
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter }
 
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -35,11 +35,11 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
     }
-    public class EditorButtonCollection : List<EditorButton>
+    public partial class EditorButtonCollection : List<EditorButton>
     {
         public new void AddRange(IEnumerable<EditorButton> b) { base.AddRange(b); }
     }
-    public class ComboBoxItemCollection : List<object>
+    public partial class ComboBoxItemCollection : List<object>
     {
         public event EventHandler Changed;
         public new void Add(object o) { base.Add(o); Changed?.Invoke(this, EventArgs.Empty); }
@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors.Controls
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class LookUpColumnInfo
+    public partial class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
@@ -59,11 +59,11 @@ namespace DevExpress.XtraEditors.Controls
         public int Width { get; set; }
         public bool Visible { get; set; } = true;
     }
-    public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
+    public partial class LookUpColumnInfoCollection : List<LookUpColumnInfo>
     {
         public new void AddRange(IEnumerable<LookUpColumnInfo> c) { base.AddRange(c); }
     }
-    public class RadioGroupItem
+    public partial class RadioGroupItem
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
@@ -71,13 +71,13 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
     }
-    public class RadioGroupItemCollection : List<RadioGroupItem>
+    public partial class RadioGroupItemCollection : List<RadioGroupItem>
     {
         public event EventHandler Changed;
         public new void Add(RadioGroupItem i) { base.Add(i); Changed?.Invoke(this, EventArgs.Empty); }
         public new void AddRange(IEnumerable<RadioGroupItem> i) { base.AddRange(i); Changed?.Invoke(this, EventArgs.Empty); }
     }
-    public class MaskProperties
+    public partial class MaskProperties
     {
         public string EditMask { get; set; } = "";
         public Mask.MaskType MaskType { get; set; }
@@ -90,32 +90,32 @@ namespace DevExpress.XtraEditors.Controls
         public bool AutoComplete { get; set; }
     }
 
-    public class ChangingEventArgs : CancelEventArgs
+    public partial class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public object OldValue { get; }
         public object NewValue { get; set; }
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-    public class ButtonPressedEventArgs : EventArgs
+    public partial class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton b) { Button = b; }
         public EditorButton Button { get; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
-    public class CustomDisplayTextEventArgs : EventArgs
+    public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public object Value { get; set; }
         public string DisplayText { get; set; }
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
-    public class ConvertEditValueEventArgs : EventArgs
+    public partial class ConvertEditValueEventArgs : EventArgs
     {
         public object Value { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-    public class CloseUpEventArgs : EventArgs
+    public partial class CloseUpEventArgs : EventArgs
     {
         public object Value { get; set; }
         public bool AcceptValue { get; set; } = true;
@@ -131,7 +131,7 @@ namespace DevExpress.XtraEditors.Mask
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>The settings of an editor. One class holds the settings of every editor kind the program uses.</summary>
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         internal Control Owner;
         public string Name { get; set; }
@@ -257,27 +257,27 @@ namespace DevExpress.XtraEditors.Repository
         public virtual string GetDisplayText(object value) { return DisplayFormat.GetDisplayText(value); }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem { }
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit { }
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox { }
-    public class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
-    public class RepositoryItemMemoExEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemCheckEdit : RepositoryItem { }
-    public class RepositoryItemPictureEdit : RepositoryItem { }
-    public class RepositoryItemImageEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemRadioGroup : RepositoryItem { public new RadioGroupItemCollection Items { get { return RadioItems; } } }
-    public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit { }
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase { }
-    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase { }
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemProgressBar : RepositoryItem { }
-    public class PersistentRepository : Component
+    public partial class RepositoryItemTextEdit : RepositoryItem { }
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
+    public partial class RepositoryItemComboBox : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemImageComboBox : RepositoryItemComboBox { }
+    public partial class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+    public partial class RepositoryItemMemoExEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemCheckEdit : RepositoryItem { }
+    public partial class RepositoryItemPictureEdit : RepositoryItem { }
+    public partial class RepositoryItemImageEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemRadioGroup : RepositoryItem { public new RadioGroupItemCollection Items { get { return RadioItems; } } }
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase { }
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase { }
+    public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemProgressBar : RepositoryItem { }
+    public partial class PersistentRepository : Component
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer c) { c?.Add(this); }
@@ -290,7 +290,7 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum TileItemSize { Default, Small, Medium, Wide, Large }
 
-    public class XtraForm : Form
+    public partial class XtraForm : Form
     {
         public XtraForm() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -302,14 +302,14 @@ namespace DevExpress.XtraEditors
         protected override void OnLoad(EventArgs e) { Appearance.ApplyTo(this); base.OnLoad(e); }
     }
 
-    public class XtraUserControl : UserControl
+    public partial class XtraUserControl : UserControl
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
     }
 
     /// <summary>Message box; on a machine with no one at the screen (SELVALIN_UNATTENDED set) it answers the default button.</summary>
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
         public static Func<string, string, DialogResult> Answer;
         static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton def)
@@ -340,7 +340,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons b, MessageBoxIcon i) { return Show(owner, text, caption, b, i, MessageBoxDefaultButton.Button1); }
     }
 
-    public class LabelControl : Label
+    public partial class LabelControl : Label
     {
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors
     public enum LineOrientation { Default, Horizontal, Vertical }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
-    public class SimpleButton : Button
+    public partial class SimpleButton : Button
     {
         public SimpleButton() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -383,7 +383,7 @@ namespace DevExpress.XtraEditors
     }
     public enum ImageLocation { Default, TopCenter, MiddleLeft, MiddleCenter, MiddleRight, BottomCenter, TopLeft, TopRight }
 
-    public class CheckButton : SimpleButton
+    public partial class CheckButton : SimpleButton
     {
         bool check;
         public bool Checked { get { return check; } set { if (check == value) return; check = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
@@ -392,7 +392,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
     }
 
-    public class PanelControl : Panel
+    public partial class PanelControl : Panel
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
@@ -401,14 +401,14 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl() { Appearance.ApplyTo(this); base.OnCreateControl(); }
     }
 
-    public class GroupControl : PanelControl
+    public partial class GroupControl : PanelControl
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
         public HorzAlignment CaptionLocation { get; set; }
     }
 
-    public class SplitContainerControl : SplitContainer
+    public partial class SplitContainerControl : SplitContainer
     {
         public SplitterPanel Panel1Control => Panel1;
         public int SplitterPosition { get { return SplitterDistance; } set { SplitterDistance = value; } }
@@ -416,7 +416,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of the text editors: a TextBox whose EditValue is its value.</summary>
-    public class BaseEdit : TextBox
+    public partial class BaseEdit : TextBox
     {
         protected RepositoryItem props;
         public BaseEdit() { props = CreateProperties(); props.Owner = this; }
@@ -479,27 +479,27 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class TextEdit : BaseEdit
+    public partial class TextEdit : BaseEdit
     {
         public RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)props;
     }
 
-    public class ButtonEdit : BaseEdit
+    public partial class ButtonEdit : BaseEdit
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemButtonEdit(); }
         public RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)props;
     }
 
-    public class MemoEdit : BaseEdit
+    public partial class MemoEdit : BaseEdit
     {
         public MemoEdit() { Multiline = true; AcceptsReturn = true; ScrollBars = ScrollBars.Vertical; }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemMemoEdit(); }
         public RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)props;
     }
-    public class MemoExEdit : MemoEdit { }
+    public partial class MemoExEdit : MemoEdit { }
 
     /// <summary>A combo box: its text is the chosen item; SelectedIndex picks one of Properties.Items.</summary>
-    public class ComboBoxEdit : BaseEdit
+    public partial class ComboBoxEdit : BaseEdit
     {
         int selected = -1;
         protected override RepositoryItem CreateProperties() { return new RepositoryItemComboBox(); }
@@ -544,10 +544,10 @@ namespace DevExpress.XtraEditors
             if (e.KeyCode == Keys.Up && selected > 0) { SelectedIndex = selected - 1; e.Handled = true; }
         }
     }
-    public class ImageComboBoxEdit : ComboBoxEdit { }
+    public partial class ImageComboBoxEdit : ComboBoxEdit { }
 
     /// <summary>A date editor: DateTime is its value, shown as yyyy-MM-dd.</summary>
-    public class DateEdit : BaseEdit
+    public partial class DateEdit : BaseEdit
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
@@ -565,13 +565,13 @@ namespace DevExpress.XtraEditors
         public event EventHandler DateTimeChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
     }
-    public class TimeEdit : DateEdit
+    public partial class TimeEdit : DateEdit
     {
         public TimeSpan Time { get { return DateTime.TimeOfDay; } set { DateTime = DateTime.Today + value; } }
     }
 
     /// <summary>A number editor: Value is the number typed.</summary>
-    public class SpinEdit : BaseEdit
+    public partial class SpinEdit : BaseEdit
     {
         public SpinEdit() { Text = "0"; }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemSpinEdit(); }
@@ -585,10 +585,10 @@ namespace DevExpress.XtraEditors
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
-    public class CalcEdit : SpinEdit { }
+    public partial class CalcEdit : SpinEdit { }
 
     /// <summary>A lookup editor: EditValue is the value member of the chosen row of Properties.DataSource; the text shows its display member.</summary>
-    public class LookUpEdit : BaseEdit
+    public partial class LookUpEdit : BaseEdit
     {
         object value;
         protected override RepositoryItem CreateProperties() { return new RepositoryItemLookUpEdit(); }
@@ -629,21 +629,21 @@ namespace DevExpress.XtraEditors
             return v == null || v is DBNull ? "" : v.ToString();
         }
     }
-    public class GridLookUpEdit : LookUpEdit { }
+    public partial class GridLookUpEdit : LookUpEdit { }
 
-    public class PopupContainerEdit : BaseEdit
+    public partial class PopupContainerEdit : BaseEdit
     {
         protected override RepositoryItem CreateProperties() { return new RepositoryItemPopupContainerEdit(); }
         public RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)props;
         public override void ShowPopup() { if (props.PopupControl != null) props.PopupControl.Visible = true; }
         public override void ClosePopup() { if (props.PopupControl != null) props.PopupControl.Visible = false; }
     }
-    public class PopupContainerControl : PanelControl
+    public partial class PopupContainerControl : PanelControl
     {
         public PopupContainerEdit OwnerEdit { get; set; }
     }
 
-    public class CheckEdit : CheckBox
+    public partial class CheckEdit : CheckBox
     {
         RepositoryItemCheckEdit props = new RepositoryItemCheckEdit();
         public CheckEdit() { props.Owner = this; }
@@ -661,7 +661,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A radio group: EditValue is the value of the chosen item, SelectedIndex its place.</summary>
-    public class RadioGroup : Panel
+    public partial class RadioGroup : Panel
     {
         RepositoryItemRadioGroup props = new RepositoryItemRadioGroup();
         int selected = -1;
@@ -702,7 +702,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PictureEdit : PictureBox
+    public partial class PictureEdit : PictureBox
     {
         RepositoryItemPictureEdit props = new RepositoryItemPictureEdit();
         public RepositoryItemPictureEdit Properties => props;
@@ -710,21 +710,21 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
     }
 
-    public class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public HorzAlignment HotTrackItems { get; set; }
     }
-    public class CheckedListBoxControl : CheckedListBox { }
+    public partial class CheckedListBoxControl : CheckedListBox { }
 
-    public class XtraScrollableControl : Panel { }
-    public class SeparatorControl : Label { }
+    public partial class XtraScrollableControl : Panel { }
+    public partial class SeparatorControl : Label { }
 }
 
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; }
