@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace selvalin
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// Registration check, then the main window for the registered web id.
