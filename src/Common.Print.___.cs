@@ -7,7 +7,6 @@ using MsgBox = System.Windows.Forms.MessageBox;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Parameters;
 using MySql.Data.MySqlClient;
 
 namespace selvalin

@@ -6,8 +6,6 @@ using System.Dynamic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Services;
-using DevExpress.XtraScheduler.Xml;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

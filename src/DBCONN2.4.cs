@@ -5,7 +5,6 @@ using MySql.Data.MySqlClient;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
 using System.Net.Mail;
-using AXCROSSCERTLib;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using DevExpress.XtraEditors;

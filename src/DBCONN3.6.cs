@@ -9,7 +9,6 @@ using System.Net.Mail;
 
 
 using MySql.Data.MySqlClient;
-using MySql.Data.MySqlClient.Memcached;
 using System.Data.OleDb;
 
 using System.Data;
@@ -18,7 +17,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 using DataTable = System.Data.DataTable;
 
-using ajaxmenu;
 using selvalin;
 
 namespace selvalin

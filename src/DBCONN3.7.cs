@@ -754,7 +754,7 @@ namespace selvalin
         //'######################################################
         //'숫자를 쉽표를 갖고 버림하기 위한 함수
         //'######################################################
-        private string com_clong(string aa, bool com)
+        internal string com_clong(string aa, bool com)
         {
             // Empty or whitespace-only text is returned as it is.
             if (aa.Trim() == "")
@@ -790,7 +790,7 @@ namespace selvalin
             // Strips the grouping commas added above: "1,234,568" gives "1234568".
             return str.Replace(",", "");
         }       
-        private void exception(string ee)
+        internal void exception(string ee)
         {
             // err.log beside the executable is DataSet XML. Each call reads the whole file,
             // appends one row and rewrites it, so the cost grows with the log size. Any failure is

@@ -2,8 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraScheduler;
-using ralneRix;
-using ralneRix.fin;
 using MySql.Data.MySqlClient;
 using System;
 using System.Data;

@@ -12,23 +12,19 @@ namespace selvalin {
 
     using DevExpress.XtraBars;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Wizard;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
-    using DevExpress.XtraGrid.Blending;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
     using DevExpress.Utils;
-    using DevExpress.Utils.Paint;
     using DevExpress.XtraNavBar;
     using DevExpress.XtraPivotGrid;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Drawing;
 
     using Excel = System.Data.Odbc;
     using Word = System.Data.Odbc;
