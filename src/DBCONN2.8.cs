@@ -127,7 +127,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// 입장권판매현황: the sales (atype 2, returns taken off) of each product in the period by day, then the total.
+        /// 입장권판매현황: the sales (atype 2, returns (sub_type 8) taken off, as 상품별매출집계표 counts them) of each product in the period by day, then the total.
         /// </summary>
         public DataTable Db_ticket(string date_start, string date_end, string product1, string product2)
         {
@@ -143,7 +143,8 @@ namespace selvalin
                 Odbccomm.Parameters.AddWithValue("@sdate", make_start(s, "day"));
                 Odbccomm.Parameters.AddWithValue("@edate", make_end(e, "day"));
                 Odbccomm.CommandText = "select date(bp.bsdate) as day,pr.pcode,pr.pname,pr.pstandard,"
-                    + "SUM(IF(sub_type=2,-1,1)*unit) as units,SUM(IF(sub_type=2,-1,1)*bp.supply_price) as supply,SUM(IF(sub_type=2,-1,1)*bp.tax_price) as tax "
+                    + "SUM(IF(sub_type in (8),unit*-1,unit)) as units,SUM(IF((sub_type in (1,4)),bp.supply_price,IF((sub_type=8),-1*(bp.supply_price),0))) as supply,"
+                    + "SUM(IF((sub_type in (1,4)),bp.tax_price,IF((sub_type=8),-1*(bp.tax_price),0))) as tax "
                     + "from BuySell_products AS bp JOIN Products AS pr ON (pr.num=bp.p_num) where bp.atype=2 and bp.bsdate between @sdate and @edate ";
                 if (product1 != "")
                 {
