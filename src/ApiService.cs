@@ -9,7 +9,7 @@ namespace selvalin
 {
     public class ApiService
     {
-        public string strAPIURL = "http://api.sollerex.example/service";
+        public string strAPIURL = System.Configuration.ConfigurationManager.AppSettings["ApiUrl"];
         public enum RequestMethod
         {
             GET,

@@ -89,7 +89,7 @@ namespace selvalin
                 {
                     try
                     {
-                        connectionstring = "SERVER=db.cloudsales.example;Database=" + mdbpoint + ";Uid=easy_cloud;Pwd=<db-password>;charset=utf8;Allow Zero Datetime=No;allow user variables=true;";
+                        connectionstring = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CompanyDbHost"] + ";Database=" + mdbpoint + ";Uid=easy_cloud;Pwd=<db-password>;charset=utf8;Allow Zero Datetime=No;allow user variables=true;";
                         if (databaseType == "KT")
                         {
                             connectionstring = string.Format("Host={0};Database={1};UserName={2};Password={3};Port={4};charset=utf8;allow user variables=true;",

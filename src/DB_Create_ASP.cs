@@ -26,7 +26,7 @@ namespace selvalin {
 
         public DB_Create_ASP(string astrDbName) {
             strDbName = astrDbName;
-            conn = new MySqlConnection("Host=db-host.example;" +
+            conn = new MySqlConnection("Host=" + System.Configuration.ConfigurationManager.AppSettings["CreateDbHost"] + ";" +
                                        "Database=mysql;" +
                                        "UserName=easy_cloud;" +
                                        "Password=<DB_PASSWORD>;" +       
@@ -166,7 +166,7 @@ namespace selvalin {
         }
        
         private void ConnectStructData() {
-            connStruct = new MySqlConnection("Host=db-host.example;" +
+            connStruct = new MySqlConnection("Host=" + System.Configuration.ConfigurationManager.AppSettings["CreateDbHost"] + ";" +
                                              "Database=" + strSchemaDbName + ";" +
                                              "UserName=easy_cloud;" +
                                              "Password=<DB_PASSWORD>;" +

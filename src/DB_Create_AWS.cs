@@ -189,15 +189,15 @@ namespace selvalin {
         }
        
         /// <summary>
-        /// The template is read from a fixed host and port, independent of the strDBIP and strPort
+        /// The template is read from the host and port set in App.config (TemplateDbHost, TemplateDbPort), independent of the strDBIP and strPort
         /// given to the constructor. Source and target can therefore be different servers.
         /// </summary>
         private void ConnectStructData() {
-            connStruct = new MySqlConnection("Host=203.0.113.10;" +
+            connStruct = new MySqlConnection("Host=" + System.Configuration.ConfigurationManager.AppSettings["TemplateDbHost"] + ";" +
                                              "Database=" + strSchemaDbName + ";" +
                                              "UserName=easy_cloud;" +
                                              "Password=<DB_PASSWORD>;" +
-                                             "Port=11000;" +
+                                             "Port=" + System.Configuration.ConfigurationManager.AppSettings["TemplateDbPort"] + ";" +
                                              "charset=euckr;allow user variables=true;");
             commStruct = new MySqlCommand();
             commStruct.Connection = connStruct;

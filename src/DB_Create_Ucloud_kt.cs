@@ -120,7 +120,7 @@ namespace selvalin
         }
         private void ConnectStructData()
         {
-            connStruct = new MySqlConnection(string.Format("Host={0};Database={1};UserName={2};Password={3};Port={4};charset=euckr;allow user variables=true;", "203.0.113.10", strSchemaDbName, "easy_cloud", "<db-password>", "11000"));
+            connStruct = new MySqlConnection(string.Format("Host={0};Database={1};UserName={2};Password={3};Port={4};charset=euckr;allow user variables=true;", System.Configuration.ConfigurationManager.AppSettings["TemplateDbHost"], strSchemaDbName, "easy_cloud", "<db-password>", System.Configuration.ConfigurationManager.AppSettings["TemplateDbPort"]));
             commStruct = new MySqlCommand();
             commStruct.Connection = connStruct;
             adapterStruct = new MySqlDataAdapter(commStruct);

@@ -7,7 +7,7 @@ namespace selvalin
     class Mysql_DbHelper
     {
 
-        public static string connectionstring = "SERVER=db.example;Database=easypanme;Uid=easypanme;Pwd=<DB_PASSWORD>;allow user variables=true;charset=utf8;";
+        public static string connectionstring = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=easypanme;Uid=easypanme;Pwd=<DB_PASSWORD>;allow user variables=true;charset=utf8;";
 
         // 외부에서 저장되어진 이후 데이터 저장이 필요한지 체크하는 값
         private static bool mobile_transfer_yn = false;

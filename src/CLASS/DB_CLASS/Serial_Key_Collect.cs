@@ -29,7 +29,7 @@ namespace selvalin.CLASS.DB_CLASS
         /// <summary>
         /// Pooling is off, so each Open starts a new server session and each Close ends it.
         /// </summary>
-        private string connectionstring = "SERVER=db.example;Database=easy_current_data;Uid=easy_serial;Pwd=<password>;Pooling=false;allow user variables=true;";
+        private string connectionstring = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=easy_current_data;Uid=easy_serial;Pwd=<password>;Pooling=false;allow user variables=true;";
 
         public Serial_Key_Collect(DataTable dtAdmin)
         {
