@@ -16,9 +16,9 @@ namespace selvalin.Tests
     public static class Fixture
     {
         /// <summary>The web id whose company list the API stand-in serves (stubs/api).</summary>
-        public const string WebId = "test";
-        public const string CompanyDb = "easy_test";
-        public const string CompanyDb2 = "easy_test2";
+        public const string WebId = "demo";
+        public const string CompanyDb = "easy_demo1";
+        public const string CompanyDb2 = "easy_demo2";
         public const string Root = "Server=127.0.0.1;Uid=easy_cloud;Pwd=<db-password>;charset=utf8;allow user variables=true;";
 
         static Fixture()
