@@ -42,6 +42,14 @@ namespace selvalin
             dbconn = db;
         }
 
+        /// <summary>
+        /// A sender on the company database the program has open.
+        /// </summary>
+        public static DBBILL_mysql GetInstance()
+        {
+            return new DBBILL_mysql(DBCONN_Helper.mdbconn);
+        }
+
         #region Dispose Method
 
         //Implement IDisposable.

@@ -152,6 +152,24 @@ namespace selvalin
         }
 
         /// <summary>
+        /// Checks that the certificate module (CrossCert) for signing tax invoices is there; tells the user when it is not.
+        /// </summary>
+        public bool CrossCertDllCheck(int mode)
+        {
+            try
+            {
+                new AXCROSSCERTLib.AxCrossCertClass();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+                XtraMessageBox.Show("전자서명 모듈(CrossCert)이 설치되어 있지 않습니다.\n설치 후 다시 실행해 주십시오.", "전자서명");
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Picks another company of the account in OFFICE and opens its database.
         /// </summary>
         private void office_change()

@@ -35,32 +35,6 @@ namespace selvalin
     /// </summary>
     public partial class REGISTER_TAX : DevExpress.XtraEditors.XtraForm
     {
-        //DB 클래스
-        private DBCONN Dbconn = DBCONN.GetInstance();
-        private MAIN Main = MAIN.GetInstance();
-        private DBBILL_mysql Dbbill = DBBILL_mysql.GetInstance();
-
-        private string type;
-        private DataTable dt_data;                          //data grid DataTable
-
-        private bool IsSend;
-        private DateEdit Datetime_end;
-        private SimpleButton Button_ok;
-        private DateEdit Datetime_start;
-        private LabelControl lblEtaxCount;
-        private GridControl gridMain;
-        private MyGridView gviewMain;
-        private SimpleButton btnRegisterWebid;
-
-        [DllImport("shell32.dll")]
-        public static extern int ShellExecute(int hwnd, string lpOperation, string lpFile, string lpParameters,
-            string lpDirectory, int nShowcmd);
-
-        private string o_num;                               //사업장코드
-        private string strWebId;                            //웹아이디
-        private string strColumnName;
-        private string regno;
-        private string newTaxMode;
 
         /// <summary>
         ///     gview에서 해당칼럼의 표시 텍스트를 처리하는 함수

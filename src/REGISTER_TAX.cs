@@ -47,7 +47,7 @@ namespace selvalin
 
 		private DBCONN Dbconn;
 		private MAIN Main;
-		private DBBILL_mysql Dbbill;
+		private DBBILL_mysql Dbbill = DBBILL_mysql.GetInstance();
 		private string type;
 		private string xml_type;
 		private string id;
