@@ -46,8 +46,8 @@ namespace selvalin
             long money;
             if (long.TryParse(total, out money))
             {
-                g.DrawString("금 " + korean_money(money) + "원정", ft_9, br_red, mar_l, mar_t + H + 2);
-                g.DrawString("금 " + korean_money(money) + "원정", ft_9, br_blue, mar_l, mar_t + COPY + H + 2);
+                text(g, "금 " + korean_money(money) + "원정", ft_9, br_red, new RectangleF(mar_l, mar_t + H + 2, W, 6), sf2_left);
+                text(g, "금 " + korean_money(money) + "원정", ft_9, br_blue, new RectangleF(mar_l, mar_t + COPY + H + 2, W, 6), sf2_left);
             }
         }
 
@@ -56,12 +56,12 @@ namespace selvalin
             g.DrawRectangle(pn2, x, y, W, H);
             //제목줄
             g.DrawLine(pn2, x, y + 14, x + W, y + 14);
-            g.DrawString(title, ft_large, b, new RectangleF(x, y, 110, 10), sf2);
-            g.DrawString(copy, ft_8, b, new RectangleF(x, y + 9, 110, 5), sf2);
+            text(g, title, ft_large, b, new RectangleF(x, y, 110, 10), sf2);
+            text(g, copy, ft_8, b, new RectangleF(x, y + 9, 110, 5), sf2);
             g.DrawLine(pn, x + 110, y, x + 110, y + 14);
-            g.DrawString("책 번 호        권      호", ft_7, b, new RectangleF(x + 110, y, 60, 7), sf2_left);
+            text(g, "책 번 호        권      호", ft_7, b, new RectangleF(x + 110, y, 60, 7), sf2_left);
             g.DrawLine(pn, x + 110, y + 7, x + W, y + 7);
-            g.DrawString("일련번호  " + cell("other", "tran_number"), ft_7, b, new RectangleF(x + 110, y + 7, 60, 7), sf2_left);
+            text(g, "일련번호  " + cell("other", "tran_number"), ft_7, b, new RectangleF(x + 110, y + 7, 60, 7), sf2_left);
             //공급자, 공급받는자
             party(g, x, y + 14, "공급자", "s", pn, b);
             party(g, x + W / 2, y + 14, "공급받는자", "c", pn, b);
@@ -75,11 +75,11 @@ namespace selvalin
             for (int i = 0; i < 4; i++)
             {
                 if (cw[i] == 0) continue;
-                g.DrawString(head[i], ft_8, b, new RectangleF(cx, y + 50, cw[i], 6), sf2);
+                text(g, head[i], ft_8, b, new RectangleF(cx, y + 50, cw[i], 6), sf2);
                 if (digits && (i == 1 || i == 2))
                     digit_cells(g, cx, y + 56, cw[i], vals[i], pn, b);
                 else
-                    g.DrawString(vals[i], ft_9, br, new RectangleF(cx, y + 56, cw[i] - 1, 7), i == 0 || i == 3 ? sf2 : sf_right_mid());
+                    text(g, vals[i], ft_9, br, new RectangleF(cx, y + 56, cw[i] - 1, 7), i == 0 || i == 3 ? sf2 : sf_right_mid());
                 cx += cw[i];
                 if (cx < x + W) g.DrawLine(pn, cx, y + 50, cx, y + 63);
             }
@@ -97,9 +97,9 @@ namespace selvalin
                 {
                     if (iw[i] == 0) continue;
                     if (r < 0)
-                        g.DrawString(ih[i], ft_8, b, new RectangleF(cx, ry, iw[i], 7), sf2);
+                        text(g, ih[i], ft_8, b, new RectangleF(cx, ry, iw[i], 7), sf2);
                     else if (ik[i] != "")
-                        g.DrawString(cell("datas1", ik[i] + r), ft_8, br, new RectangleF(cx, ry, iw[i] - 1, 7), i >= 4 ? sf_right_mid() : (i == 2 ? sf2_left : sf2));
+                        text(g, cell("datas1", ik[i] + r), ft_8, br, new RectangleF(cx, ry, iw[i] - 1, 7), i >= 4 ? sf_right_mid() : (i == 2 ? sf2_left : sf2));
                     cx += iw[i];
                     if (cx < x + W) g.DrawLine(pn, cx, ry, cx, ry + 7);
                 }
@@ -107,37 +107,37 @@ namespace selvalin
             }
             //합계금액, 영수/청구
             float by = y + 98;
-            g.DrawString("합 계 금 액", ft_8, b, new RectangleF(x, by, 30, 6), sf2);
-            g.DrawString(cell("datas1", "tex_total"), ft_9, br, new RectangleF(x, by + 6, 29, 6), sf_right_mid());
+            text(g, "합 계 금 액", ft_8, b, new RectangleF(x, by, 30, 6), sf2);
+            text(g, cell("datas1", "tex_total"), ft_9, br, new RectangleF(x, by + 6, 29, 6), sf_right_mid());
             string[] pay = { "현 금", "수 표", "어 음", "외상미수금" };
             for (int i = 0; i < pay.Length; i++)
-                g.DrawString(pay[i], ft_8, b, new RectangleF(x + 30 + i * 25, by, 25, 6), sf2);
+                text(g, pay[i], ft_8, b, new RectangleF(x + 30 + i * 25, by, 25, 6), sf2);
             g.DrawLine(pn, x + 30, by, x + 30, by + 12);
             g.DrawLine(pn, x + 130, by, x + 130, by + 12);
             g.DrawLine(pn, x, by + 6, x + 130, by + 6);
-            g.DrawString("이 금액을 " + cell("datas1", "etc") + " 함", ft_9_n, b, new RectangleF(x + 130, by, 40, 12), sf2);
+            text(g, "이 금액을 " + cell("datas1", "etc") + " 함", ft_9_n, b, new RectangleF(x + 130, by, 40, 12), sf2);
         }
 
         void party(Graphics g, float x, float y, string label, string p, Pen pn, Brush b)
         {
             float w = W / 2;
             g.DrawLine(pn, x + 7, y, x + 7, y + 36);
-            g.DrawString(string.Join("\n", label.ToCharArray()), ft_8, b, new RectangleF(x, y, 7, 36), sf2);
+            text(g, string.Join("\n", label.ToCharArray()), ft_8, b, new RectangleF(x, y, 7, 36), sf2);
             string[] labels = { "등록번호", "상    호", "사업장주소", "업    태" };
             for (int i = 0; i < 4; i++)
             {
-                g.DrawString(labels[i], ft_7, b, new RectangleF(x + 7, y + i * 9, 15, 9), sf2);
+                text(g, labels[i], ft_7, b, new RectangleF(x + 7, y + i * 9, 15, 9), sf2);
                 if (i > 0) g.DrawLine(pn, x + 7, y + i * 9, x + w, y + i * 9);
             }
             g.DrawLine(pn, x + 22, y, x + 22, y + 36);
-            g.DrawString(cell("users", p + "number"), ft_11_b, br, new RectangleF(x + 22, y, w - 22, 9), sf2);
-            g.DrawString(cell("users", p + "names"), ft_8, br, new RectangleF(x + 22, y + 9, 28, 9), sf2_left);
-            g.DrawString("성명", ft_7, b, new RectangleF(x + 50, y + 9, 8, 9), sf2);
-            g.DrawString(cell("users", p + "name"), ft_8, br, new RectangleF(x + 58, y + 9, w - 58, 9), sf2_left);
-            g.DrawString(cell("users", p + "address"), ft_7, br, new RectangleF(x + 22, y + 18, w - 22, 9), sf2_left);
-            g.DrawString(cell("users", p + "option1"), ft_8, br, new RectangleF(x + 22, y + 27, 28, 9), sf2_left);
-            g.DrawString("종목", ft_7, b, new RectangleF(x + 50, y + 27, 8, 9), sf2);
-            g.DrawString(cell("users", p + "option2"), ft_8, br, new RectangleF(x + 58, y + 27, w - 58, 9), sf2_left);
+            text(g, cell("users", p + "number"), ft_11_b, br, new RectangleF(x + 22, y, w - 22, 9), sf2);
+            text(g, cell("users", p + "names"), ft_8, br, new RectangleF(x + 22, y + 9, 28, 9), sf2_left);
+            text(g, "성명", ft_7, b, new RectangleF(x + 50, y + 9, 8, 9), sf2);
+            text(g, cell("users", p + "name"), ft_8, br, new RectangleF(x + 58, y + 9, w - 58, 9), sf2_left);
+            text(g, cell("users", p + "address"), ft_7, br, new RectangleF(x + 22, y + 18, w - 22, 9), sf2_left);
+            text(g, cell("users", p + "option1"), ft_8, br, new RectangleF(x + 22, y + 27, 28, 9), sf2_left);
+            text(g, "종목", ft_7, b, new RectangleF(x + 50, y + 27, 8, 9), sf2);
+            text(g, cell("users", p + "option2"), ft_8, br, new RectangleF(x + 58, y + 27, w - 58, 9), sf2_left);
             //인감
             if (p == "s" && dt_config.Rows[0]["taxuser"].ToString() == "True" && printData.Tables.Contains("users") && printData.Tables["users"].Rows.Count > 0
                 && printData.Tables["users"].Columns.Contains("stamp") && printData.Tables["users"].Rows[0]["stamp"] is byte[])
@@ -158,15 +158,25 @@ namespace selvalin
             string v = value.Replace(",", "").Trim();
             int n = 11;
             float dw = (w - 8) / n;
-            g.DrawString((n - v.Length).ToString(), ft_7, br, new RectangleF(x, y, 8, 7), sf2);
+            text(g, (n - v.Length).ToString(), ft_7, br, new RectangleF(x, y, 8, 7), sf2);
             for (int i = 0; i < n; i++)
             {
                 float dx = x + 8 + i * dw;
                 g.DrawLine(pn, dx, y, dx, y + 7);
                 int k = i - (n - v.Length);
                 if (k >= 0 && k < v.Length)
-                    g.DrawString(v[k].ToString(), ft_8, br, new RectangleF(dx, y, dw, 7), sf2);
+                    text(g, v[k].ToString(), ft_8, br, new RectangleF(dx, y, dw, 7), sf2);
             }
+        }
+
+        //글자는 픽셀 단위로 그린다 (mm 단위의 글자 자리를 무시하는 GDI+ 구현이 있어서)
+        void text(Graphics g, string s, Font f, Brush b, RectangleF mm, StringFormat format)
+        {
+            GraphicsUnit unit = g.PageUnit;
+            g.PageUnit = GraphicsUnit.Pixel;
+            float kx = g.DpiX / 25.4f, ky = g.DpiY / 25.4f;
+            g.DrawString(s, f, b, new RectangleF(mm.X * kx, mm.Y * ky, mm.Width * kx, mm.Height * ky), format);
+            g.PageUnit = unit;
         }
 
         StringFormat sf_right_mid()

@@ -734,3 +734,12 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string name) { SkinName = name; }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public partial class PanelControl : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
