@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
+using AXCROSSCERTLib;
 using Xunit;
 
 namespace selvalin.Tests
@@ -76,6 +78,32 @@ namespace selvalin.Tests
             Assert.True(valid("123-45-67891"));
             Assert.False(valid("123-45-67890"));
             Assert.False(valid("123-45-6789"));
+        }
+
+        [Fact]
+        public void SigningTakesOnlyACertificateOfTheCompanysBusinessNumber()
+        {
+            MAIN main = Fixture.NewMain();
+            Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891'");
+            string dir = Path.Combine(Path.GetTempPath(), "npki-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("CROSSCERT_DIR", dir);
+            try
+            {
+                object bill = Activator.CreateInstance(typeof(MAIN).Assembly.GetType("selvalin.DBBILL_mysql"), new object[] { main.Dbconn });
+                Func<string> checkSign = () => (string)bill.GetType().GetMethod("CheckSign").Invoke(bill, null);
+
+                Assert.StartsWith("1|", checkSign());
+                AxCrossCertClass.CreateTestCertificate("220-81-62517");
+                Assert.StartsWith("1|", checkSign());
+                Directory.Delete(dir, true);
+                AxCrossCertClass.CreateTestCertificate("123-45-67891");
+                Assert.Equal("", checkSign());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CROSSCERT_DIR", null);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
     }
 }
