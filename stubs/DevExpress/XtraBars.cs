@@ -304,6 +304,16 @@ namespace DevExpress.XtraBars
         {
             foreach (var i in Items) i.Manager = this;
             foreach (var bar in Bars) Layout(bar);
+            // An item's shortcut key clicks it while its form has the focus.
+            if (Form is System.Windows.Forms.Form form && Items.Exists(i => i.ItemShortcut != null))
+            {
+                form.KeyPreview = true;
+                form.KeyDown += (s, e) =>
+                {
+                    var item = Items.Find(i => i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData);
+                    if (item != null) { item.PerformClick(); e.Handled = true; }
+                };
+            }
         }
 
         void Layout(Bar bar)
