@@ -85,7 +85,7 @@ namespace selvalin
 			this.Listbox_22 = new global::System.Windows.Forms.ListBox();
 			this.Listbox_12 = new global::System.Windows.Forms.ListBox();
 			this.Listbox_02 = new global::System.Windows.Forms.ListBox();
-			this.gviewMain = new global::MyGridView();
+			this.gviewMain = new global::selvalin.MyGridView();
 			this.gridColumn1 = new global::DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridMain = new global::DevExpress.XtraGrid.GridControl();
 			this.printProduct = new global::DevExpress.XtraPrinting.PrintingSystem();
@@ -1770,7 +1770,7 @@ namespace selvalin
 
 		private global::DevExpress.XtraGrid.GridControl gridMain;
 
-		private global::MyGridView gviewMain;
+		private global::selvalin.MyGridView gviewMain;
 
 		private global::DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 

@@ -115,3 +115,6 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string text, Font font, Brush brush, Rectangle bounds, StringFormat format) { Graphics.DrawString(text, font, brush, bounds, format); }
     }
 }
+
+namespace DevExpress.Utils.Menu { internal class _Ns { } }
+namespace DevExpress.Utils.Paint { internal class _Ns { } }

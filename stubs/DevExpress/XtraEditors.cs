@@ -248,6 +248,7 @@ namespace DevExpress.XtraEditors.Repository
             ButtonClick?.Invoke(Owner, e);
         }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
+        internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -546,9 +547,25 @@ namespace DevExpress.XtraEditors
     }
     public partial class ImageComboBoxEdit : ComboBoxEdit { }
 
-    /// <summary>A date editor: DateTime is its value, shown as yyyy-MM-dd.</summary>
-    public partial class DateEdit : BaseEdit
+    /// <summary>A date editor: DateTime is its value, shown as yyyy-MM-dd. F4 or Alt+Down opens a calendar to pick it.</summary>
+    public partial class DateEdit : BaseEdit, Utils.Win.IPopupControl
     {
+        Popup.PopupDateEditForm popup;
+        public Form PopupWindow => popup;
+        public override void ShowPopup()
+        {
+            if (popup == null || popup.IsDisposed) popup = new Popup.PopupDateEditForm(this);
+            if (DateTime != DateTime.MinValue) popup.Calendar.SetDate(DateTime);
+            popup.Location = PointToScreen(new Point(0, Height));
+            popup.Show(FindForm());
+            props.RaisePopup(this);
+        }
+        public override void ClosePopup() { popup?.ClosePopup(); }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F4 || (e.Alt && e.KeyCode == Keys.Down)) { ShowPopup(); e.Handled = true; return; }
+            base.OnKeyDown(e);
+        }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
         public DateTime DateTime
@@ -734,3 +751,64 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string name) { SkinName = name; }
     }
 }
+
+namespace DevExpress.Utils.Win
+{
+    public interface IPopupControl { Form PopupWindow { get; } }
+}
+
+namespace DevExpress.XtraEditors.Calendar
+{
+    public enum CalendarHitInfoType { Unknown, ViewCaption, Date, LeftArrow, RightArrow, Today }
+    public partial class CalendarHitInfo
+    {
+        public CalendarHitInfoType InfoType { get; set; }
+        public DateTime HitDate { get; set; }
+    }
+    /// <summary>The calendar of a date editor's popup.</summary>
+    public partial class CalendarControl : MonthCalendar
+    {
+        public CalendarControl() { MaxSelectionCount = 1; }
+        public DateEditCalendarViewType View { get; set; }
+        public CalendarHitInfo GetHitInfo(MouseEventArgs e)
+        {
+            var h = HitTest(e.X, e.Y);
+            var info = new CalendarHitInfo { HitDate = h.Time };
+            switch (h.HitArea)
+            {
+                case HitArea.TitleBackground: case HitArea.TitleMonth: case HitArea.TitleYear: info.InfoType = CalendarHitInfoType.ViewCaption; break;
+                case HitArea.Date: case HitArea.NextMonthDate: case HitArea.PrevMonthDate: info.InfoType = CalendarHitInfoType.Date; break;
+                case HitArea.PrevMonthButton: info.InfoType = CalendarHitInfoType.LeftArrow; break;
+                case HitArea.NextMonthButton: info.InfoType = CalendarHitInfoType.RightArrow; break;
+                case HitArea.TodayLink: info.InfoType = CalendarHitInfoType.Today; break;
+            }
+            return info;
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Popup
+{
+    /// <summary>The popup window of a DateEdit: a calendar; picking a date puts it in the editor and closes.</summary>
+    public partial class PopupDateEditForm : Form
+    {
+        readonly DateEdit owner;
+        public PopupDateEditForm(DateEdit owner)
+        {
+            this.owner = owner;
+            FormBorderStyle = FormBorderStyle.None; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual;
+            Calendar.Dock = DockStyle.Fill;
+            Controls.Add(Calendar);
+            ClientSize = Calendar.Size;
+            Calendar.DateSelected += (s, e) => { owner.DateTime = e.Start.Date + owner.DateTime.TimeOfDay; ClosePopup(); };
+            Deactivate += (s, e) => ClosePopup();
+        }
+        public Calendar.CalendarControl Calendar { get; } = new Calendar.CalendarControl();
+        public DateEdit OwnerEdit => owner;
+        public void ClosePopup() { if (Visible) Hide(); }
+    }
+}
+
+namespace DevExpress.XtraEditors.ViewInfo { internal class _Ns { } }
+namespace DevExpress.XtraEditors.Container { internal class _Ns { } }
+namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
