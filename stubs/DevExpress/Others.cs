@@ -94,7 +94,6 @@ namespace DevExpress.XtraPivotGrid.Printing { internal class _Ns { } }
 namespace DevExpress.PivotGrid { internal class _Ns { } }
 namespace DevExpress.XtraSplashScreen { internal class _Ns { } }
 namespace DevExpress.XtraEditors.DXErrorProvider { internal class _Ns { } }
-namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
 namespace DevExpress.XtraDataLayout { internal class _Ns { } }
 namespace DevExpress.XtraTabbedMdi { internal class _Ns { } }
 namespace DevExpress.Data.Filtering { internal class _Ns { } }
