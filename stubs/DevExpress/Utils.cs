@@ -66,14 +66,43 @@ namespace DevExpress.Utils
         }
     }
 
-    public partial class SuperToolTip { }
+    public partial class AppearanceObjectEx : AppearanceObject
+    {
+        public HorzAlignment HAlignment { get { return TextOptions.HAlignment; } set { TextOptions.HAlignment = value; } }
+    }
+
+    public enum ToolTipType { Default, Standard, SuperTip }
+    public partial class ToolTipItem { public string Text { get; set; } = ""; }
+    public partial class SuperToolTipSetupArgs
+    {
+        public ToolTipItem Title { get; } = new ToolTipItem();
+        public ToolTipItem Contents { get; } = new ToolTipItem();
+    }
+    public partial class SuperToolTip
+    {
+        public string Text { get; private set; } = "";
+        public void Setup(SuperToolTipSetupArgs a) { Text = string.IsNullOrEmpty(a.Title.Text) ? a.Contents.Text : a.Title.Text + "\n" + a.Contents.Text; }
+    }
+    public partial class ToolTipControlInfo
+    {
+        public object Object { get; set; }
+        public string Text { get; set; } = "";
+        public ToolTipType ToolTipType { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+    }
     public partial class ToolTipController : Component
     {
         public ToolTipController() { }
         public ToolTipController(IContainer c) { c?.Add(this); }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
     }
-    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs { }
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(System.Windows.Forms.Control control, Point position) { SelectedControl = control; ControlMousePosition = position; }
+        public System.Windows.Forms.Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     public struct PointFloat
@@ -95,6 +124,15 @@ namespace DevExpress.Utils
                 return FormatString.Contains("{") ? string.Format(FormatString, v) : f.ToString(FormatString, null);
             return v.ToString();
         }
+    }
+
+    /// <summary>Image list data kept in a form's resources; the images are not read back here.</summary>
+    [Serializable]
+    public partial class ImageCollectionStreamer : System.Runtime.Serialization.ISerializable
+    {
+        public ImageCollectionStreamer() { }
+        protected ImageCollectionStreamer(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { }
+        public void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) { }
     }
 
     public partial class ImageCollection : Component

@@ -76,6 +76,7 @@ namespace DevExpress.XtraEditors.Controls
         public event EventHandler Changed;
         public new void Add(RadioGroupItem i) { base.Add(i); Changed?.Invoke(this, EventArgs.Empty); }
         public new void AddRange(IEnumerable<RadioGroupItem> i) { base.AddRange(i); Changed?.Invoke(this, EventArgs.Empty); }
+        internal void RaiseChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
     public partial class MaskProperties
     {
@@ -156,13 +157,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public bool AllowDropDownWhenReadOnly { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public bool ShowPopupCloseButton { get; set; }
         public bool PopupSizeable { get; set; }
         public ResizeMode PopupResizeMode { get; set; }
         public Control PopupControl { get; set; }
         public DefaultBoolean AllowNullInput { get; set; }
-        public bool AllowHtmlDraw { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public AccessibleRole AccessibleRole { get; set; }
         public string Caption { get; set; }
         public string NullText { get; set; } = "";
@@ -259,21 +260,43 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public partial class RepositoryItemTextEdit : RepositoryItem { }
-    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit { }
-    public partial class RepositoryItemComboBox : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit { public bool ShowPopupShadow { get; set; } = true; }
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemComboBox : RepositoryItemPopupBase { }
     public partial class RepositoryItemImageComboBox : RepositoryItemComboBox { }
-    public partial class RepositoryItemDateEdit : RepositoryItemButtonEdit { }
     public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
-    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit { public int EditValueChangedDelay { get; set; } }
     public partial class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
     public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
     public partial class RepositoryItemMemoExEdit : RepositoryItemButtonEdit { }
-    public partial class RepositoryItemCheckEdit : RepositoryItem { }
+    public partial class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string DisplayValueChecked { get; set; }
+        public string DisplayValueUnchecked { get; set; }
+        public string DisplayValueGrayed { get; set; }
+        public Image PictureChecked { get; set; }
+        public Image PictureUnchecked { get; set; }
+        public event EventHandler CheckedChanged;
+        internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
+    }
     public partial class RepositoryItemPictureEdit : RepositoryItem { }
-    public partial class RepositoryItemImageEdit : RepositoryItemButtonEdit { }
-    public partial class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit { }
-    public partial class RepositoryItemRadioGroup : RepositoryItem { public new RadioGroupItemCollection Items { get { return RadioItems; } } }
-    public partial class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemImageEdit : RepositoryItemButtonEdit
+    {
+        public Size PopupFormMinSize { get; set; }
+        public bool ShowMenu { get; set; } = true;
+    }
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public new RadioGroupItemCollection Items { get { return RadioItems; } }
+        /// <summary>How many columns the items are laid out in; 0 puts them all on one line.</summary>
+        public new int Columns { get { return columns; } set { columns = value; RadioItems.RaiseChanged(); } }
+        int columns;
+        public HorzAlignment GlyphAlignment { get; set; }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+    }
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemPopupBase { }
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase { }
     public partial class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase { }
     public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { }
@@ -341,10 +364,23 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons b, MessageBoxIcon i) { return Show(owner, text, caption, b, i, MessageBoxDefaultButton.Button1); }
     }
 
-    public partial class LabelControl : Label
+    /// <summary>What DevExpress's own control bases offer, for code that casts a control to them.</summary>
+    public interface BaseControl { BorderStyles BorderStyle { get; set; } }
+    public interface BaseStyleControl { AppearanceObject Appearance { get; } }
+
+    public partial class LabelControl : Label, BaseControl, BaseStyleControl
     {
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public Color LineColor { get; set; }
+        /// <summary>NoBorder draws none; the others a single line.</summary>
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder || value == BorderStyles.Default ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        BorderStyles borderStyle = BorderStyles.Default;
         public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; } set { AutoSize = value != LabelAutoSizeMode.None; } }
         public bool LineVisible { get; set; }
         public LineOrientation LineOrientation { get; set; }
@@ -366,7 +402,7 @@ namespace DevExpress.XtraEditors
     public enum LineOrientation { Default, Horizontal, Vertical }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
-    public partial class SimpleButton : Button
+    public partial class SimpleButton : Button, BaseStyleControl
     {
         public SimpleButton() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -393,10 +429,11 @@ namespace DevExpress.XtraEditors
         protected override void OnClick(EventArgs e) { Checked = !Checked; base.OnClick(e); }
     }
 
-    public partial class PanelControl : Panel
+    public partial class PanelControl : XtraScrollableControl, ISupportInitialize
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public bool UseDisabledStatePainter { get; set; } = true;
+        public void BeginInit() { }
+        public void EndInit() { }
         public Controls.BorderStyles BorderStyle { get; set; }
         public Padding ContentImageAlignment { get; set; }
         protected override void OnCreateControl() { Appearance.ApplyTo(this); base.OnCreateControl(); }
@@ -440,6 +477,8 @@ namespace DevExpress.XtraEditors
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public string ToolTip { get; set; }
+        public bool ShowToolTips { get; set; } = true;
+        public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public string ErrorText { get; set; }
         public bool InplaceType { get; set; }
@@ -552,6 +591,7 @@ namespace DevExpress.XtraEditors
     {
         Popup.PopupDateEditForm popup;
         public Form PopupWindow => popup;
+        public event EventHandler Popup;
         public override void ShowPopup()
         {
             if (popup == null || popup.IsDisposed) popup = new Popup.PopupDateEditForm(this);
@@ -559,6 +599,7 @@ namespace DevExpress.XtraEditors
             popup.Location = PointToScreen(new Point(0, Height));
             popup.Show(FindForm());
             props.RaisePopup(this);
+            Popup?.Invoke(this, EventArgs.Empty);
         }
         public override void ClosePopup() { popup?.ClosePopup(); }
         protected override void OnKeyDown(KeyEventArgs e)
@@ -672,6 +713,8 @@ namespace DevExpress.XtraEditors
         }
         public event EventHandler EditValueChanged;
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public string ToolTip { get; set; }
+        public object MenuManager { get; set; }
         public new string Text { get { return props.Caption ?? base.Text; } set { props.Caption = value; base.Text = value; } }
         protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); props.RaiseEditValueChanged(this); }
         protected override void OnCreateControl() { if (props.Caption != null) base.Text = props.Caption; props.Appearance.ApplyTo(this); base.OnCreateControl(); }
@@ -684,6 +727,7 @@ namespace DevExpress.XtraEditors
         int selected = -1;
         public RadioGroup() { props.Owner = this; props.Items.Changed += (s, e) => Build(); }
         public RepositoryItemRadioGroup Properties => props;
+        public object MenuManager { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler EditValueChanged;
         public int SelectedIndex
@@ -707,14 +751,14 @@ namespace DevExpress.XtraEditors
         void Build()
         {
             Controls.Clear();
-            int x = 2;
+            int cols = props.Columns > 0 ? props.Columns : Math.Max(1, props.Items.Count);
+            int w = props.Columns > 0 ? Math.Max(90, Width / cols) : 90;
             for (int i = 0; i < props.Items.Count; i++)
             {
                 int k = i;
-                var rb = new RadioButton { Text = props.Items[i].Description, AutoSize = true, Left = x, Top = 2, Checked = i == selected };
+                var rb = new RadioButton { Text = props.Items[i].Description, AutoSize = true, Left = 2 + (i % cols) * w, Top = 2 + (i / cols) * 22, Checked = i == selected };
                 rb.CheckedChanged += (s, e) => { if (rb.Checked) SelectedIndex = k; };
                 Controls.Add(rb);
-                x += 90;
             }
         }
     }
@@ -734,7 +778,11 @@ namespace DevExpress.XtraEditors
     }
     public partial class CheckedListBoxControl : CheckedListBox { }
 
-    public partial class XtraScrollableControl : Panel { }
+    public partial class XtraScrollableControl : Panel
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+    }
     public partial class SeparatorControl : Label { }
 }
 

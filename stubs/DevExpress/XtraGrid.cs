@@ -40,10 +40,33 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
         public object Tag { get; set; }
+        internal GridColumn Column;
+        /// <summary>The summary of the column's values over the view's rows; a Custom summary has none here.</summary>
+        public object SummaryValue
+        {
+            get
+            {
+                var view = Column?.View;
+                if (view == null) return null;
+                string fieldName = string.IsNullOrEmpty(FieldName) ? Column.FieldName : FieldName;
+                var vals = new List<object>();
+                for (int h = 0; h < view.RowCount; h++) { var v = view.GetRowCellValue(h, fieldName); if (v != null && !(v is DBNull)) vals.Add(v); }
+                switch (SummaryType)
+                {
+                    case SummaryItemType.Count: return vals.Count;
+                    case SummaryItemType.Sum: return vals.Sum(v => Convert.ToDecimal(v));
+                    case SummaryItemType.Average: return vals.Count == 0 ? 0m : vals.Average(v => Convert.ToDecimal(v));
+                    case SummaryItemType.Min: return vals.Count == 0 ? null : vals.Min();
+                    case SummaryItemType.Max: return vals.Count == 0 ? null : vals.Max();
+                    default: return null;
+                }
+            }
+        }
     }
     public partial class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType type) { SummaryType = type; }
         public GridColumnSummaryItem(SummaryItemType type, string field, string format) : base(type, field, format) { }
     }
     public partial class GridGroupSummaryItem : GridSummaryItem
@@ -74,6 +97,25 @@ namespace DevExpress.XtraGrid
     public partial class RepositoryItemCollection : List<RepositoryItem>
     {
         public new void AddRange(IEnumerable<RepositoryItem> r) { base.AddRange(r); }
+    }
+
+    public partial class NavigatorButton { }
+    public partial class NavigatorButtons
+    {
+        readonly GridControl owner;
+        internal NavigatorButtons(GridControl g) { owner = g; }
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        /// <summary>Does what the button does: EndEdit commits the row being edited to the data source.</summary>
+        public void DoClick(NavigatorButton b)
+        {
+            if (b == EndEdit) (owner.MainView as ColumnView)?.UpdateCurrentRow();
+        }
+    }
+    public partial class GridControlNavigator
+    {
+        internal GridControlNavigator(GridControl g) { Buttons = new NavigatorButtons(g); }
+        public NavigatorButtons Buttons { get; }
+        public XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
     }
 
     /// <summary>Shows DataSource (DataTable, DataView, DataSet + DataMember, BindingSource, list) in a DataGridView through MainView.</summary>
@@ -108,7 +150,10 @@ namespace DevExpress.XtraGrid
             MainView = new GridView();
         }
 
-        public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler DataSourceChanged;
+        public GridControlNavigator EmbeddedNavigator { get { return navigator ?? (navigator = new GridControlNavigator(this)); } }
+        GridControlNavigator navigator;
         public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Rebind(); } }
         public BaseView MainView
         {
@@ -194,19 +239,16 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortValue { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public DefaultBoolean AllowGroupValue { get; set; }
+        public DefaultBoolean AllowGroup { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMerge { get; set; } = true;
-        public DefaultBoolean AllowMergeValue { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
         public DefaultBoolean Printable { get; set; }
@@ -218,8 +260,13 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowAutoFilter { get; set; } = true;
         public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public Views.Grid.AutoFilterCondition AutoFilterCondition { get; set; }
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
-    public partial class ColumnFilterInfo { public string FilterString { get; set; } = ""; }
+    public partial class ColumnFilterInfo
+    {
+        public string FilterString { get; set; } = "";
+        public void Clear() { FilterString = ""; }
+    }
     public partial class GridColumnSortInfo
     {
         public GridColumnSortInfo() { }
@@ -235,7 +282,7 @@ namespace DevExpress.XtraGrid.Columns
         string caption, fieldName = "";
         bool visible = true; int visibleIndex = -1; int width = 75;
 
-        public GridColumn() { }
+        public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); }
         public string Name { get; set; } = "";
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get { return caption ?? fieldName; } set { caption = value; Changed(); } }
@@ -257,8 +304,19 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
-        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
-        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                if (Summary.Count == 0 || !(Summary[0] is GridColumnSummaryItem)) Summary.Insert(0, new GridColumnSummaryItem { Column = this });
+                return (GridColumnSummaryItem)Summary[0];
+            }
+        }
+        public GridColumnSummaryItemCollection Summary { get; }
+        public string FieldNameSortGroup { get; set; }
+        public string ColumnEditName { get; set; }
+        public int ColumnHandle => AbsoluteIndex;
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
@@ -277,7 +335,9 @@ namespace DevExpress.XtraGrid.Columns
     }
     public partial class GridColumnSummaryItemCollection : List<GridSummaryItem>
     {
-        public new void AddRange(IEnumerable<GridSummaryItem> s) { base.AddRange(s); }
+        readonly GridColumn column;
+        internal GridColumnSummaryItemCollection(GridColumn c) { column = c; }
+        public new void AddRange(IEnumerable<GridSummaryItem> s) { foreach (var i in s) { i.Column = column; Add(i); } }
     }
 
     public partial class GridColumnCollection : IEnumerable<GridColumn>, IEnumerable
@@ -304,6 +364,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string field, string caption) { var c = AddField(field); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] cols) { foreach (var c in cols) { c.View = view; list.Add(c); } view.ColumnsChanged(); }
         public void Remove(GridColumn c) { list.Remove(c); view.ColumnsChanged(); }
+        public void RemoveAt(int i) { list.RemoveAt(i); view.ColumnsChanged(); }
         public void Clear() { list.Clear(); view.ColumnsChanged(); }
         public IEnumerator<GridColumn> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
@@ -311,10 +372,6 @@ namespace DevExpress.XtraGrid.Columns
     internal static class ColumnExt { internal static void AutoResizeColumn_(this DataGridViewColumn c) { c.DataGridView?.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells); } }
 }
 
-namespace DevExpress.Utils
-{
-    public partial class AppearanceObjectEx : AppearanceObject { }
-}
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -330,9 +387,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public DefaultBoolean AllowAddRowsValue { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoExpandAllGroups { get; set; }
@@ -347,6 +403,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public partial class ColumnViewOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowFooter { get; set; }
         public bool ShowAutoFilterRow { get; set; }
@@ -399,7 +456,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
+        public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowSplitItem { get; set; } = true;
         public bool ShowConditionalFormattingItem { get; set; }
     }
@@ -779,6 +836,8 @@ namespace DevExpress.XtraGrid.Views.Base
             var fields = bs is ITypedList tl ? tl.GetItemProperties(null) : null;
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             grid.ReadOnly = !editable;
+            grid.AllowUserToAddRows = editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True;
+            grid.AllowUserToDeleteRows = editable && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
             grid.MultiSelect = OptionsSelection.MultiSelect;
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
             grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -801,7 +860,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(c.Width, dc.MinimumWidth);
                 if (OptionsView.ColumnAutoWidth) dc.FillWeight = Math.Max(1, c.Width);
                 dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (!bound && c.UnboundType == UnboundColumnType.Bound);
-                dc.SortMode = c.OptionsColumn.AllowSort && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 switch (c.AppearanceCell.TextOptions.HAlignment)
                 {
@@ -1009,6 +1068,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (cell == null || !grid.IsCurrentCellDirty || !(grid.Columns[cell.ColumnIndex].Tag is GridColumn c)) return;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(cell.RowIndex, c, cell.EditedFormattedValue));
             if (cell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            (c.ColumnEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(grid);
         }
         void OnCellValueChanged(object s, DataGridViewCellEventArgs e)
         {
@@ -1161,6 +1221,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
+    public partial class GridOptionsNavigation
+    {
+        public bool AutoMoveRowFocus { get; set; } = true;
+        public bool UseOfficePageNavigation { get; set; } = true;
+    }
     public partial class IndicatorObjectInfoArgs
     {
         public Rectangle Bounds { get; set; }
@@ -1186,6 +1251,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowHeight { get { return rowHeight; } set { rowHeight = value; if (GridControl != null && value > 0) GridControl.Grid.RowTemplate.Height = value; } }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public string GroupPanelText { get; set; } = "";
+        public string GroupFormat { get; set; } = "";
+        public string ChildGridLevelName { get; set; }
+        public int DetailHeight { get; set; } = 350;
+        public int GroupCount { get; set; }
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -1321,6 +1391,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public partial class BandedGridView : GridView
     {
         public GridBandCollection Bands { get; } = new GridBandCollection();
+        public int LeftCoord { get { return GridControl?.Grid.HorizontalScrollingOffset ?? 0; } set { if (GridControl != null) GridControl.Grid.HorizontalScrollingOffset = Math.Max(0, value); } }
         public override List<GridColumn> VisibleColumns
         {
             get
