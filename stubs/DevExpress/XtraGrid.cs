@@ -84,16 +84,6 @@ namespace DevExpress.XtraGrid
     {
         public new void AddRange(IEnumerable<BaseView> v) { base.AddRange(v); }
     }
-    public partial class GridLevelNode
-    {
-        public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
-    }
-    public partial class GridLevelNodeCollection : List<GridLevelNode>
-    {
-        public new void AddRange(IEnumerable<GridLevelNode> n) { base.AddRange(n); }
-    }
-    public partial class GridLevelTree { public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection(); }
     public partial class RepositoryItemCollection : List<RepositoryItem>
     {
         public new void AddRange(IEnumerable<RepositoryItem> r) { base.AddRange(r); }
@@ -171,11 +161,7 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView => mainView;
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
-        public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public Utils.ToolTipController ToolTipController { get; set; }
         public new ContextMenuStrip ContextMenuStrip { get { return Grid.ContextMenuStrip; } set { Grid.ContextMenuStrip = value; } }
         public new ContextMenu ContextMenu { get { return Grid.ContextMenu; } set { Grid.ContextMenu = value; } }
@@ -245,20 +231,16 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowGroup { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
-        public DefaultBoolean Printable { get; set; }
-        public bool ShowInExpressionEditor { get; set; } = true;
     }
     public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public Views.Grid.AutoFilterCondition AutoFilterCondition { get; set; }
         public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
@@ -286,7 +268,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; } = "";
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get { return caption ?? fieldName; } set { caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public bool Visible
         {
@@ -303,7 +284,6 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem RealColumnEdit => ColumnEdit;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
-        public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
         public GridColumnSummaryItem SummaryItem
         {
             get
@@ -318,11 +298,8 @@ namespace DevExpress.XtraGrid.Columns
         public int ColumnHandle => AbsoluteIndex;
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
         public FixedStyle Fixed { get; set; }
         public object Tag { get; set; }
         public Type ColumnType { get { var t = View?.SourceTable(); return t != null && t.Columns.Contains(fieldName) ? t.Columns[fieldName].DataType : typeof(object); } }
@@ -386,18 +363,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool AllowPixelScrolling { get; set; }
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public bool AllowPartialGroups { get; set; }
-        public bool SmartVertScrollBar { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; }
     }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public partial class ColumnViewOptionsView
@@ -406,59 +375,37 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowGroupedColumns { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowFilterPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowViewCaption { get; set; }
         public bool ShowBands { get; set; } = true;
-        public bool ShowPreview { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
         public bool AllowHtmlDrawGroups { get; set; }
         public Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public Views.Grid.GroupDrawMode GroupDrawMode { get; set; }
-        public Views.Grid.GridGroupFooterShowMode GroupFooterShowMode { get; set; }
         public bool ShowChildrenInGroupPanel { get; set; }
-        public bool AutoCalcPreviewLineCount { get; set; }
-        public DefaultBoolean ShowPreviewRowLines { get; set; }
-        public bool ShowEmptyFields { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowQuickCustomizeButton { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
-        public bool WaitAnimationOptions { get; set; }
     }
     public partial class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
     }
     public partial class ColumnViewOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
         public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowSplitItem { get; set; } = true;
-        public bool ShowConditionalFormattingItem { get; set; }
     }
     public partial class ColumnViewOptionsCustomization
     {
@@ -468,59 +415,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
         public bool AllowBandMoving { get; set; } = true;
         public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
     public partial class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
-        public bool UseNewCustomFilterDialog { get; set; }
-        public DefaultBoolean ShowAllTableValuesInFilterPopup { get; set; }
-    }
-    public partial class ColumnViewOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public bool PrintFilterInfo { get; set; }
-        public bool PrintPreview { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool UsePrintStyles { get; set; } = true;
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; }
-        public bool PrintBandHeader { get; set; } = true;
     }
     public partial class ColumnViewOptionsFind
     {
         public Views.Grid.FindMode FindMode { get; set; }
         public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public string FindNullPrompt { get; set; }
-        public string FindFilterColumns { get; set; } = "*";
-        public int FindDelay { get; set; } = 1000;
     }
-    public partial class ColumnViewOptionsLayout { public bool StoreAllOptions { get; set; } }
-    public partial class ColumnViewOptionsDetail
-    {
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
-    }
-    public partial class ColumnViewOptionsHint { public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowCellHints { get; set; } = true; }
 
     public partial class ViewAppearances
     {
@@ -540,7 +446,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject HorzLine { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
@@ -552,13 +457,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
         public AppearanceObject GroupButton { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
         public AppearanceObject FieldValue { get; } = new AppearanceObject();
         public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
-        public AppearanceObject CardCaption { get; } = new AppearanceObject();
-        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
     }
 
     /// <summary>A view of a GridControl.</summary>
@@ -711,18 +611,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
-        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
-        public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
-        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
-        public ColumnViewOptionsDetail OptionsDetail { get; } = new ColumnViewOptionsDetail();
-        public ColumnViewOptionsHint OptionsHint { get; } = new ColumnViewOptionsHint();
         public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
         public ColumnFilterInfo ActiveFilter { get; } = new ColumnFilterInfo();
 
@@ -774,6 +669,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.MouseDown += OnMouseDown; grid.MouseUp += OnMouseUp; grid.MouseMove += OnMouseMove;
                 grid.GotFocus += OnGotFocus; grid.LostFocus += OnLostFocus;
                 grid.Click += OnClick;
+                grid.DataBindingComplete += OnBound;
             }
             if (grid.BindingContext == null) grid.BindingContext = new BindingContext();
             var src = g.ResolvedSource();
@@ -786,6 +682,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
                 BuildColumns();
                 grid.DataSource = bs;
+                OnBound(grid, null);
                 foreach (var si in SortInfo) si.Column.SortOrder = si.SortOrder;
                 var sort = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "").ToList();
                 if (bs != null && bs.SupportsSorting && sort.Count > 0)
@@ -812,6 +709,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MouseDown -= OnMouseDown; grid.MouseUp -= OnMouseUp; grid.MouseMove -= OnMouseMove;
             grid.GotFocus -= OnGotFocus; grid.LostFocus -= OnLostFocus;
             grid.Click -= OnClick;
+            grid.DataBindingComplete -= OnBound;
             grid = null;
         }
 
@@ -836,8 +734,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var fields = bs is ITypedList tl ? tl.GetItemProperties(null) : null;
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             grid.ReadOnly = !editable;
-            grid.AllowUserToAddRows = editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True;
-            grid.AllowUserToDeleteRows = editable && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
             grid.MultiSelect = OptionsSelection.MultiSelect;
             grid.RowHeadersVisible = OptionsView.ShowIndicator;
             grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
@@ -876,9 +772,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         internal virtual void ApplyViewLayout(DataGridView g) { }
+        void OnBound(object s, DataGridViewBindingCompleteEventArgs e)
+        {
+            bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            grid.AllowUserToAddRows = editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True;
+            grid.AllowUserToDeleteRows = editable && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
+        }
 
         // ---- rows ----
-        public override int RowCount => grid == null ? 0 : grid.Rows.Count;
+        public override int RowCount => grid == null ? 0 : grid.Rows.Count - (grid.NewRowIndex >= 0 ? 1 : 0);
         public override int DataRowCount => RowCount;
         object Item(int rowHandle) => grid == null || rowHandle < 0 || rowHandle >= grid.Rows.Count ? null : grid.Rows[rowHandle].DataBoundItem;
         public object GetRow(int rowHandle) => Item(rowHandle);
@@ -1184,7 +1086,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
-    public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum AutoFilterCondition { Default, Like, Equals, Contains }
 
     public partial class RowClickEventArgs : MouseEventArgs
@@ -1217,7 +1118,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -1250,7 +1150,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; if (GridControl != null && value > 0) GridControl.Grid.RowHeadersWidth = value; } }
         public int RowHeight { get { return rowHeight; } set { rowHeight = value; if (GridControl != null && value > 0) GridControl.Grid.RowTemplate.Height = value; } }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; } = "";
         public string GroupFormat { get; set; } = "";
         public string ChildGridLevelName { get; set; }
         public int DetailHeight { get; set; } = 350;
@@ -1349,7 +1248,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AllowSize { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
     }
     /// <summary>A band: a header over a group of columns.</summary>
@@ -1384,8 +1282,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
     }
     /// <summary>A grid view whose columns are grouped under bands; the columns show in band order.</summary>
     public partial class BandedGridView : GridView
