@@ -40,10 +40,33 @@ namespace DevExpress.XtraGrid
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
         public object Tag { get; set; }
+        internal GridColumn Column;
+        /// <summary>The summary of the column's values over the view's rows; a Custom summary has none here.</summary>
+        public object SummaryValue
+        {
+            get
+            {
+                var view = Column?.View;
+                if (view == null) return null;
+                string fieldName = string.IsNullOrEmpty(FieldName) ? Column.FieldName : FieldName;
+                var vals = new List<object>();
+                for (int h = 0; h < view.RowCount; h++) { var v = view.GetRowCellValue(h, fieldName); if (v != null && !(v is DBNull)) vals.Add(v); }
+                switch (SummaryType)
+                {
+                    case SummaryItemType.Count: return vals.Count;
+                    case SummaryItemType.Sum: return vals.Sum(v => Convert.ToDecimal(v));
+                    case SummaryItemType.Average: return vals.Count == 0 ? 0m : vals.Average(v => Convert.ToDecimal(v));
+                    case SummaryItemType.Min: return vals.Count == 0 ? null : vals.Min();
+                    case SummaryItemType.Max: return vals.Count == 0 ? null : vals.Max();
+                    default: return null;
+                }
+            }
+        }
     }
     public partial class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType type) { SummaryType = type; }
         public GridColumnSummaryItem(SummaryItemType type, string field, string format) : base(type, field, format) { }
     }
     public partial class GridGroupSummaryItem : GridSummaryItem
@@ -61,19 +84,28 @@ namespace DevExpress.XtraGrid
     {
         public new void AddRange(IEnumerable<BaseView> v) { base.AddRange(v); }
     }
-    public partial class GridLevelNode
-    {
-        public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
-    }
-    public partial class GridLevelNodeCollection : List<GridLevelNode>
-    {
-        public new void AddRange(IEnumerable<GridLevelNode> n) { base.AddRange(n); }
-    }
-    public partial class GridLevelTree { public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection(); }
     public partial class RepositoryItemCollection : List<RepositoryItem>
     {
         public new void AddRange(IEnumerable<RepositoryItem> r) { base.AddRange(r); }
+    }
+
+    public partial class NavigatorButton { }
+    public partial class NavigatorButtons
+    {
+        readonly GridControl owner;
+        internal NavigatorButtons(GridControl g) { owner = g; }
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        /// <summary>Does what the button does: EndEdit commits the row being edited to the data source.</summary>
+        public void DoClick(NavigatorButton b)
+        {
+            if (b == EndEdit) (owner.MainView as ColumnView)?.UpdateCurrentRow();
+        }
+    }
+    public partial class GridControlNavigator
+    {
+        internal GridControlNavigator(GridControl g) { Buttons = new NavigatorButtons(g); }
+        public NavigatorButtons Buttons { get; }
+        public XtraEditors.Controls.BorderStyles ButtonStyle { get; set; }
     }
 
     /// <summary>Shows DataSource (DataTable, DataView, DataSet + DataMember, BindingSource, list) in a DataGridView through MainView.</summary>
@@ -108,7 +140,10 @@ namespace DevExpress.XtraGrid
             MainView = new GridView();
         }
 
-        public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); } }
+        public object DataSource { get { return dataSource; } set { dataSource = value; Rebind(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler DataSourceChanged;
+        public GridControlNavigator EmbeddedNavigator { get { return navigator ?? (navigator = new GridControlNavigator(this)); } }
+        GridControlNavigator navigator;
         public string DataMember { get { return dataMember; } set { dataMember = value ?? ""; Rebind(); } }
         public BaseView MainView
         {
@@ -126,11 +161,7 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView => mainView;
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
-        public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public Utils.ToolTipController ToolTipController { get; set; }
         public new ContextMenuStrip ContextMenuStrip { get { return Grid.ContextMenuStrip; } set { Grid.ContextMenuStrip = value; } }
         public new ContextMenu ContextMenu { get { return Grid.ContextMenu; } set { Grid.ContextMenu = value; } }
@@ -194,32 +225,30 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortValue { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
-        public DefaultBoolean AllowGroupValue { get; set; }
+        public DefaultBoolean AllowGroup { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMerge { get; set; } = true;
-        public DefaultBoolean AllowMergeValue { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
         public bool TabStop { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
-        public DefaultBoolean Printable { get; set; }
-        public bool ShowInExpressionEditor { get; set; } = true;
     }
     public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
         public Views.Grid.AutoFilterCondition AutoFilterCondition { get; set; }
+        public DefaultBoolean AllowFilterModeChanging { get; set; }
     }
-    public partial class ColumnFilterInfo { public string FilterString { get; set; } = ""; }
+    public partial class ColumnFilterInfo
+    {
+        public string FilterString { get; set; } = "";
+        public void Clear() { FilterString = ""; }
+    }
     public partial class GridColumnSortInfo
     {
         public GridColumnSortInfo() { }
@@ -235,11 +264,10 @@ namespace DevExpress.XtraGrid.Columns
         string caption, fieldName = "";
         bool visible = true; int visibleIndex = -1; int width = 75;
 
-        public GridColumn() { }
+        public GridColumn() { Summary = new GridColumnSummaryItemCollection(this); }
         public string Name { get; set; } = "";
         public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
         public string Caption { get { return caption ?? fieldName; } set { caption = value; Changed(); } }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public bool Visible
         {
@@ -256,15 +284,22 @@ namespace DevExpress.XtraGrid.Columns
         public RepositoryItem RealColumnEdit => ColumnEdit;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
-        public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
-        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
-        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public GridColumnSummaryItem SummaryItem
+        {
+            get
+            {
+                if (Summary.Count == 0 || !(Summary[0] is GridColumnSummaryItem)) Summary.Insert(0, new GridColumnSummaryItem { Column = this });
+                return (GridColumnSummaryItem)Summary[0];
+            }
+        }
+        public GridColumnSummaryItemCollection Summary { get; }
+        public string FieldNameSortGroup { get; set; }
+        public string ColumnEditName { get; set; }
+        public int ColumnHandle => AbsoluteIndex;
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
         public FixedStyle Fixed { get; set; }
         public object Tag { get; set; }
         public Type ColumnType { get { var t = View?.SourceTable(); return t != null && t.Columns.Contains(fieldName) ? t.Columns[fieldName].DataType : typeof(object); } }
@@ -277,7 +312,9 @@ namespace DevExpress.XtraGrid.Columns
     }
     public partial class GridColumnSummaryItemCollection : List<GridSummaryItem>
     {
-        public new void AddRange(IEnumerable<GridSummaryItem> s) { base.AddRange(s); }
+        readonly GridColumn column;
+        internal GridColumnSummaryItemCollection(GridColumn c) { column = c; }
+        public new void AddRange(IEnumerable<GridSummaryItem> s) { foreach (var i in s) { i.Column = column; Add(i); } }
     }
 
     public partial class GridColumnCollection : IEnumerable<GridColumn>, IEnumerable
@@ -304,6 +341,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn AddVisible(string field, string caption) { var c = AddField(field); c.Caption = caption; return c; }
         public void AddRange(GridColumn[] cols) { foreach (var c in cols) { c.View = view; list.Add(c); } view.ColumnsChanged(); }
         public void Remove(GridColumn c) { list.Remove(c); view.ColumnsChanged(); }
+        public void RemoveAt(int i) { list.RemoveAt(i); view.ColumnsChanged(); }
         public void Clear() { list.Clear(); view.ColumnsChanged(); }
         public IEnumerator<GridColumn> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
@@ -311,10 +349,6 @@ namespace DevExpress.XtraGrid.Columns
     internal static class ColumnExt { internal static void AutoResizeColumn_(this DataGridViewColumn c) { c.DataGridView?.AutoResizeColumn(c.Index, DataGridViewAutoSizeColumnMode.AllCells); } }
 }
 
-namespace DevExpress.Utils
-{
-    public partial class AppearanceObjectEx : AppearanceObject { }
-}
 
 namespace DevExpress.XtraGrid.Views.Base
 {
@@ -329,79 +363,49 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool FocusLeaveOnTab { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
-        public DefaultBoolean AllowAddRowsValue { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool AllowPixelScrolling { get; set; }
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public bool AllowPartialGroups { get; set; }
-        public bool SmartVertScrollBar { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; }
     }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public partial class ColumnViewOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowGroupedColumns { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
-        public bool ShowFilterPanel { get; set; }
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
-        public bool ShowViewCaption { get; set; }
         public bool ShowBands { get; set; } = true;
-        public bool ShowPreview { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool RowAutoHeight { get; set; }
-        public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
         public bool AllowHtmlDrawGroups { get; set; }
         public Views.Grid.NewItemRowPosition NewItemRowPosition { get; set; }
         public Views.Grid.GroupDrawMode GroupDrawMode { get; set; }
-        public Views.Grid.GridGroupFooterShowMode GroupFooterShowMode { get; set; }
         public bool ShowChildrenInGroupPanel { get; set; }
-        public bool AutoCalcPreviewLineCount { get; set; }
-        public DefaultBoolean ShowPreviewRowLines { get; set; }
-        public bool ShowEmptyFields { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowQuickCustomizeButton { get; set; } = true;
-        public bool ShowHeaderPanel { get; set; } = true;
-        public bool WaitAnimationOptions { get; set; }
     }
     public partial class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
-        public Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
-        public bool InvertSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
     }
     public partial class ColumnViewOptionsMenu
     {
         public bool EnableColumnMenu { get; set; } = true;
         public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
+        public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowSplitItem { get; set; } = true;
-        public bool ShowConditionalFormattingItem { get; set; }
     }
     public partial class ColumnViewOptionsCustomization
     {
@@ -411,59 +415,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
         public bool AllowBandMoving { get; set; } = true;
         public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
     }
     public partial class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
-        public bool UseNewCustomFilterDialog { get; set; }
-        public DefaultBoolean ShowAllTableValuesInFilterPopup { get; set; }
-    }
-    public partial class ColumnViewOptionsPrint
-    {
-        public bool AutoWidth { get; set; } = true;
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
-        public bool PrintFilterInfo { get; set; }
-        public bool PrintPreview { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool UsePrintStyles { get; set; } = true;
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintDetails { get; set; }
-        public bool PrintBandHeader { get; set; } = true;
     }
     public partial class ColumnViewOptionsFind
     {
         public Views.Grid.FindMode FindMode { get; set; }
         public bool AlwaysVisible { get; set; }
-        public bool ShowCloseButton { get; set; } = true;
-        public bool ShowFindButton { get; set; } = true;
-        public bool ShowClearButton { get; set; } = true;
-        public string FindNullPrompt { get; set; }
-        public string FindFilterColumns { get; set; } = "*";
-        public int FindDelay { get; set; } = 1000;
     }
-    public partial class ColumnViewOptionsLayout { public bool StoreAllOptions { get; set; } }
-    public partial class ColumnViewOptionsDetail
-    {
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool SmartDetailExpand { get; set; } = true;
-    }
-    public partial class ColumnViewOptionsHint { public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowCellHints { get; set; } = true; }
 
     public partial class ViewAppearances
     {
@@ -483,7 +446,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject HorzLine { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject BandPanel { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
         public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
@@ -495,13 +457,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
         public AppearanceObject GroupButton { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
         public AppearanceObject FieldValue { get; } = new AppearanceObject();
         public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
-        public AppearanceObject CardCaption { get; } = new AppearanceObject();
-        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
     }
 
     /// <summary>A view of a GridControl.</summary>
@@ -654,18 +611,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView() { Columns = new GridColumnCollection(this); }
         public GridColumnCollection Columns { get; }
         public ViewAppearances Appearance { get; } = new ViewAppearances();
-        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
         public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
         public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
         public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
         public ColumnViewOptionsMenu OptionsMenu { get; } = new ColumnViewOptionsMenu();
         public ColumnViewOptionsCustomization OptionsCustomization { get; } = new ColumnViewOptionsCustomization();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
-        public ColumnViewOptionsPrint OptionsPrint { get; } = new ColumnViewOptionsPrint();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
-        public ColumnViewOptionsLayout OptionsLayout { get; } = new ColumnViewOptionsLayout();
-        public ColumnViewOptionsDetail OptionsDetail { get; } = new ColumnViewOptionsDetail();
-        public ColumnViewOptionsHint OptionsHint { get; } = new ColumnViewOptionsHint();
         public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
         public ColumnFilterInfo ActiveFilter { get; } = new ColumnFilterInfo();
 
@@ -717,6 +669,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.MouseDown += OnMouseDown; grid.MouseUp += OnMouseUp; grid.MouseMove += OnMouseMove;
                 grid.GotFocus += OnGotFocus; grid.LostFocus += OnLostFocus;
                 grid.Click += OnClick;
+                grid.DataBindingComplete += OnBound;
             }
             if (grid.BindingContext == null) grid.BindingContext = new BindingContext();
             var src = g.ResolvedSource();
@@ -729,6 +682,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
                 BuildColumns();
                 grid.DataSource = bs;
+                OnBound(grid, null);
                 foreach (var si in SortInfo) si.Column.SortOrder = si.SortOrder;
                 var sort = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "").ToList();
                 if (bs != null && bs.SupportsSorting && sort.Count > 0)
@@ -755,6 +709,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MouseDown -= OnMouseDown; grid.MouseUp -= OnMouseUp; grid.MouseMove -= OnMouseMove;
             grid.GotFocus -= OnGotFocus; grid.LostFocus -= OnLostFocus;
             grid.Click -= OnClick;
+            grid.DataBindingComplete -= OnBound;
             grid = null;
         }
 
@@ -801,7 +756,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(c.Width, dc.MinimumWidth);
                 if (OptionsView.ColumnAutoWidth) dc.FillWeight = Math.Max(1, c.Width);
                 dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (!bound && c.UnboundType == UnboundColumnType.Bound);
-                dc.SortMode = c.OptionsColumn.AllowSort && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 switch (c.AppearanceCell.TextOptions.HAlignment)
                 {
@@ -817,9 +772,15 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
         internal virtual void ApplyViewLayout(DataGridView g) { }
+        void OnBound(object s, DataGridViewBindingCompleteEventArgs e)
+        {
+            bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            grid.AllowUserToAddRows = editable && OptionsBehavior.AllowAddRows == DefaultBoolean.True;
+            grid.AllowUserToDeleteRows = editable && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
+        }
 
         // ---- rows ----
-        public override int RowCount => grid == null ? 0 : grid.Rows.Count;
+        public override int RowCount => grid == null ? 0 : grid.Rows.Count - (grid.NewRowIndex >= 0 ? 1 : 0);
         public override int DataRowCount => RowCount;
         object Item(int rowHandle) => grid == null || rowHandle < 0 || rowHandle >= grid.Rows.Count ? null : grid.Rows[rowHandle].DataBoundItem;
         public object GetRow(int rowHandle) => Item(rowHandle);
@@ -1009,6 +970,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (cell == null || !grid.IsCurrentCellDirty || !(grid.Columns[cell.ColumnIndex].Tag is GridColumn c)) return;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(cell.RowIndex, c, cell.EditedFormattedValue));
             if (cell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            (c.ColumnEdit as RepositoryItemCheckEdit)?.RaiseCheckedChanged(grid);
         }
         void OnCellValueChanged(object s, DataGridViewCellEventArgs e)
         {
@@ -1124,7 +1086,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
-    public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum AutoFilterCondition { Default, Like, Equals, Contains }
 
     public partial class RowClickEventArgs : MouseEventArgs
@@ -1157,10 +1118,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
+    public partial class GridOptionsNavigation
+    {
+        public bool AutoMoveRowFocus { get; set; } = true;
+        public bool UseOfficePageNavigation { get; set; } = true;
+    }
     public partial class IndicatorObjectInfoArgs
     {
         public Rectangle Bounds { get; set; }
@@ -1185,7 +1150,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; if (GridControl != null && value > 0) GridControl.Grid.RowHeadersWidth = value; } }
         public int RowHeight { get { return rowHeight; } set { rowHeight = value; if (GridControl != null && value > 0) GridControl.Grid.RowTemplate.Height = value; } }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; } = "";
+        public string GroupFormat { get; set; } = "";
+        public string ChildGridLevelName { get; set; }
+        public int DetailHeight { get; set; } = 350;
+        public int GroupCount { get; set; }
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event RowCellStyleEventHandler RowCellStyle;
@@ -1279,7 +1248,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool AllowSize { get; set; } = true;
         public bool FixedWidth { get; set; }
         public bool AllowHotTrack { get; set; } = true;
-        public bool AllowPress { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
     }
     /// <summary>A band: a header over a group of columns.</summary>
@@ -1314,13 +1282,12 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
-        public int ColVIndex { get; set; }
-        public bool AutoFillDown { get; set; }
     }
     /// <summary>A grid view whose columns are grouped under bands; the columns show in band order.</summary>
     public partial class BandedGridView : GridView
     {
         public GridBandCollection Bands { get; } = new GridBandCollection();
+        public int LeftCoord { get { return GridControl?.Grid.HorizontalScrollingOffset ?? 0; } set { if (GridControl != null) GridControl.Grid.HorizontalScrollingOffset = Math.Max(0, value); } }
         public override List<GridColumn> VisibleColumns
         {
             get
