@@ -17,14 +17,4 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraEditors
 {
-    public partial class BaseEdit
-    {
-        /// <summary>The bar manager whose menus the editor would use; kept as set.</summary>
-        public XtraBars.BarManager MenuManager { get; set; }
-    }
-
-    public partial class RadioGroup
-    {
-        public XtraBars.BarManager MenuManager { get; set; }
-    }
 }

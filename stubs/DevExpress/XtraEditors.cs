@@ -800,15 +800,6 @@ namespace DevExpress.LookAndFeel
     }
 }
 
-namespace DevExpress.XtraEditors
-{
-    public partial class PanelControl : ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-}
-
 namespace DevExpress.Utils.Win
 {
     public interface IPopupControl { Form PopupWindow { get; } }
