@@ -21,9 +21,6 @@ namespace selvalin
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraScheduler;
     using DevExpress.XtraScheduler.Drawing;
-    using readXML;
-    using CASCLib;
-    using System.Windows;
     using System.Security.Cryptography.X509Certificates;
     using Microsoft.Office.Interop;
     using Excel = Microsoft.Office.Interop.Excel;

@@ -31,15 +31,11 @@ using System.Drawing.Printing;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using dbvtwo.PERT;
 
 using DevExpress.XtraBars;
 using MySql.Data.MySqlClient;
-using dbvtwo.data;
 using _Excel = Microsoft.Office.Interop.Excel;
-using dbvtwo.FORM;
 
-using Mail;
 
 namespace selvalin
 {
@@ -53,21 +49,7 @@ namespace selvalin
         /// </summary>
         bool preview = false;   bool ColumnSort = false;
         private IContainer components;
-        private DateEdit Datetime_start;
-        private DateEdit Datetime_end;
-        private SimpleButton Button_1_search;
-        private PanelControl Panel_02;    private PanelControl Panel_42;    private PanelControl Panel_22;    private PanelControl Panel_03;
-        private PanelControl Panel_12;    private PanelControl Panel_32;    private PanelControl Panel_41;    private PanelControl Panel_21;
-        private PanelControl Panel_01;    private PanelControl Panel_11;    private PanelControl Panel_31;    private TextEdit Textbox_21;
-        private TextEdit Textbox_01;    private TextEdit Textbox_11;    private TextEdit Textbox_31;    private SimpleButton Button_21;
-        private SimpleButton Button_11;    private SimpleButton Button_31;    private ComboBoxEdit Combobox_1;    private ComboBoxEdit Combobox_2;
-        private LabelControl Label_02;    private LabelControl Label_42;    private LabelControl Label_22;    private LabelControl Label_03;
-        private LabelControl Label_12;    private LabelControl Label_32;    private LabelControl Label_41;    private LabelControl Label_21;
-        private LabelControl Label_01;    private LabelControl Label_11;    private System.Windows.Forms.ListBox Listbox_11;    private PanelControl panel1;    private SimpleButton Button_quick;
-        private TextEdit Textbox_12;    private SimpleButton Button_12;    private TextEdit Textbox_22;    private LabelControl Label_1;
-        private TextEdit Textbox_02;    private MyGridView gviewMain;    private BarManager barManager1;    private PopupMenu popupView;
-        private BarSubItem Context_view;    private BarSubItem Context_sum;
-        private LabelControl Label_31; string icon;
+        string icon;
         public string text, date, data;
         bool first = true; //첫번째 로드 시작시에만 붙었을때 체크하기 위함.
         private void bill_period(string type)

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -26,10 +27,26 @@ namespace selvalin
         private MenuStrip menu;
 
         /// <summary>
+        /// The reports and ledgers the report window (DIAGRAM) shows, by the names it takes.
+        /// </summary>
+        private static readonly string[] diagram_names = new string[]
+        {
+            "매출명세서", "거래처별매출현황", "상품별매출현황", "매출처원장_A", "매출처원장_B", "매입명세서", "거래처별매입현황", "상품별매입현황", "매입처원장",
+            "매입매출명세서", "매입매출원장", "매입매출장_일별", "매입매출장_거래처별", "상품단가표", "입고명세서", "입고현황", "출고명세서", "출고현황",
+            "입출고명세서", "품목별입출고명세서", "입출고현황", "수금명세서", "수금현황", "지급명세서", "지급현황", "거래처별미수미지급현황", "미수미지급집계표",
+            "현금명세서", "은행계좌명세서", "은행계좌잔고현황", "어음발생명세서", "어음만기일명세서", "받을어음명세서", "지급어음명세서", "사원별영업현황",
+            "사원별거래처영업현황", "재고현황", "거래처별마진표", "매출카드명세서", "비용수익명세서", "비용수익현황", "채권채무명세서", "채권채무현황", "종합전표현황",
+            "운송비명세서", "세금계산서합계표", "세금계산서발행대장", "매입매출명세서_상세", "은행수수료명세서", "담당별업체매출수금현황", "상품별매출집계표",
+            "상품별매출집계표_상세", "업체별매출집계표", "업체별매출집계표_상세", "업체별상품단가표", "상품별업체단가표", "거래처원장", "거래처원장_상세",
+            "상품별매입집계표_상세", "상품별매입집계표", "업체별매입집계표_상세", "업체별매입집계표", "입장권판매현황"
+        };
+
+        /// <summary>
         /// The menu: each group and the screens it opens, by the names the screens take.
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "환경설정", "사업장변경" },
         };
 
@@ -90,6 +107,20 @@ namespace selvalin
             DataTable admin = Dbconn.Db_load_admin();
             if (admin != null && admin.Rows.Count > 0 && admin.Columns.Contains("web_id"))
                 clsEasyFax.WebID = admin.Rows[0]["web_id"].ToString();
+            if (Dbconn.bill_show)
+                bill_alert();
+        }
+
+        /// <summary>
+        /// Shows the bills due today or earlier, when there are any.
+        /// </summary>
+        private void bill_alert()
+        {
+            BillAlert alert = new BillAlert(this, id, Dbconn);
+            if (alert.count > 0)
+                alert.Show();
+            else
+                alert.Dispose();
         }
 
         /// <summary>
@@ -128,6 +159,21 @@ namespace selvalin
             {
                 case "사업장변경":
                     office_change();
+                    break;
+                case "일계표":
+                    DAILY2 daily = new DAILY2(name, this, id, Dbconn);
+                    if (daily.can_open()) show_child(daily, name);
+                    break;
+                case "일계표(상세포함)":
+                    DAILYDETAIL_NEW detail = new DAILYDETAIL_NEW(name, this, id, Dbconn);
+                    if (detail.can_oepn()) show_child(detail, name);
+                    break;
+                default:
+                    if (Array.IndexOf(diagram_names, name) >= 0)
+                    {
+                        DIAGRAM diagram = new DIAGRAM(name, this, id, Dbconn, false);
+                        if (diagram.can_open()) show_child(diagram, name);
+                    }
                     break;
             }
         }
@@ -205,6 +251,19 @@ namespace selvalin
                 Text = "이지판매 - " + Dbconn.office_title;
                 start_setting();
             }
+        }
+
+        /// <summary>
+        /// Opens a report for one entry: date is the period or "date,kind", text the entry as
+        /// shown, data the entry as "code,name" for the report's first range.
+        /// </summary>
+        public void diagram_show_link(string name, string date, string text, string data)
+        {
+            DIAGRAM diagram = new DIAGRAM(name, this, id, Dbconn, true);
+            diagram.date = date;
+            diagram.text = text;
+            diagram.data = data;
+            if (diagram.can_open()) show_child(diagram, name.Split(',')[0]);
         }
     }
 }
