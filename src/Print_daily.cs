@@ -70,7 +70,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Draws the tables one after another: a table name, its column names, then its rows; a
+        /// Draws the tables one after another: its column names, then its rows; a
         /// table that does not fit goes on to the next page.
         /// </summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)

@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    public class ReportTests
+    {
+        static long Office(MAIN main, string code, string name)
+        {
+            main.Dbconn.ExcuteNonQuery("insert into Office (ocode, onames, oname, otype) values ('" + code + "', '" + name + "', '" + name + "', 2)");
+            return Convert.ToInt64(main.Dbconn.ExcuteScalar("select max(num) from Office"));
+        }
+
+        [Fact]
+        public void CustomerLedgerOpensFromALinkWithTheSaleSlip()
+        {
+            MAIN main = Fixture.NewMain();
+            long office = Office(main, "C01", "가나상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7001, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into Appear (keyindex, atype, adate) values (7001, 2, '" + today + "')");
+
+            main.Show();
+            main.diagram_show_link("거래처원장", "", "가나상사", "C01,가나상사");
+
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            DataTable rows = (DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(diagram, "gridMain").DataSource;
+            DataRow sale = rows.Rows.Cast<DataRow>().Single(r => r["keyindex"].ToString() == "7001");
+            Assert.Equal("11,000", sale["sale"].ToString());
+            Assert.Equal("11,000", sale["result"].ToString());
+            Assert.Equal("(누계)", rows.Rows[rows.Rows.Count - 1]["types"].ToString());
+            Assert.Equal("11,000", rows.Rows[rows.Rows.Count - 1]["sale"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
+        public void BillAlertListsABillDueToday()
+        {
+            MAIN main = Fixture.NewMain();
+            long office = Office(main, "C02", "다라상사");
+            main.Dbconn.ExcuteNonQuery("insert into Calls (call_type, call_price, cdate, out_num, o_num, keyindex, call_option) values (21, 50000, '2020-01-01', 'B-1', " + office + ", 7002, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
+
+            Fixture.Call(main, "bill_alert");
+
+            BillAlert alert = Application.OpenForms.OfType<BillAlert>().Single();
+            Assert.Equal(1, alert.count);
+            ListViewItem bill = Fixture.Field<ListView>(alert, "Listview_bill").Items[0];
+            Assert.Equal("받을어음", bill.Text);
+            Assert.Equal("다라상사", bill.SubItems[4].Text);
+            alert.Close();
+        }
+
+        [Fact]
+        public void DailySummaryCountsTheDaysSales()
+        {
+            MAIN main = Fixture.NewMain();
+            long office = Office(main, "C03", "마바상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7003, 2, '" + today + "', " + office + ", 20000, 22000, 0, 12000, 10000)");
+
+            main.Menu_click("일계표");
+
+            DAILY2 daily = main.MdiChildren.OfType<DAILY2>().Single();
+            DataRow day = Fixture.Field<DataSet>(daily, "ds_daily").Tables["today"].Rows[0];
+            Assert.Equal("1", day["t_salecount"].ToString());
+            Assert.Equal("22,000", day["t_saleprice"].ToString());
+        }
+    }
+}
