@@ -1131,10 +1131,7 @@ namespace selvalin
 
                 // The page is rebuilt in full on every search from strHtml rather than updated in
                 // place.
-                Browser.DocumentText = "";
-                Browser.Document.OpenNew(true);
-                Browser.Document.Write(strHtml);
-                Browser.Refresh();
+                Browser.DocumentText = strHtml;
 
                 // These placeholder rows are added after the HTML is written and after
                 // dataset_fill. The browser never shows them, but ds_print holds these same

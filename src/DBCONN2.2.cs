@@ -451,7 +451,7 @@ namespace selvalin
             Odbccomm.CommandText = "";
             Odbccomm.CommandText = "SELECT bp.bsdate as bsdate,bp.keyindex,office.onames,IF(IsNull(sub_type),'(초기이월)',sub_type) as subtype,pname,unit,unit_price,bp.supply_price as s_price,bp.tax_price as t_price,addinfo FROM ((BuySell_products AS bp ";
             Odbccomm.CommandText += "LEFT JOIN BuySell AS bs ON bp.keyindex=bs.keyindex) ";
-            Odbccomm.CommandText += "LEFT JOIN Office ON office.num=bp.o_num) ";
+            Odbccomm.CommandText += "LEFT JOIN Office AS office ON office.num=bp.o_num) ";
             Odbccomm.CommandText += "LEFT JOIN Products AS pro ON pro.num=bp.p_num ";
             Odbccomm.CommandText += "where " + Diagram_where_pra(whereConvert, where_praConvert, true);
             Odbccomm.CommandText += " order by bp.keyindex,list_num ";

@@ -299,7 +299,8 @@ namespace selvalin
         {
             try
             {
-                for (int i = 0; i < gviewMain.Columns.Count && i < dt.Columns.Count; i++)
+                // A report that needs an entry (a ledger without its customer) gives no table: the grid empties.
+                for (int i = 0; dt != null && i < gviewMain.Columns.Count && i < dt.Columns.Count; i++)
                     gviewMain.Columns[i].FieldName = dt.Columns[i].ColumnName;
                 gridMain.DataSource = dt;
                 ColumnGetVisible();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -8,6 +9,14 @@ namespace selvalin.Tests
 {
     public class ReportTests
     {
+        /// <summary>The main window, with the report layouts (config.xml, config_sum.xml) beside the program.</summary>
+        public static MAIN NewMain()
+        {
+            foreach (string file in new[] { "config.xml", "config_sum.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+            return Fixture.NewMain();
+        }
+
         static long Office(MAIN main, string code, string name)
         {
             main.Dbconn.ExcuteNonQuery("insert into Office (ocode, onames, oname, otype) values ('" + code + "', '" + name + "', '" + name + "', 2)");
@@ -17,7 +26,7 @@ namespace selvalin.Tests
         [Fact]
         public void CustomerLedgerOpensFromALinkWithTheSaleSlip()
         {
-            MAIN main = Fixture.NewMain();
+            MAIN main = NewMain();
             long office = Office(main, "C01", "가나상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7001, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
@@ -39,7 +48,7 @@ namespace selvalin.Tests
         [Fact]
         public void BillAlertListsABillDueToday()
         {
-            MAIN main = Fixture.NewMain();
+            MAIN main = NewMain();
             long office = Office(main, "C02", "다라상사");
             main.Dbconn.ExcuteNonQuery("insert into Calls (call_type, call_price, cdate, out_num, o_num, keyindex, call_option) values (21, 50000, '2020-01-01', 'B-1', " + office + ", 7002, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
 
@@ -56,7 +65,7 @@ namespace selvalin.Tests
         [Fact]
         public void DailySummaryCountsTheDaysSales()
         {
-            MAIN main = Fixture.NewMain();
+            MAIN main = NewMain();
             long office = Office(main, "C03", "마바상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7003, 2, '" + today + "', " + office + ", 20000, 22000, 0, 12000, 10000)");
