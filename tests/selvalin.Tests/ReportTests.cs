@@ -46,7 +46,7 @@ namespace selvalin.Tests
         }
 
         [Fact]
-        public void BillAlertListsABillDueToday()
+        public void BillAlertListsABillDueTodayAndOpensItsExpiryStatement()
         {
             MAIN main = NewMain();
             long office = Office(main, "C02", "다라상사");
@@ -59,7 +59,16 @@ namespace selvalin.Tests
             ListViewItem bill = Fixture.Field<ListView>(alert, "Listview_bill").Items[0];
             Assert.Equal("받을어음", bill.Text);
             Assert.Equal("다라상사", bill.SubItems[4].Text);
+
+            main.Show();
+            bill.Selected = true;
+            Fixture.Call(alert, "Listview_bill_DoubleClick", alert, EventArgs.Empty);
             alert.Close();
+            DIAGRAM expiry = main.MdiChildren.OfType<DIAGRAM>().Single();
+            DataTable rows = (DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(expiry, "gridMain").DataSource;
+            Assert.Equal("B-1", rows.Rows[0]["bnumber"].ToString());
+            Assert.Equal("50,000", rows.Rows[0]["bprice"].ToString());
+            main.Dispose();
         }
 
         [Fact]
@@ -76,6 +85,26 @@ namespace selvalin.Tests
             DataRow day = Fixture.Field<DataSet>(daily, "ds_daily").Tables["today"].Rows[0];
             Assert.Equal("1", day["t_salecount"].ToString());
             Assert.Equal("22,000", day["t_saleprice"].ToString());
+        }
+
+        [Fact]
+        public void DailyDetailListsTheDaysSaleAndPurchase()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C04", "사아상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7004, 2, '" + today + "', " + office + ", 30000, 33000, 0, 33000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7005, 1, '" + today + "', " + office + ", 5000, 5500, 0, 500, 5000)");
+
+            main.Menu_click("일계표(상세포함)");
+
+            DAILYDETAIL_NEW detail = main.MdiChildren.OfType<DAILYDETAIL_NEW>().Single();
+            DataRow sale = Fixture.Field<DataTable>(detail, "dt_sale").Rows[0];
+            DataRow buy = Fixture.Field<DataTable>(detail, "dt_buy").Rows[0];
+            Assert.Equal("사아상사", sale["ds_onames"].ToString());
+            Assert.Equal("33,000", sale["ds_total_price"].ToString());
+            Assert.Equal("5,500", buy["db_total_price"].ToString());
+            Assert.Equal("5,000", buy["db_give_price"].ToString());
         }
     }
 }
