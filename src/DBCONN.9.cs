@@ -179,20 +179,18 @@ namespace selvalin
                     Odbccomm.CommandText = "delete from Orders_products where keyindex=" + num;
                     Odbccomm.ExecuteNonQuery();
                 }
-                else if(type == "분류정보")
+                else if(type == "분류등록")
                 {
                     Odbccomm.CommandText = "delete from Category where num=" + num;
                     Odbccomm.ExecuteNonQuery();
-                    // Margin_cate rows are matched on cate_num alone, for categories and themes
-                    // alike.
                     Odbccomm.CommandText = "delete from Margin_cate where cate_num=" + num;
                     Odbccomm.ExecuteNonQuery();
                 }
-                else if (type == "테마정보")
+                else if (type == "테마등록")
                 {
                     Odbccomm.CommandText = "delete from Tcategory where num=" + num;
                     Odbccomm.ExecuteNonQuery();
-                    Odbccomm.CommandText = "delete from Margin_cate where cate_num=" + num;
+                    Odbccomm.CommandText = "delete from Margin_tcate where cate_num=" + num;
                     Odbccomm.ExecuteNonQuery();
                 }
                 else if (type == "마진율그룹정보")

@@ -341,13 +341,13 @@ namespace selvalin
                         this.icon = "207";
                         return;
                     }
-                    if (this.type == "수당항목명등록")
+                    if (this.type == "수당항목등록")
                     {
                         this.Label_search.Text = "수당항목명:";
                         this.icon = "042";
                         return;
                     }
-                    if (this.type == "공제항목명등록")
+                    if (this.type == "공제항목등록")
                     {
                         this.Label_search.Text = "공제항목명:";
                         this.icon = "044";

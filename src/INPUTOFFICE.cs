@@ -130,6 +130,7 @@ namespace selvalin {
                 Combobox_price_buy.Properties.Items.Add("소매가");
                 Combobox_price_buy.SelectedIndex = 0;
 				Load_user();
+				Load_group();
                 SetFocus();
                 
 			} catch (Exception e) {
@@ -1643,6 +1644,7 @@ namespace selvalin {
 				// Set as a string. The lookup matches it against the "num" column that Load_user
 				// sets as ValueMember.
 				Combobox_uname.EditValue = tem[3];
+				Combobox_group.EditValue = tem[16];
                 Textbox_oname.Text = tem[4];
                 Textbox_phone.Text = tem[5];
                 Textbox_oserial.Text = tem[6];

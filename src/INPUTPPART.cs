@@ -631,9 +631,8 @@ namespace selvalin
         {
             try
             {
-                // number is 0 from the constructor, the key passed to update_setting, or -1 after
-                // clear(), and is handed unchanged to Db_ppart_input.
-                number = -1;
+                // 0 marks a new entry for Db_ppart_input, as in the constructor.
+                number = 0;
                 Textbox_cname.Text = "";
                 Textbox_c_num.Text = "";
                 listb.Visible = false;

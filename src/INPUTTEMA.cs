@@ -495,10 +495,8 @@ namespace selvalin {
 
         private void clear() {
             try {
-                // number is 0 when the form is opened for a new entry, the loaded key after
-                // update_setting, and -1 after a save-and-add. It is passed unchanged to
-                // Db_tema_input.
-                number = -1;
+                // 0 marks a new entry for Db_tema_input, as in the constructor.
+                number = 0;
                 Textbox_cname.Text = "";
                 // Clearing the code fires TextChanged, which empties the list. Until a new code is
                 // typed, the list count is zero and both save buttons do nothing.

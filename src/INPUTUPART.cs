@@ -602,7 +602,12 @@ namespace selvalin
                 {
                     if (Dbconn.Db_upart_input(Textbox_part_num.Text, Textbox_partname.Text, Textbox_content.Text, num, _num))
                     {
-                        // The dialog stays open in new-entry mode for the next department.
+                        // The owner's list shows the saved department; the dialog stays open in
+                        // new-entry mode for the next one.
+                        if (this.Owner is INPUTBASIC)
+                        {
+                            ((INPUTBASIC)this.Owner).Button_search_Click(sender, e);
+                        }
                         clear();
                         form_exit = true;
                     }

@@ -626,9 +626,8 @@ namespace selvalin
 		{
 			try
 			{
-                // number is passed unchanged to Db_m_group_input. It is 0 from the constructor,
-                // the given key after update_setting, and -1 after clear.
-                number = -1;
+                // 0 marks a new entry for Db_m_group_input, as in the constructor.
+                number = 0;
 
 				this.Textbox_cname.Text = "";
 				// Blanking the code empties the list, so saving is blocked until a new code is
