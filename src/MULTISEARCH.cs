@@ -1609,9 +1609,9 @@ namespace selvalin
                 }
             }
 
-            if (this.Owner.Name == "INPUTOTHER")
+            if (this.Owner.Name == "INPUTAMOUNT")
             {
-                INPUTOTHER ctrl = this.Owner as INPUTOTHER;
+                INPUTAMOUNT ctrl = this.Owner as INPUTAMOUNT;
                 if (ctrl != null)
                 {
                     ctrl.diagram_show(names, date, text, data1);

@@ -821,3 +821,13 @@ namespace DevExpress.XtraEditors.Popup
 namespace DevExpress.XtraEditors.ViewInfo { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Container { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemImageEdit
+    {
+        public System.Drawing.Size PopupFormMinSize { get; set; }
+        public bool ShowMenu { get; set; } = true;
+        public bool ShowPopupShadow { get; set; } = true;
+    }
+}

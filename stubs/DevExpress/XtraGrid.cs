@@ -330,8 +330,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
-        public bool AllowAddRows { get; set; }
-        public bool AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
         public DefaultBoolean AllowAddRowsValue { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
@@ -399,7 +399,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowAutoFilterRowItem { get; set; } = true;
         public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
         public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
+        public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowSplitItem { get; set; } = true;
         public bool ShowConditionalFormattingItem { get; set; }
     }
@@ -1351,3 +1351,19 @@ namespace DevExpress.XtraGrid.Blending { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Repository { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Scrolling { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Selection { internal class _Ns { } }
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class GridColumn
+    {
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        public int DetailHeight { get; set; } = 350;
+    }
+}
