@@ -860,3 +860,11 @@ namespace DevExpress.XtraEditors.Popup
 namespace DevExpress.XtraEditors.ViewInfo { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Container { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemImageEdit
+    {
+        public bool ShowPopupShadow { get; set; } = true;
+    }
+}

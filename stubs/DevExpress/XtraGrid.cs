@@ -363,8 +363,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowAddRowsValue { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
         public EditorShowMode EditorShowMode { get; set; }
         public bool AutoExpandAllGroups { get; set; }
     }
@@ -1318,3 +1321,5 @@ namespace DevExpress.XtraGrid.Blending { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Repository { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Scrolling { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Selection { internal class _Ns { } }
+
+
