@@ -1,4 +1,7 @@
 using System;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
 
 namespace easypanme2015Cloud
 {
@@ -13,6 +16,39 @@ namespace selvalin
     public static class clsEasyFax
     {
         public static string WebID { get; set; } = "";
+
+        /// <summary>
+        /// Uploads a file of the application folder to the FTP server of the FtpServer setting,
+        /// into the folder named by type, and returns the name it has there ("" when it failed).
+        /// </summary>
+        public static string FtpUpload(string localFile, FtpType type)
+        {
+            string server = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "ftp://127.0.0.1:2121/";
+            string remote = type.ToString().ToLower() + "/" + localFile;
+            try
+            {
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(new Uri(new Uri(server), remote));
+                request.Method = WebRequestMethods.Ftp.UploadFile;
+                request.UseBinary = true;
+                request.Credentials = new NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["FtpUser"] ?? "anonymous",
+                    System.Configuration.ConfigurationManager.AppSettings["FtpPassword"] ?? "");
+                byte[] data = File.ReadAllBytes(Path.Combine(Application.StartupPath, localFile));
+                request.ContentLength = data.Length;
+                using (Stream stream = request.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                {
+                }
+                return remote;
+            }
+            catch (Exception ex)
+            {
+                SelvaLin_Common.exception(ex.ToString());
+                return "";
+            }
+        }
     }
 
     /// <summary>
