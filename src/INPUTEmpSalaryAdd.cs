@@ -671,7 +671,7 @@ namespace selvalin
                         }
                         catch (DivideByZeroException)
                         {
-                            emp["price_baisc"] = 0;
+                            emp["price_basic"] = 0;
                         }
                         catch (Exception exception)
                         {

@@ -81,6 +81,7 @@ namespace selvalin
             {
                 case "cancel":
                     this.btn_apply_accept.Text = "지급취소";
+                    this.btn_apply_accept.Tag = "cancel";
                     this.btn_print_description.Visible = false;
                     break;
                 case "recv":
@@ -245,6 +246,7 @@ namespace selvalin
             if (checkRow.Length == 0)
             {
                 XtraMessageBox.Show("선택된 사원이 없습니다.");
+                return;
             }
 
             PRINT_REPORT(checkRow, false);

@@ -404,7 +404,7 @@ namespace selvalin
             this.colBenefitsTotal.Caption = "수당총액";
             this.colBenefitsTotal.DisplayFormat.FormatString = "n0";
             this.colBenefitsTotal.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.colBenefitsTotal.FieldName = "price_deduct";
+            this.colBenefitsTotal.FieldName = "price_benefit";
             this.colBenefitsTotal.Name = "colBenefitsTotal";
             this.colBenefitsTotal.Visible = true;
             this.colBenefitsTotal.VisibleIndex = 8;
