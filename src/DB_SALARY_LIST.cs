@@ -535,8 +535,7 @@ namespace selvalin
         }
         
         /// <summary>
-        /// Returns active staff who have no row in Users_Salary_List. The join is on users_num
-        /// alone, so a row from any month counts as present.
+        /// Returns active staff who have no row in Users_Salary_List for the "yyyyMM" month.
         /// </summary>
         static DataTable Select_Add_Users(string salary_date)
         {
@@ -561,7 +560,7 @@ namespace selvalin
                     , ifnull(C.part_name, '') as part_name 
                 from Users A 
                 left outer join Users_Salary_List  B
-                    on A.num = B.users_num
+                    on A.num = B.users_num and date_format(B.salary_date,'%Y%m') = '" + salary_date + @"'
                 left outer join (SELECT num, code_nm1 as part_name FROM com_code where group_code_id = 'Part') as C
                     on A.part_num = C.num
                 where B.num is null
@@ -663,7 +662,7 @@ namespace selvalin
             DataTable dtUsers = DB_SALARY_LIST.Select_Users(salaryDate);
             // When the stored row count and the active staff count disagree, missing rows are
             // added and orphaned rows deleted before listing.
-            if (dt.Rows.Count-1 != dtUsers.Rows.Count)
+            if (dt.Rows.Count != dtUsers.Rows.Count)
             {
                 DataTable dtAddUsers = DB_SALARY_LIST.Select_Add_Users(salaryDate);
 

@@ -378,13 +378,13 @@ namespace selvalin
                     {
                         Dbconn.exception(ex.ToString());
                     }
-                    // The state is compared exactly after trimming. Any value other than "MAX" or
-                    // "MIN" leaves the window in its normal state.
-                    if (ds.Tables["form"].Rows[i]["state"].ToString().Trim() == "MAX")
+                    // The state is compared exactly after trimming. Any value other than "Max" or
+                    // "Mini" (as save_form writes them) leaves the window in its normal state.
+                    if (ds.Tables["form"].Rows[i]["state"].ToString().Trim() == "Max")
                     {
                         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
                     }
-                    else if (ds.Tables["form"].Rows[i]["state"].ToString().Trim() == "MIN")
+                    else if (ds.Tables["form"].Rows[i]["state"].ToString().Trim() == "Mini")
                     {
                         this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
                     }

@@ -604,11 +604,11 @@ namespace selvalin
                     {
                         Dbconn.exception(f.ToString());
                     }
-                    if (ds.Tables["form"].Rows[nu]["state"].ToString().Trim() == "MAX")
+                    if (ds.Tables["form"].Rows[nu]["state"].ToString().Trim() == "Max")
                     {
                         this.WindowState = FormWindowState.Maximized;
                     }
-                    else if (ds.Tables["form"].Rows[nu]["state"].ToString().Trim() == "MIN")
+                    else if (ds.Tables["form"].Rows[nu]["state"].ToString().Trim() == "Mini")
                     {
                         this.WindowState = FormWindowState.Minimized;
                     }

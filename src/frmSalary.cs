@@ -378,8 +378,9 @@ namespace selvalin
 
                 try
                 {
-                    // 메일 발송
-                    CallApiService.SendEmail(new ClsSendEmail
+                    // 메일 발송: SendEmail answers null when the service did not take the mail,
+                    // which is handled as a failed send.
+                    string sent = CallApiService.SendEmail(new ClsSendEmail
                     {
                         file_name = outputImgFile,
                         ord_keyindex = 0,
@@ -393,6 +394,12 @@ namespace selvalin
                         mail_subject = subject,
                         mail_message = content
                     });
+                    if (sent == null)
+                    {
+                        throw new Exception("이메일 전송 실패: " + drMailItem["UNAME"]);
+                    }
+                    // Marks the month's row mailed, which the resend warning reads.
+                    DBCONN_Helper.mdbconn.ExcuteNonQuery("UPDATE Users_Salary_List SET mail_send_yn = '전송' WHERE num = " + Convert.ToInt64(drMailItem["NUM"]));
                 }
                 catch (Exception ex)
                 {
