@@ -14,14 +14,9 @@ using DevExpress.Utils;
 
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraCharts;
-using easypanme2015.Properties;
 
 using DevExpress.XtraGrid.Columns;
-using selvalin.sale;
-using easypanme2015.tax;
-using easypanme2015.common;
 
-using easypanme2015.Util;
 
 namespace selvalin
 {

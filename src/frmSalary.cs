@@ -4,15 +4,12 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraPivotGrid;
 using System.Data;
-using helper;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using System.IO;
 using DevExpress.XtraGrid.Scrolling;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using Salary.Common.Libs.Utils;
-using Salary.Common.Libs.Message;
 
 namespace selvalin
 {

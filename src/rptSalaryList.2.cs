@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using System.Drawing.Imaging;
-using com.nortenix.selvalin.pis.dll;
 using System.Data;
 using DEV = DevExpress.XtraReports.UI;
 

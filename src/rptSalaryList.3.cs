@@ -1,7 +1,6 @@
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 using System.Windows.Forms;
-using easy.apis;
 using MySql.Data.MySqlClient;
 
 

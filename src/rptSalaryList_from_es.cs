@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 
-using easyexeccom;
 
 #endregion
 
