@@ -23,7 +23,7 @@ namespace selvalin
         /// </summary>
         public static string FtpUpload(string localFile, FtpType type)
         {
-            string server = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "ftp://127.0.0.1:2121/";
+            string server = System.Configuration.ConfigurationManager.AppSettings["FtpServer"] ?? "";
             string remote = type.ToString().ToLower() + "/" + localFile;
             try
             {

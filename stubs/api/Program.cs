@@ -67,6 +67,8 @@ namespace SelvalinApi
             {
                 case "cloud": result = Cloud.Handle(req, body); break;
                 case "tax": result = Tax.Handle(req, body); break;
+                case "point": result = Point.Handle(req, body); break;
+                case "email": result = Email.Handle(req, body); break;
                 default: result = Result.Error("unknown service: " + area); break;
             }
             Reply(ctx, watch, result.Ok ? "OK" : "ERROR", result.Message, result.Data, result.Ok ? 200 : 400);
