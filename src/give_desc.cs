@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using DevExpress.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 

@@ -860,3 +860,17 @@ namespace DevExpress.XtraEditors.Popup
 namespace DevExpress.XtraEditors.ViewInfo { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Container { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
+
+namespace DevExpress.XtraEditors.Controls
+{
+    // Lookup columns as the payroll item dialog (INPUTEmpAttr) declares and shows/hides them.
+    public partial class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+            : this(fieldName, caption, width) { Visible = visible; }
+    }
+    public partial class LookUpColumnInfoCollection
+    {
+        public LookUpColumnInfo this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
+    }
+}
