@@ -30,6 +30,7 @@ namespace selvalin
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
         };
 
@@ -130,7 +131,13 @@ namespace selvalin
                     office_change();
                     break;
             }
+            salary_menu_click(name);
         }
+
+        /// <summary>
+        /// The payroll screens (MAIN.Salary.cs; they come into the build with their forms).
+        /// </summary>
+        partial void salary_menu_click(string name);
 
         /// <summary>
         /// Shows a screen as a child window, titled with the company, and keeps its handle.
