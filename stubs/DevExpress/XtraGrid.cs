@@ -1318,3 +1318,12 @@ namespace DevExpress.XtraGrid.Blending { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Repository { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Scrolling { internal class _Ns { } }
 namespace DevExpress.XtraGrid.Selection { internal class _Ns { } }
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnViewOptionsView
+    {
+        /// <summary>Equal neighbouring cells shown as one (the payroll ledger's tax-total grid).</summary>
+        public bool AllowCellMerge { get; set; }
+    }
+}
