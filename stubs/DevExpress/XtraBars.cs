@@ -393,3 +393,13 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraBars.Localization { internal class _Ns { } }
 namespace DevExpress.XtraBars.Alerter { internal class _Ns { } }
+
+namespace DevExpress.XtraBars
+{
+    // The payroll ledger's print menu is initialised with the form (frmSalary.2.Designer.cs).
+    public partial class PopupMenu : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
