@@ -287,7 +287,7 @@ CREATE TABLE IF NOT EXISTS `EmpSalary` (
   `price_benefit` decimal(19,4) DEFAULT 0,
   `amount_max` decimal(19,4) DEFAULT 0,
   `memo_admin` varchar(200) DEFAULT '',
-  `complete_recv` varchar(1) DEFAULT '0',
+  `complete_recv` varchar(10) DEFAULT '',
   PRIMARY KEY (`num`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
 

@@ -609,15 +609,18 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
+        // The date last set, kept while the text shows it: a mask such as "yyyy" or "MM" shows
+        // only part of the date, as the year and month pickers of the payroll plan list do.
+        DateTime? shown;
         public DateTime DateTime
         {
-            get { DateTime d; return DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
-            set { Text = value.ToString(Format); }
+            get { DateTime d; return shown.HasValue && Text == shown.Value.ToString(Format) ? shown.Value : DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
+            set { shown = value; Text = value.ToString(Format); }
         }
         string Format => string.IsNullOrEmpty(props.Mask.EditMask) || props.Mask.EditMask.Length < 2 ? "yyyy-MM-dd" : props.Mask.EditMask;
         public override object EditValue
         {
-            get { DateTime d; return DateTime.TryParse(Text, out d) ? (object)d : null; }
+            get { DateTime d = DateTime; return d != DateTime.MinValue ? (object)d : null; }
             set { if (value is DateTime d) DateTime = d; else base.EditValue = value; }
         }
         public event EventHandler DateTimeChanged;

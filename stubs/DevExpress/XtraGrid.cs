@@ -684,9 +684,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 grid.DataSource = bs;
                 OnBound(grid, null);
                 foreach (var si in SortInfo) si.Column.SortOrder = si.SortOrder;
-                var sort = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "").ToList();
+                // A sorted column whose field the data lacks is left out, as the grid ignores it.
+                var fields = bs?.GetItemProperties(null);
+                var sort = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "" && fields?.Find(c.FieldName, true) != null).ToList();
                 if (bs != null && bs.SupportsSorting && sort.Count > 0)
-                    bs.Sort = string.Join(",", sort.Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")));
+                    // Mono's BindingSource reads plain field names, without brackets.
+                    bs.Sort = string.Join(",", sort.Select(c => c.FieldName + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : "")));
             }
             finally { building = false; }
             RaiseDataSourceChanged();
@@ -981,7 +984,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         void OnCellFormatting(object s, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
+            if (e.RowIndex < 0 || grid.Rows[e.RowIndex].IsNewRow || !(grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
             object v = c.UnboundType == UnboundColumnType.Bound ? e.Value : GetRowCellValue(e.RowIndex, c);
             if (!(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
             {
@@ -1001,7 +1004,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void StyleCell(int rowHandle, GridColumn c, object value, AppearanceObject app) { }
         void OnCellPainting(object s, DataGridViewCellPaintingEventArgs e)
         {
-            if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0 || !(grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
+            // The grid's blank new row is not a data row: no event is raised for it.
+            if (CustomDrawCell == null || e.RowIndex < 0 || e.ColumnIndex < 0 || grid.Rows[e.RowIndex].IsNewRow || !(grid.Columns[e.ColumnIndex].Tag is GridColumn c)) return;
             var app = new AppearanceObject { BackColor = e.CellStyle.BackColor, ForeColor = e.CellStyle.ForeColor, Font = e.CellStyle.Font };
             string text = Convert.ToString(e.FormattedValue);
             var a = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, app, c, e.RowIndex, GetRowCellValue(e.RowIndex, c), text);

@@ -73,3 +73,13 @@ namespace DevExpress.XtraTab
         }
     }
 }
+
+namespace DevExpress.XtraTab
+{
+    // Initialised with its form (the payroll plan list, INPUTEmpSALARY.Designer.cs).
+    public partial class XtraTabControl : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
