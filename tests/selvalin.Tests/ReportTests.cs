@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    public class ReportTests
+    {
+        /// <summary>The main window, with the report layouts (config.xml, config_sum.xml) beside the program.</summary>
+        public static MAIN NewMain()
+        {
+            foreach (string file in new[] { "config.xml", "config_sum.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
+            return Fixture.NewMain();
+        }
+
+        static long Office(MAIN main, string code, string name)
+        {
+            main.Dbconn.ExcuteNonQuery("insert into Office (ocode, onames, oname, otype) values ('" + code + "', '" + name + "', '" + name + "', 2)");
+            return Convert.ToInt64(main.Dbconn.ExcuteScalar("select max(num) from Office"));
+        }
+
+        [Fact]
+        public void CustomerLedgerOpensFromALinkWithTheSaleSlip()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C01", "가나상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7001, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into Appear (keyindex, atype, adate) values (7001, 2, '" + today + "')");
+
+            main.Show();
+            main.diagram_show_link("거래처원장", "", "가나상사", "C01,가나상사");
+
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            DataTable rows = (DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(diagram, "gridMain").DataSource;
+            DataRow sale = rows.Rows.Cast<DataRow>().Single(r => r["keyindex"].ToString() == "7001");
+            Assert.Equal("11,000", sale["sale"].ToString());
+            Assert.Equal("11,000", sale["result"].ToString());
+            Assert.Equal("(누계)", rows.Rows[rows.Rows.Count - 1]["types"].ToString());
+            Assert.Equal("11,000", rows.Rows[rows.Rows.Count - 1]["sale"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
+        public void BillAlertListsABillDueTodayAndOpensItsExpiryStatement()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C02", "다라상사");
+            main.Dbconn.ExcuteNonQuery("insert into Calls (call_type, call_price, cdate, out_num, o_num, keyindex, call_option) values (21, 50000, '2020-01-01', 'B-1', " + office + ", 7002, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
+
+            Fixture.Call(main, "bill_alert");
+
+            BillAlert alert = Application.OpenForms.OfType<BillAlert>().Single();
+            Assert.Equal(1, alert.count);
+            ListViewItem bill = Fixture.Field<ListView>(alert, "Listview_bill").Items[0];
+            Assert.Equal("받을어음", bill.Text);
+            Assert.Equal("다라상사", bill.SubItems[4].Text);
+
+            main.Show();
+            bill.Selected = true;
+            Fixture.Call(alert, "Listview_bill_DoubleClick", alert, EventArgs.Empty);
+            alert.Close();
+            DIAGRAM expiry = main.MdiChildren.OfType<DIAGRAM>().Single();
+            DataTable rows = (DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(expiry, "gridMain").DataSource;
+            Assert.Equal("B-1", rows.Rows[0]["bnumber"].ToString());
+            Assert.Equal("50,000", rows.Rows[0]["bprice"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
+        public void DailySummaryCountsTheDaysSales()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C03", "마바상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7003, 2, '" + today + "', " + office + ", 20000, 22000, 0, 12000, 10000)");
+
+            main.Menu_click("일계표");
+
+            DAILY2 daily = main.MdiChildren.OfType<DAILY2>().Single();
+            DataRow day = Fixture.Field<DataSet>(daily, "ds_daily").Tables["today"].Rows[0];
+            Assert.Equal("1", day["t_salecount"].ToString());
+            Assert.Equal("22,000", day["t_saleprice"].ToString());
+        }
+
+        [Fact]
+        public void DailyDetailListsTheDaysSaleAndPurchase()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C04", "사아상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7004, 2, '" + today + "', " + office + ", 30000, 33000, 0, 33000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7005, 1, '" + today + "', " + office + ", 5000, 5500, 0, 500, 5000)");
+
+            main.Menu_click("일계표(상세포함)");
+
+            DAILYDETAIL_NEW detail = main.MdiChildren.OfType<DAILYDETAIL_NEW>().Single();
+            DataRow sale = Fixture.Field<DataTable>(detail, "dt_sale").Rows[0];
+            DataRow buy = Fixture.Field<DataTable>(detail, "dt_buy").Rows[0];
+            Assert.Equal("사아상사", sale["ds_onames"].ToString());
+            Assert.Equal("33,000", sale["ds_total_price"].ToString());
+            Assert.Equal("5,500", buy["db_total_price"].ToString());
+            Assert.Equal("5,000", buy["db_give_price"].ToString());
+        }
+    }
+}
