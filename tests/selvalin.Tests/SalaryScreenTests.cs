@@ -242,6 +242,7 @@ namespace selvalin.Tests
             using (new MessageBoxes(DialogResult.Yes))
             {
                 var plans = PlanOctober(out MAIN main);
+                string slip = null;
                 Fixture.OnDialog<INPUTEmpSalaryStatusBatch>(batch =>
                 {
                     Fixture.Field<DateEdit>(batch, "findStartDT").DateTime = new DateTime(2024, 10, 1);
@@ -251,12 +252,17 @@ namespace selvalin.Tests
                     Fixture.Call(batch, "apply_click", Fixture.Field<SimpleButton>(batch, "btn_apply_accept"), EventArgs.Empty);
                     Fixture.Field<DateEdit>(batch, "dt_giveday").DateTime = new DateTime(2024, 10, 25);
                     Fixture.Call(batch, "btn_give_confirm_Click", batch, EventArgs.Empty);
+                    // The payslip of the paid plan, previewed under its title.
+                    foreach (DataRow r in Fixture.Field<DataTable>(batch, "SalaryStatusByEmp").Rows) r["Checked"] = true;
+                    Fixture.OnDialog<Print_diagram>(preview => { slip = preview.Text; preview.Close(); });
+                    Fixture.Call(batch, "btn_show_description_Click", batch, EventArgs.Empty);
                     batch.Close();
                 });
 
                 Fixture.Call(plans, "showPrintDialog", plans, null);
 
                 Assert.Equal("2024-10-25", Scalar("SELECT complete_recv FROM EmpSalary"));
+                Assert.Equal("2024년10월분 급여명세서 미리보기", slip);
             }
         }
 
