@@ -74,6 +74,8 @@ namespace DevExpress.XtraReports.UI
             {
                 records++;
                 if (v == null || v == DBNull.Value) continue;
+                // Counting and numbering take any value, as the row numbers bound to codes do.
+                if (Func == SummaryFunc.RecordNumber || Func == SummaryFunc.Count) { n++; continue; }
                 decimal d = Convert.ToDecimal(v);
                 sum += d; n++; max = Math.Max(max, d); min = Math.Min(min, d);
             }
@@ -464,3 +466,14 @@ namespace DevExpress.XtraReports.UI
 }
 
 namespace DevExpress.XtraReports.Parameters { internal class _Ns { } }
+
+namespace DevExpress.XtraReports.UI
+{
+    // Tables and the report are initialised with the report (rptSalaryList's designer parts).
+    public partial class XRTable : System.ComponentModel.ISupportInitialize { }
+    public partial class XtraReport : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -94,6 +94,23 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void LedgerAndPayslipsArePrinted()
+        {
+            using (new MessageBoxes(DialogResult.Yes))
+            {
+                var frm = OpenLedger(out MAIN main);
+                var titles = new List<string>();
+                Fixture.OnDialog<Print_diagram>(preview => { titles.Add(preview.Text); preview.Close(); });
+                Fixture.Call(frm, "PopBtnSalaryPrint_ItemClick", frm, null);
+                Check(frm, "A01", "B02");
+                Fixture.OnDialog<Print_diagram>(preview => { titles.Add(preview.Text); preview.Close(); });
+                Fixture.Call(frm, "PopBtnSalaryPersonalPrint_ItemClick", frm, null);
+
+                Assert.Equal(new[] { "급여대장 미리보기", "급여명세서 미리보기" }, titles);
+            }
+        }
+
+        [Fact]
         public void CheckedRowsAreMarkedPaidAndCancelled()
         {
             using (new MessageBoxes(DialogResult.Yes))
