@@ -205,6 +205,7 @@ namespace selvalin
             this.BarButtonReflash.ItemAppearance.Pressed.Options.UseFont = true;
             this.BarButtonReflash.Name = "BarButtonReflash";
             this.BarButtonReflash.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.BarButtonReflash.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Load_List);
             // 
             // mod_print
             // 
