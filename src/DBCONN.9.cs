@@ -190,7 +190,7 @@ namespace selvalin
                 {
                     Odbccomm.CommandText = "delete from Tcategory where num=" + num;
                     Odbccomm.ExecuteNonQuery();
-                    Odbccomm.CommandText = "delete from Margin_tcate where cate_num=" + num;
+                    Odbccomm.CommandText = "delete from Margin_tcate where tcate_num=" + num;
                     Odbccomm.ExecuteNonQuery();
                 }
                 else if (type == "마진율그룹정보")

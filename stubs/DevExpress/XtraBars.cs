@@ -393,3 +393,12 @@ namespace DevExpress.XtraBars.Ribbon
 
 namespace DevExpress.XtraBars.Localization { internal class _Ns { } }
 namespace DevExpress.XtraBars.Alerter { internal class _Ns { } }
+
+namespace DevExpress.XtraBars
+{
+    public partial class PopupMenu : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}

@@ -830,4 +830,74 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowMenu { get; set; } = true;
         public bool ShowPopupShadow { get; set; } = true;
     }
+    public partial class RepositoryItemCheckEdit
+    {
+        public System.Drawing.Image PictureChecked { get; set; }
+        public System.Drawing.Image PictureUnchecked { get; set; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public partial class LookUpColumnInfoCollection
+    {
+        /// <summary>The column of the given field, or null.</summary>
+        public LookUpColumnInfo this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        System.Windows.Forms.Form dialogOwner;
+
+        /// <summary>
+        /// .NET keeps the form passed to ShowDialog as the dialog's Owner, also when that form is an
+        /// MDI child; Mono hands the MDI parent instead. The dialogs read their opener back through
+        /// Owner, so the form passed in is kept here while the dialog is open.
+        /// </summary>
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            System.Windows.Forms.Form previous = dialogOwner;
+            dialogOwner = owner as System.Windows.Forms.Form;
+            result = null;
+            try { base.ShowDialog(owner); }
+            finally { dialogOwner = previous; }
+            return DialogResult;
+        }
+
+        public new DialogResult ShowDialog() { return ShowDialog(null); }
+
+        DialogResult? result;
+
+        /// <summary>
+        /// .NET closes a modal form only once the handler that set DialogResult has returned, so the
+        /// code's "DialogResult = OK; form_exit = true; Close();" reaches FormClosing with form_exit
+        /// set. Mono closes at once inside the setter; here the close is put off the same way.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return result ?? base.DialogResult; }
+            set
+            {
+                if (Modal && value != DialogResult.None)
+                {
+                    result = value;
+                    BeginInvoke(new MethodInvoker(() => { if (Visible && result.HasValue) base.DialogResult = result.Value; }));
+                }
+                else
+                {
+                    result = null;
+                    base.DialogResult = value;
+                }
+            }
+        }
+
+        public new System.Windows.Forms.Form Owner
+        {
+            get { return dialogOwner ?? base.Owner; }
+            set { base.Owner = value; }
+        }
+    }
 }

@@ -194,7 +194,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowSortValue { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
@@ -801,7 +801,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 dc.Width = Math.Max(c.Width, dc.MinimumWidth);
                 if (OptionsView.ColumnAutoWidth) dc.FillWeight = Math.Max(1, c.Width);
                 dc.ReadOnly = !editable || !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly || (!bound && c.UnboundType == UnboundColumnType.Bound);
-                dc.SortMode = c.OptionsColumn.AllowSort && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                dc.SortMode = c.OptionsColumn.AllowSort != DefaultBoolean.False && OptionsCustomization.AllowSort && bound ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                 switch (c.AppearanceCell.TextOptions.HAlignment)
                 {
