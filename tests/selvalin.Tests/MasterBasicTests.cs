@@ -166,5 +166,21 @@ namespace selvalin.Tests
             Assert.Equal(15m, Convert.ToDecimal(List(margins).Rows[1]["margin"]));
             Assert.Equal(0m, Convert.ToDecimal(List(margins).Rows[0]["margin"]));
         }
+
+        [Fact]
+        public void AccountIsPickedThroughTheSearchWindow()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Bank(bacode,baname,banumber,baurl,person,baact) values('B01','국민은행','123-45','','',1)");
+            string num = main.Dbconn.ExcuteScalar("select num from Bank").ToString();
+            var search = new MULTISEARCH("계좌", "", main.Dbconn);
+            search.Show();
+            var list = Fixture.Field<ListView>(search, "Listview_result");
+            list.Items[0].Selected = true;
+            Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
+
+            Assert.Equal(num, search.select_num);
+            Assert.Equal("국민은행", search.selectname);
+        }
     }
 }
