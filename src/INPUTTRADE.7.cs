@@ -1,0 +1,431 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+namespace selvalin
+{
+    /// <summary>
+    /// The save of the slip, the print data, the code tables and the customer and product boxes.
+    /// </summary>
+    public partial class INPUTTRADE : DevExpress.XtraEditors.XtraForm
+    {
+        #region 저장
+        /// <summary>
+        /// Writes the slip: Appear and BuySell (new) or the BuySell update (keyindex set), then
+        /// every product line (stock through Db_buysell_product_input) and every payment row.
+        /// A slip without a customer is refused.
+        /// </summary>
+        private bool save_input()
+        {
+            try
+            {
+                if (office_num == "" || office_num == "0")
+                {
+                    DevExpress.XtraEditors.XtraMessageBox.Show("거래처를 선택해 주십시요", "정보", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Textbox_office.Focus();
+                    return false;
+                }
+                call_check();
+                fill_money("저장전 처리");
+                Dbconn.dbConnectionCheck(false);
+                string date = dateTimePicker1.DateTime.ToString("u").Substring(0, 10);
+                // BuySell, Appear, product lines and payments share the kind: 1 purchase, 2 sale.
+                int atype = type.Substring(0, 2) == "매입" ? 1 : 2;
+                if (keyindex == -1)
+                {
+                    keyindex = Dbconn.Db_appear_input(date, atype);
+                    if (keyindex == 0)
+                    {
+                        keyindex = -1;
+                        return false;
+                    }
+                    if (!Dbconn.Db_buysell_input(buysell_array(date, atype), keyindex))
+                        return false;
+                }
+                else
+                {
+                    Dbconn.keyindex = keyindex;
+                    Dbconn.delete_products_part(keyindex);
+                    if (!Dbconn.Db_buysell_updates(buysell_array(date, atype), keyindex))
+                        return false;
+                }
+                foreach (object num in del_call)
+                    Dbconn.delete_call_num(num.ToString());
+                del_call = new ArrayList();
+
+                Dbconn.keyindex = keyindex;
+                for (int i = 0; i < Dt_product.Rows.Count; i++)
+                    Dbconn.Db_buysell_product_input(product_array(Dt_product.Rows[i], date, atype), i);
+
+                for (int i = 0; i < decide_datatable.Rows.Count; i++)
+                    Dbconn.Db_inout_call_input(call_array(decide_datatable.Rows[i], date, atype), keyindex);
+
+                strKeyLog = "";
+                form_exit = true;
+                this.Text = type.Substring(0, 2) + "전표수정";
+                Main.start_reflash();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The BuySell row in the layout Db_buysell_input and Db_buysell_updates read.
+        /// </summary>
+        private string[] buysell_array(string date, int atype)
+        {
+            string[] str = new string[19];
+            for (int i = 0; i < str.Length; i++)
+                str[i] = "";
+            str[0] = date;
+            str[1] = office_num;
+            str[2] = user_num;
+            // The tax mode is stored 1-based.
+            str[3] = (Combobox_bamount.SelectedIndex + 1).ToString();
+            str[4] = decom(Textbox_bsupply_price.Text);
+            str[5] = decom(Textbox_amount.Text);
+            str[6] = Dbconn.ConvertInt64(decom(Textbox_sale_price.Text)).ToString();
+            str[7] = decom(Textbox_bproduct_price.Text);
+            str[8] = Dbconn.ConvertInt64(decom(Textbox_betc_price.Text)).ToString();
+            str[9] = decom(Textbox_card_price.Text);
+            str[10] = decom(Textbox_bprice.Text);
+            str[11] = atype.ToString();
+            str[14] = Textbox_baamount.Text;
+            str[15] = memo_text;
+            str[16] = decom(Textbox_bright_price.Text);
+            str[17] = decom(Textbox_bnright_price.Text);
+            str[18] = one_memo;
+            return str;
+        }
+
+        /// <summary>
+        /// One product line in the layout Db_buysell_product_input reads.
+        /// </summary>
+        private string[] product_array(DataRow dr, string date, int atype)
+        {
+            string[] str = new string[15];
+            str[0] = dr["pnum"].ToString();
+            str[1] = office_num;
+            str[2] = user_num;
+            str[3] = decom(dr["unit"].ToString());
+            str[4] = decom(dr["stock_price"].ToString());
+            str[5] = (Combobox_bamount.SelectedIndex + 1).ToString();
+            str[6] = Convert_type(dr["sub_type"].ToString()).ToString();
+            str[7] = str[3];
+            str[8] = date;
+            str[9] = atype.ToString();
+            str[10] = Textbox_baamount.Text;
+            str[11] = decom(dr["supply_price"].ToString());
+            str[12] = decom(dr["tax_price"].ToString());
+            str[13] = dr["price_type"].ToString();
+            str[14] = dr["memo"].ToString();
+            return str;
+        }
+
+        /// <summary>
+        /// One payment row (decide_datatable: code, amount, kind, out num/name/number, in
+        /// num/name/number, option, rate or bill, update, num, charge) in the layout
+        /// Db_inout_call_input reads.
+        /// </summary>
+        private string[] call_array(DataRow dr, string date, int atype)
+        {
+            string[] str = new string[18];
+            for (int i = 0; i < str.Length; i++)
+                str[i] = "";
+            int code = Convert.ToInt32(dr["call_type"].ToString());
+            if (code < 10)
+                str[0] = "현금";
+            else if (code < 20)
+                str[0] = "은행";
+            else if (code < 30)
+                str[0] = "어음";
+            else
+                str[0] = "카드";
+            str[1] = atype.ToString();
+            str[2] = date;
+            str[3] = office_num;
+            str[4] = user_num;
+            str[6] = code.ToString();
+            str[7] = decom(dr["call_price"].ToString());
+            switch (str[0])
+            {
+                case "현금":
+                    str[8] = dr["call_option"].ToString();
+                    break;
+                case "은행":
+                    str[8] = dr["out__num"].ToString();
+                    str[9] = dr["out_number"].ToString();
+                    str[10] = dr["in__num"].ToString();
+                    str[11] = dr["in_number"].ToString();
+                    str[12] = dr["call_option"].ToString();
+                    str[17] = dr["charge"].ToString();
+                    break;
+                case "어음":
+                    str[5] = dr["out__num"].ToString();
+                    str[8] = dr["call_option"].ToString();
+                    str[10] = dr["card_per"].ToString();
+                    break;
+                case "카드":
+                    str[5] = dr["out__num"].ToString();
+                    str[8] = dr["call_option"].ToString();
+                    str[9] = dr["card_per"].ToString();
+                    break;
+            }
+            str[16] = dr["num"].ToString();
+            return str;
+        }
+        #endregion
+
+        #region 인쇄자료
+        /// <summary>
+        /// Fills Ds_data for the tax invoice ("세금") or the statement ("거래"): the customer
+        /// (users), the lines (datas), the totals (tran_sub) and the balances (other).
+        /// </summary>
+        private void DataSet_input(string kind)
+        {
+            try
+            {
+                Ds_data = new DataSet("print");
+                Dt_users = Ds_data.Tables.Add("users");
+                foreach (string c in new string[] { "cnumber", "cnames", "cname", "caddress", "coption1", "coption2", "cphone", "cfax", "cemail", "date", "user" })
+                    Dt_users.Columns.Add(c);
+                string[] o = Dbconn.Db_office_load(Convert.ToInt32(office_num));
+                Dt_users.Rows.Add(o[6], o[1], o[4], o[11] + " " + o[12], o[14], o[15], o[5], o[8], o[9],
+                    dateTimePicker1.DateTime.ToString("yyyy-MM-dd"), Textbox_user.Text);
+
+                Dt_datas = Ds_data.Tables.Add("datas");
+                foreach (string c in new string[] { "월", "일", "상품명", "규격", "수량", "단가", "공급가액", "세액", "단위", "제품코드", "메모" })
+                    Dt_datas.Columns.Add(c);
+                long supply = 0, tax = 0;
+                foreach (DataRow dr in Dt_product.Rows)
+                {
+                    Dt_datas.Rows.Add(dateTimePicker1.DateTime.Month.ToString(), dateTimePicker1.DateTime.Day.ToString(),
+                        dr["pname"], dr["pstandard"], com(dr["unit"].ToString(), true, "unit"), com(dr["stock_price"].ToString(), true, "price"),
+                        com_clong(dr["supply_price"].ToString(), true), com_clong(dr["tax_price"].ToString(), true), dr["punit"], dr["pcode"], dr["memo"]);
+                    supply += Dbconn.ConvertInt64(decom(dr["supply_price"].ToString()));
+                    tax += Dbconn.ConvertInt64(decom(dr["tax_price"].ToString()));
+                }
+
+                Dt_transub = Ds_data.Tables.Add("tran_sub");
+                Dt_transub.Columns.Add("all_supply");
+                Dt_transub.Columns.Add("all_tax");
+                Dt_transub.Columns.Add("all_total");
+                Dt_transub.Rows.Add(com_clong(supply.ToString(), true), com_clong(tax.ToString(), true), com_clong((supply + tax).ToString(), true));
+
+                // The balance before this slip, this slip's unpaid part and the sum of the two.
+                Dt_other = Ds_data.Tables.Add("other");
+                foreach (string c in new string[] { "kind", "tran_number", "tran_bremain", "tran_nright", "tran_remain", "memo" })
+                    Dt_other.Columns.Add(c);
+                long before = type.Substring(0, 2) == "매입" ? office_price_out : office_price_in;
+                long nright = Dbconn.ConvertInt64(decom(Textbox_bnright_price.Text));
+                Dt_other.Rows.Add(kind, "", com_clong(before.ToString(), true), com_clong(nright.ToString(), true),
+                    com_clong((before + nright).ToString(), true), one_memo);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+        #endregion
+
+        #region 코드
+        /// <summary>
+        /// The label of a payment code, as accounts_set_sale/buy read it back.
+        /// </summary>
+        private string type_print(int code)
+        {
+            switch (code)
+            {
+                case 1: return "현금입금";
+                case 2: return "현금출금";
+                case 11: return "자사현금을 예입";
+                case 12: return "현금을 인출";
+                case 13: return "은행으로 수금";
+                case 14: return "은행으로 지급";
+                case 15: return "자사통장간 이체";
+                case 21: return "어음수취";
+                case 22: return "어음발행";
+                case 23: return "어음양도";
+                case 31: return "카드입금";
+                case 32: return "카드출금";
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// The code of a line kind. The shared labels (기증, 대여, 샘플, 지원) take the code of the
+        /// slip's side, and text not in the list is the slip's own kind.
+        /// </summary>
+        public int Convert_type(string str)
+        {
+            bool buy = type.Substring(0, 2) == "매입";
+            switch (str)
+            {
+                case "매출": return (int)TYPE.SALE;
+                case "반품출": return (int)TYPE.SALE_RETURN;
+                case "매입": return (int)TYPE.PURCHASE;
+                case "반품입": return (int)TYPE.PURCHASE_RETURN;
+                case "기증": return buy ? (int)TYPE.PURCHASE_PRESENTATION : (int)TYPE.SALE_PRESENTATION;
+                case "대여": return buy ? (int)TYPE.PURCHASE_RENTAL : (int)TYPE.SALE_RENTAL;
+                case "샘플": return buy ? (int)TYPE.PURCHASE_SAMPLE : (int)TYPE.SALE_SAMPLE;
+                case "지원": return buy ? (int)TYPE.PURCHASE_ALBINIZATION : (int)TYPE.SALE_ALBINIZATION;
+            }
+            return buy ? (int)TYPE.PURCHASE : (int)TYPE.SALE;
+        }
+
+        /// <summary>
+        /// The label of a line kind code; codes not in the list give the SALE label.
+        /// </summary>
+        public string Convert_type2(int code)
+        {
+            switch ((TYPE)code)
+            {
+                case TYPE.SALE_RETURN: return "반품출";
+                case TYPE.SALE_PRESENTATION:
+                case TYPE.PURCHASE_PRESENTATION: return "기증";
+                case TYPE.SALE_RENTAL:
+                case TYPE.PURCHASE_RENTAL: return "대여";
+                case TYPE.SALE_SAMPLE:
+                case TYPE.PURCHASE_SAMPLE: return "샘플";
+                case TYPE.SALE_ALBINIZATION:
+                case TYPE.PURCHASE_ALBINIZATION: return "지원";
+                case TYPE.PURCHASE: return "매입";
+                case TYPE.PURCHASE_RETURN: return "반품입";
+            }
+            return "매출";
+        }
+        #endregion
+
+        #region 거래처,상품 정보
+        /// <summary>
+        /// Shows the customer's phone, fax, credit limit and last trade date, and keeps its
+        /// balances without this slip for Fill_office_price.
+        /// </summary>
+        private void Fill_office_data(string o_num)
+        {
+            try
+            {
+                if (o_num == "" || o_num == "0")
+                    return;
+                string[] a = Dbconn.Db_load_office_data(o_num + "," + keyindex);
+                olimit_price = Dbconn.ConvertInt64(a[0]);
+                Textbox_olimit_price.Text = com_clong(olimit_price.ToString(), true);
+                Textbox_ophone.Text = a[1];
+                Textbox_ofax.Text = a[2];
+                Textbox_ordate.Text = a[3];
+                office_price_in = Dbconn.ConvertInt64(a[4]);
+                office_price_out = Dbconn.ConvertInt64(a[5]);
+                Fill_office_price();
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The customer's balance before this slip and after it (plus this slip's unpaid part).
+        /// </summary>
+        private void Fill_office_price()
+        {
+            try
+            {
+                if (office_num == "" || office_num == "0")
+                    return;
+                long before = type.Substring(0, 2) == "매입" ? office_price_out : office_price_in;
+                Textbox_adabt.Text = com_clong(before.ToString(), true);
+                Textbox_ogive.Text = com_clong((before + Dbconn.ConvertInt64(decom(Textbox_bnright_price.Text))).ToString(), true);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Shows the stock, the safe stock, the last price and date and the stock value of one
+        /// product.
+        /// </summary>
+        private void Fill_product_data(string p_num)
+        {
+            try
+            {
+                if (p_num == "")
+                    return;
+                DataTable t = Dbconn.Db_product_infor(p_num, office_num, type.Substring(0, 2));
+                if (t.Rows.Count == 0)
+                    return;
+                DataRow r = t.Rows[0];
+                Textbox_pnow_unit.Text = com(r["pnow_unit"].ToString(), true, "unit");
+                Textbox_pright_unit.Text = com(r["pright_unit"].ToString(), true, "unit");
+                Textbox_lastsale.Text = r["last_date"].ToString();
+                Textbox_lastprice.Text = com(r["last_price"].ToString(), true, "price");
+                Textbox_stock_price.Text = com_clong(r["stock_price"].ToString(), true);
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+        #endregion
+
+        #region 버튼
+        private void Button_addproduct_Click(object sender, EventArgs e)
+        {
+            add_product();
+        }
+
+        private void Item_product_fix_Click(object sender, EventArgs e)
+        {
+            fix_product(false);
+        }
+
+        /// <summary>
+        /// Removes the focused product line.
+        /// </summary>
+        private void Button_remove_Click(object sender, EventArgs e)
+        {
+            delete_product();
+            form_exit = false;
+        }
+
+        /// <summary>
+        /// Removes the selected payment. A saved one is kept in del_call and deleted on save.
+        /// </summary>
+        private void Button_del_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Listview_acount.SelectedItems.Count == 0)
+                    return;
+                int index = Listview_acount.SelectedItems[0].Index;
+                if (decide_datatable.Rows[index]["num"].ToString() != "")
+                    del_call.Add(decide_datatable.Rows[index]["num"].ToString());
+                decide_datatable.Rows.RemoveAt(index);
+                Listview_acount.Items.RemoveAt(index);
+                form_exit = false;
+                fill_money("결제삭제후 처리");
+            }
+            catch (Exception ex)
+            {
+                Dbconn.exception(ex.ToString());
+            }
+        }
+
+        private void Button_search_office_Click(object sender, EventArgs e)
+        {
+            Textbox_office_KeyUp(sender, new KeyEventArgs(Keys.F12));
+        }
+
+        private void Button_search_user_Click(object sender, EventArgs e)
+        {
+            Textbox_user_KeyUp(sender, new KeyEventArgs(Keys.F12));
+        }
+        #endregion
+    }
+}
