@@ -7,10 +7,8 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors.Controls;
-using CrossCert;
 using System.Security.Principal;
 
-using NetFwTypeLib;
 using System.Data.Odbc;
 using System.Drawing.Printing;
 

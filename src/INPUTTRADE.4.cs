@@ -5,7 +5,6 @@ using System.Management;
 using System.Timers;
 using System.Windows.Forms;
 using System.Data;
-using selvalin.selvalinTableAdapters;
 using System.Web;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
