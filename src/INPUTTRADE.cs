@@ -594,11 +594,11 @@ namespace selvalin
                 {
                     memo_text = a[13];
                     one_memo = a[14];
-                    this.Textbox_baamount.Text = a[8];
+                    this.Textbox_baamount.Text = Dbconn.ConvertInt64(a[8]).ToString();
                 }
                 else
                 {
-                    this.Textbox_baamount.Text = a[12];
+                    this.Textbox_baamount.Text = Dbconn.ConvertInt64(a[12]).ToString();
                 }
 
                 // For example, a stored mode of 2 selects index 1, "부가세포함".

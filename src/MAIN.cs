@@ -30,6 +30,7 @@ namespace selvalin
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "전표", "매출전표", "매입전표" },
             new string[] { "환경설정", "사업장변경" },
         };
 
@@ -129,6 +130,10 @@ namespace selvalin
                 case "사업장변경":
                     office_change();
                     break;
+                case "매출전표":
+                case "매입전표":
+                    trade_open(name, -1, true);
+                    break;
             }
         }
 
@@ -205,6 +210,44 @@ namespace selvalin
                 Text = "이지판매 - " + Dbconn.office_title;
                 start_setting();
             }
+        }
+
+        /// <summary>
+        /// Opens a saved slip (jin) or an estimate/order (not jin) in the slip window: the order
+        /// becomes a new slip of its side.
+        /// </summary>
+        public void update_trade(long keyindex, string type, bool jin)
+        {
+            trade_open(type, keyindex, jin);
+        }
+
+        /// <summary>
+        /// The slip window for a type, new (keyindex -1) or loaded (MAIN.Trade.cs, built with the
+        /// slip files).
+        /// </summary>
+        partial void trade_open(string type, long keyindex, bool jin);
+
+        /// <summary>A slip was saved: the lists open beside it show it.</summary>
+        public void update_list(long keyindex)
+        {
+            start_reflash();
+        }
+
+        /// <summary>Whether a slip window stays open for the next slip after a save.</summary>
+        public bool asign = true;
+
+        public bool asign_check()
+        {
+            return asign;
+        }
+
+        /// <summary>
+        /// After a save: the open screens repaint with the new figures.
+        /// </summary>
+        public void start_reflash()
+        {
+            foreach (Form child in MdiChildren)
+                child.Refresh();
         }
     }
 }

@@ -73,3 +73,12 @@ namespace DevExpress.XtraTab
         }
     }
 }
+
+namespace DevExpress.XtraTab
+{
+    public partial class XtraTabControl : System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
