@@ -112,9 +112,8 @@ namespace selvalin
             {
                 String[] sendData = new string[8];
                 sendData[0] = "";
-                // Only an exact "매출" gets "1". Any other type, including an unexpected one, gets
-                // "5".
-                if (type == "매출")
+                // A sales slip gets "1", a purchase slip "5".
+                if (type.Substring(0, 2) == "매출")
                     sendData[1] = "1";
                 else
                     sendData[1] = "5";

@@ -302,12 +302,12 @@ namespace selvalin
                 {
                     row["pdate"] = this.dateTimePicker1.DateTime.ToString("u").Substring(0, 10);
                     // The "u" format starts with "yyyy-MM-dd", so Substring(0, 8) is "yyyy-MM-"
-                    // and the serial is looked up per month. The fallback appends "0001", which
-                    // gives exactly the 12 characters the length check expects.
+                    // and the serial is looked up per month. A valid serial is 15 characters; the
+                    // fallback is the prefix plus "0001-01", as save_tax builds it.
                     row["tax_number"] = this.Dbconn.Db_tax_serial(this.dateTimePicker1.DateTime.ToString("u").Substring(0, 8), str);
-                    if (row["tax_number"].ToString().Length != 12)
+                    if (row["tax_number"].ToString().Length != 15)
                     {
-                        row["tax_number"] = this.dateTimePicker1.DateTime.ToString("u").Substring(0, 8) + "0001";
+                        row["tax_number"] = this.dateTimePicker1.DateTime.ToString("u").Substring(0, 8) + "0001-01";
                     }
                     this.tax_number = row["tax_number"].ToString();
                 }
@@ -1126,9 +1126,8 @@ namespace selvalin
             {
                 if ((this.Listview_acount.Items.Count == 0) && ((this.dt_config.Rows[0]["autocash"].ToString() == "True") && (XtraMessageBox.Show("대금을 현금결제 처리하겠습니까?", "정보", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)))
                 {
-                    // This is an exact match on "매입전표", unlike the prefix test in tax_save. Any
-                    // other type, including other purchase types, gets direction "1".
-                    if (this.type == "매입전표")
+                    // A purchase pays out (cash code 2); a sale takes in (1).
+                    if (this.type.Substring(0, 2) == "매입")
                     {
                         strArray[0] = "2";
                     }

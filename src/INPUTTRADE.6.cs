@@ -20,7 +20,7 @@ namespace selvalin
         private void apply_discount(int select_num, double sales)
         {
             string str = "0";
-            str = this.com((Convert.ToDouble(this.Dt_product.Rows[select_num]["stock_price"].ToString()) * ((100.0 - sales) / 100.0)).ToString(), false, this.price);
+            str = this.com((Convert.ToDouble(this.Dt_product.Rows[select_num]["stock_price"].ToString()) * ((100.0 - sales) / 100.0)).ToString(), false, "price");
             // Supply and tax are worked out from the already formatted discounted price, not from
             // the raw product.
             string[] strArray = this.tax_calculate((Convert.ToDouble(str) * Convert.ToDouble(this.Dt_product.Rows[select_num]["unit"].ToString())).ToString());

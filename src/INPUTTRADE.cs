@@ -636,7 +636,7 @@ namespace selvalin
                 }
                 // Only sales enable the tax and transport links. Other types just show the tax
                 // link.
-                if (type == "매출" || type == "매출전표작성")
+                if (type.Substring(0, 2) == "매출")
                 {
                     this.Link_tax.Enabled = true;
                     this.Link_tran1.Enabled = true;

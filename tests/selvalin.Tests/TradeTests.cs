@@ -202,6 +202,26 @@ namespace selvalin.Tests
         }
 
         [Fact(Skip = WaitsForSearch)]
+        public void DiscountOnAllLinesLowersTheirPrices()
+        {
+            MAIN main = NewCompany();
+            Form slip = Slip(main, "매출전표");
+            PickCustomer(slip, "Buyer");
+            AddLine(slip, "Pen", "2", null);
+            AddLine(slip, "Ink", "2", null);
+            Fixture.OnDialog<INPUTTRADE_SALE>(d =>
+            {
+                F<TextEdit>(d, "Textbox_sales").Text = "10";
+                F<SimpleButton>(d, "button1").PerformClick();
+            });
+            F<SimpleButton>(slip, "Link_discount").PerformClick();
+            // 2 x 900 + 2 x 450 = 2,700 supply, 270 VAT.
+            Assert.Equal("2,970", F<TextEdit>(slip, "Textbox_bprice").Text);
+            Save(slip);
+            Assert.Equal("900,450", Text("select group_concat(round(unit_price) order by list_num) from BuySell_products"));
+        }
+
+        [Fact(Skip = WaitsForSearch)]
         public void SlipWithoutCustomerIsRefused()
         {
             MAIN main = NewCompany();
