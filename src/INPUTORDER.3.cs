@@ -407,23 +407,21 @@ namespace selvalin
             return str.Replace(",", "");
         }
         /// <summary>
-        /// Text not in the list maps to SALE.
+        /// Text not in the list maps to SALE. The shared labels (기증, 대여, 샘플, 지원) take the
+        /// purchase codes on a purchase order.
         /// </summary>
         public int Convert_type(string str)
         {
             try {
+                bool buy = type.Substring(0, 2) == "발주";
                 if (str == "매출") return (int)TYPE.SALE;
                 else if (str == "반품출") return (int)TYPE.SALE_RETURN;
-                else if (str == "기증") return (int)TYPE.SALE_PRESENTATION;
-                else if (str == "대여") return (int)TYPE.SALE_RENTAL;
-                else if (str == "샘플") return (int)TYPE.SALE_SAMPLE;
-                else if (str == "지원") return (int)TYPE.SALE_ALBINIZATION;
+                else if (str == "기증") return buy ? (int)TYPE.PURCHASE_PRESENTATION : (int)TYPE.SALE_PRESENTATION;
+                else if (str == "대여") return buy ? (int)TYPE.PURCHASE_RENTAL : (int)TYPE.SALE_RENTAL;
+                else if (str == "샘플") return buy ? (int)TYPE.PURCHASE_SAMPLE : (int)TYPE.SALE_SAMPLE;
+                else if (str == "지원") return buy ? (int)TYPE.PURCHASE_ALBINIZATION : (int)TYPE.SALE_ALBINIZATION;
                 else if (str == "매입") return (int)TYPE.PURCHASE;
                 else if (str == "반품입") return (int)TYPE.PURCHASE_RETURN;
-                else if (str == "기증") return (int)TYPE.PURCHASE_PRESENTATION;
-                else if (str == "대여") return (int)TYPE.PURCHASE_RENTAL;
-                else if (str == "샘플") return (int)TYPE.PURCHASE_SAMPLE;
-                else if (str == "지원") return (int)TYPE.PURCHASE_ALBINIZATION;
             }catch(Exception ex){ Dbconn.exception(ex.ToString());}
             return (int)TYPE.SALE;
         }

@@ -16,6 +16,8 @@ namespace selvalin.Tests
     {
         /// <summary>INPUTTRADE comes into the build with MULTISEARCH and INPUTOFFICE (issue 3); then drop the Skip.</summary>
         const string WaitsForSearch = "INPUTTRADE waits for MULTISEARCH and INPUTOFFICE";
+        /// <summary>INPUTORDER also waits for REGISTER (issue 8) and Print_diagram's clsExcel.</summary>
+        const string WaitsForRegister = "INPUTORDER waits for MULTISEARCH, REGISTER and clsExcel";
 
         static object Scalar(string sql) { return Fixture.Scalar(Fixture.CompanyDb, sql); }
         static string Text(string sql) { return Convert.ToString(Scalar(sql)); }
@@ -26,7 +28,7 @@ namespace selvalin.Tests
             var config = new DataSet("config");
             var form = config.Tables.Add("form");
             foreach (var c in new[] { "name", "x", "y", "width", "height", "state" }) form.Columns.Add(c);
-            foreach (var t in new[] { "매출전표", "매입전표" })
+            foreach (var t in new[] { "매출전표", "매입전표", "견적서관리", "발주서관리" })
             {
                 form.Rows.Add(t, "0", "0", "1000", "700", "0");
                 var grid = config.Tables.Add(t);
@@ -219,6 +221,42 @@ namespace selvalin.Tests
             Assert.Equal("2,970", F<TextEdit>(slip, "Textbox_bprice").Text);
             Save(slip);
             Assert.Equal("900,450", Text("select group_concat(round(unit_price) order by list_num) from BuySell_products"));
+        }
+
+        /// <summary>An estimate or purchase order as REGISTER opens it, with one line, saved.</summary>
+        static long SaveOrder(MAIN main, string type, string unit)
+        {
+            var order = (Form)Activator.CreateInstance(typeof(MAIN).Assembly.GetType("selvalin.INPUTORDER"), type, main.Dbconn, main);
+            order.Show();
+            PickCustomer(order, "Buyer");
+            AddLine(order, "Pen", unit, "800");
+            F<SimpleButton>(order, "Button_save").PerformClick();
+            return Convert.ToInt64(Scalar("select max(keyindex) from Orders"));
+        }
+
+        [Fact(Skip = WaitsForRegister)]
+        public void EstimateIsSavedAndTurnedIntoASalesSlip()
+        {
+            MAIN main = NewCompany();
+            long key = SaveOrder(main, "견적서관리", "3");
+            Assert.Equal("2|1|2400|240|2640", Text("select concat_ws('|',atype,o_num,round(supply_price),round(amount_price),round(total_price)) from Orders"));
+            Assert.Equal("1|3|800", Text("select concat_ws('|',p_num,round(unit),round(unit_price)) from Orders_products"));
+
+            main.update_trade(key, "견적서관리", false);
+            Form slip = main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE");
+            Assert.Equal("2,640", F<TextEdit>(slip, "Textbox_bprice").Text);
+            Save(slip);
+            Assert.Equal("2|1|2640", Text("select concat_ws('|',atype,o_num,round(total_price)) from BuySell"));
+            Assert.Equal("1|3|800", Text("select concat_ws('|',sub_type,round(unit),round(unit_price)) from BuySell_products"));
+        }
+
+        [Fact(Skip = WaitsForRegister)]
+        public void PurchaseOrderIsSavedAsAnOrder()
+        {
+            MAIN main = NewCompany();
+            SaveOrder(main, "발주서관리", "5");
+            Assert.Equal("1|4000|4400", Text("select concat_ws('|',atype,round(supply_price),round(total_price)) from Orders"));
+            Assert.Equal("7|5", Text("select concat_ws('|',sub_type,round(unit)) from Orders_products"));
         }
 
         [Fact(Skip = WaitsForSearch)]
