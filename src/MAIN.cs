@@ -30,7 +30,7 @@ namespace selvalin
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
-            new string[] { "전표", "매출전표", "매입전표" },
+            new string[] { "전표", "매출전표", "매입전표", "조립전표" },
             new string[] { "환경설정", "사업장변경" },
         };
 
@@ -134,6 +134,9 @@ namespace selvalin
                 case "매입전표":
                     trade_open(name, -1, true);
                     break;
+                case "조립전표":
+                    bom_open(-1);
+                    break;
             }
         }
 
@@ -226,6 +229,17 @@ namespace selvalin
         /// slip files).
         /// </summary>
         partial void trade_open(string type, long keyindex, bool jin);
+
+        /// <summary>
+        /// Opens a saved assembly slip in the assembly window.
+        /// </summary>
+        public void update_bom(long keyindex)
+        {
+            bom_open(keyindex);
+        }
+
+        /// <summary>The assembly window, new (keyindex -1) or loaded (MAIN.Trade.cs).</summary>
+        partial void bom_open(long keyindex);
 
         /// <summary>A slip was saved: the lists open beside it show it.</summary>
         public void update_list(long keyindex)

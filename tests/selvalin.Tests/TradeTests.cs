@@ -260,6 +260,42 @@ namespace selvalin.Tests
         }
 
         [Fact(Skip = WaitsForSearch)]
+        public void AssemblySlipTakesItsPartsAndAddsTheSet()
+        {
+            MAIN main = NewCompany();
+            // A kit is one pen and two inks.
+            Scalar("insert into Products(num,pcode,pname,punit,box) values(3,'K1','Kit','set',1)");
+            Scalar("insert into Bom(p_num,sp_num,sp_unit) values(3,1,1),(3,2,2)");
+            main.Menu_click("조립전표");
+            Form bom = main.OwnedForms.Last(f => f.GetType().Name == "INPUTBOM");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ADDPRODUCT_BOM");
+                if (d == null) return;
+                timer.Stop();
+                F<TextEdit>(d, "Textbox_p_num").Text = "Kit";
+                Fixture.Call(d, "Textbox_p_num_KeyUp", d, new KeyEventArgs(Keys.K));
+                F<ListBox>(d, "Listbox_product").SelectedIndex = 0;
+                Fixture.Call(d, "Listbox_product_KeyUp", d, new KeyEventArgs(Keys.Return));
+                F<TextEdit>(d, "Textbox_unit").Text = "2";
+                Fixture.Call(d, "Button_addproduct_Click", d, EventArgs.Empty);
+            };
+            timer.Start();
+            Fixture.Call(bom, "Link_add_Click", bom, EventArgs.Empty);
+            Fixture.Call(bom, "Button_save_Click", bom, EventArgs.Empty);
+
+            long key = Convert.ToInt64(Scalar("select keyindex from BuySell where atype=7"));
+            Assert.Equal("7,21,3,2|6,20,1,2|6,20,2,4", Text("select group_concat(concat_ws(',',atype,sub_type,p_num,round(unit)) order by atype desc,p_num separator '|') from BuySell_products"));
+            Assert.Equal(2.0, main.Dbconn.product_remain_unit("3"));
+            Assert.Equal(-4.0, main.Dbconn.product_remain_unit("2"));
+
+            main.update_bom(key);
+            Form again = main.OwnedForms.Last(f => f.GetType().Name == "INPUTBOM");
+            Assert.Equal(1, F<DataTable>(again, "dt").Rows.Count);
+        }
+
+        [Fact(Skip = WaitsForSearch)]
         public void SlipWithoutCustomerIsRefused()
         {
             MAIN main = NewCompany();
