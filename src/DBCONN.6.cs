@@ -646,18 +646,16 @@ namespace selvalin
 
             try
             {
+                // The lines are read before they are deleted: rows with sub_type 8 read with their
+                // unit negated, and the ordering fixes which row the restoring loop visits first.
+                Odbccomm.CommandText = "select IF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now + " order by bsdate,keyindex,num desc";
+                Odbcadapter.SelectCommand = Odbccomm;
+                Odbcadapter.Fill(dt);
                 Odbccomm.CommandText = "delete from BuySell_products where keyindex=" + keyindex_now;
                 // Restocking runs only when the delete actually removed rows and bool_stack_price
                 // is true.
                 if (Odbccomm.ExecuteNonQuery() != 0 && bool_stack_price==true)
                 {
-                    // Rows with sub_type 8 read with their unit negated. The ordering fixes which
-                    // row the restoring loop visits first.
-                    Odbccomm.CommandText = "select IF(sub_type=8,unit*-1,unit) as units,p_num,sub_type from BuySell_products where keyindex=" + keyindex_now + " order by bsdate,keyindex,num desc";
-
-                    Odbcadapter.SelectCommand = Odbccomm;
-
-                    Odbcadapter.Fill(dt);
                     Double buy_unit, sc_unit;
                     Int32 sc_length;
                     for (Int32 dt_row = 0; dt_row < dt.Rows.Count; dt_row++)

@@ -146,6 +146,13 @@ namespace selvalin.Tests
             Save(slip);
             Assert.Equal("600", Text("select round(stock_price) from BuySell_products where atype=2"));
             Assert.Equal(7.0, main.Dbconn.product_remain_unit("1"));
+            Assert.Equal("7", Text("select round(remain_unit) from BuySell_products where atype=1"));
+
+            // Saving the sale again hands its 3 back to the lot before taking them anew.
+            main.update_trade(Convert.ToInt64(Scalar("select keyindex from BuySell where atype=2")), "매출", true);
+            Save(main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE"));
+            Assert.Equal("7", Text("select round(remain_unit) from BuySell_products where atype=1"));
+            Assert.Equal("600", Text("select round(stock_price) from BuySell_products where atype=2"));
         }
 
         [Fact(Skip = WaitsForSearch)]
