@@ -303,6 +303,24 @@ namespace selvalin.Tests
         }
 
         [Fact(Skip = WaitsForSearch)]
+        public void StatementIsSavedWithTheSlipAndPreviewed()
+        {
+            MAIN main = NewCompany();
+            Form slip = Slip(main, "매출전표");
+            PickCustomer(slip, "Buyer");
+            AddLine(slip, "Pen", "2", null);
+            string title = null;
+            Fixture.OnDialog<Print_tran>(p => { title = p.Text; p.Close(); });
+            F<SimpleButton>(slip, "Link_tran1").PerformClick();
+            Assert.Equal("거래명세서", title);
+            Assert.Equal("1", Text("select count(*) from BuySell"));
+            Assert.Equal("2200", Text("select round(total_price) from Tran"));
+            // Quantity, unit price and supply as tran_product_add files them.
+            Assert.Equal("Pen|2|1000|2000", Text("select concat_ws('|',p_name,round(p_unit),round(p_stock),round(p_price)) from Tran_products"));
+            Assert.Equal("220-81-62517|Buyer Co", Text("select concat_ws('|',serial,c_name) from Tran_office"));
+        }
+
+        [Fact(Skip = WaitsForSearch)]
         public void SlipWithoutCustomerIsRefused()
         {
             MAIN main = NewCompany();
