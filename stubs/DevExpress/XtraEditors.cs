@@ -609,15 +609,18 @@ namespace DevExpress.XtraEditors
         }
         protected override RepositoryItem CreateProperties() { return new RepositoryItemDateEdit(); }
         public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)props;
+        // The date last set, kept while the text shows it: a mask such as "yyyy" or "MM" shows
+        // only part of the date, as the year and month pickers of the payroll plan list do.
+        DateTime? shown;
         public DateTime DateTime
         {
-            get { DateTime d; return DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
-            set { Text = value.ToString(Format); }
+            get { DateTime d; return shown.HasValue && Text == shown.Value.ToString(Format) ? shown.Value : DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
+            set { shown = value; Text = value.ToString(Format); }
         }
         string Format => string.IsNullOrEmpty(props.Mask.EditMask) || props.Mask.EditMask.Length < 2 ? "yyyy-MM-dd" : props.Mask.EditMask;
         public override object EditValue
         {
-            get { DateTime d; return DateTime.TryParse(Text, out d) ? (object)d : null; }
+            get { DateTime d = DateTime; return d != DateTime.MinValue ? (object)d : null; }
             set { if (value is DateTime d) DateTime = d; else base.EditValue = value; }
         }
         public event EventHandler DateTimeChanged;
@@ -860,3 +863,25 @@ namespace DevExpress.XtraEditors.Popup
 namespace DevExpress.XtraEditors.ViewInfo { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Container { internal class _Ns { } }
 namespace DevExpress.XtraEditors.Filtering { internal class _Ns { } }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemImageEdit
+    {
+        public bool ShowPopupShadow { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    // Lookup columns as the payroll item dialog (INPUTEmpAttr) declares and shows/hides them.
+    public partial class LookUpColumnInfo
+    {
+        public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
+            : this(fieldName, caption, width) { Visible = visible; }
+    }
+    public partial class LookUpColumnInfoCollection
+    {
+        public LookUpColumnInfo this[string fieldName] { get { return Find(c => c.FieldName == fieldName); } }
+    }
+}
