@@ -720,9 +720,9 @@ namespace selvalin
                                 }
                             }
                             // Whatever the candidate rows could not absorb is added to the first
-                            // row in the sort order, so the full deleted quantity is always put
-                            // back somewhere.
-                            if (sc_unit != 0)
+                            // row in the sort order, so the deleted quantity is put back when the
+                            // product has any stock row.
+                            if (sc_unit != 0 && sc.Rows.Count > 0)
                             {
                                 sc.Rows[0]["remain_unit"] = Convert.ToDouble(sc.Rows[0]["remain_unit"].ToString()) + sc_unit;
                             }

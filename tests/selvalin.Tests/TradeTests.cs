@@ -22,20 +22,10 @@ namespace selvalin.Tests
         static object Scalar(string sql) { return Fixture.Scalar(Fixture.CompanyDb, sql); }
         static string Text(string sql) { return Convert.ToString(Scalar(sql)); }
 
-        /// <summary>A company with one customer (num 1), two products (1 pen, 2 ink) and the slip screen layout.</summary>
+        /// <summary>A company with one customer (num 1) and two products (1 pen, 2 ink), the screen layouts (config.xml) beside the program.</summary>
         static MAIN NewCompany()
         {
-            var config = new DataSet("config");
-            var form = config.Tables.Add("form");
-            foreach (var c in new[] { "name", "x", "y", "width", "height", "state" }) form.Columns.Add(c);
-            foreach (var t in new[] { "매출전표", "매입전표", "견적서관리", "발주서관리" })
-            {
-                form.Rows.Add(t, "0", "0", "1000", "700", "0");
-                var grid = config.Tables.Add(t);
-                grid.Columns.Add("item"); grid.Columns.Add("width"); grid.Columns.Add("visible");
-            }
-            config.WriteXml(Path.Combine(Application.StartupPath, "config.xml"), XmlWriteMode.WriteSchema);
-            MAIN main = Fixture.NewMain();
+            MAIN main = ReportTests.NewMain();
             main.Show();
             Scalar("insert into Office(num,ocode,onames,oname,otype,oserial) values(1,'B01','Buyer Co','Lee','3','220-81-62517')");
             Scalar("insert into Products(num,pcode,pname,pstandard,punit,pstock_price,psale_price) values(1,'P1','Pen','black','ea',600,1000),(2,'P2','Ink','blue','ea',300,500)");
