@@ -183,14 +183,38 @@ namespace selvalin
 
         #region 인쇄자료
         /// <summary>
-        /// Fills Ds_data for the tax invoice ("세금") or the statement ("거래"): the customer
-        /// (users), the lines (datas), the totals (tran_sub) and the balances (other).
+        /// Fills Ds_data for the tax invoice ("세금") or the statement ("거래"). The invoice gets
+        /// the two parties (users), its date and number (other) and its row as tax_save files it
+        /// (datas1, built in dt_tax); the statement gets the customer (users), the lines (datas),
+        /// the totals (tran_sub) and the balances (other).
         /// </summary>
         private void DataSet_input(string kind)
         {
             try
             {
                 Ds_data = new DataSet("print");
+                if (kind == "세금")
+                {
+                    setting_tax();
+                    save_tax_setting();
+                    DataRow invoice = dt_tax.Rows[0];
+                    Ds_data.Tables.Add(Dbconn.Crystal_member(office_num, 0, true).Copy());
+                    Ds_data.Tables[0].TableName = "users";
+                    Dt_other = Ds_data.Tables.Add("other");
+                    foreach (string c in new string[] { "year", "month", "day", "tran_number" })
+                        Dt_other.Columns.Add(c);
+                    Dt_other.Rows.Add(dateTimePicker1.DateTime.ToString("yyyy"), dateTimePicker1.DateTime.ToString("MM"), dateTimePicker1.DateTime.ToString("dd"), invoice["tax_number"]);
+                    DataTable datas1 = dt_tax.Copy();
+                    datas1.TableName = "datas1";
+                    datas1.Columns.Add("sum_supply");
+                    datas1.Columns.Add("sum_tex");
+                    datas1.Columns.Add("tex_total");
+                    datas1.Rows[0]["sum_supply"] = com_clong(invoice["supply_price"].ToString(), true);
+                    datas1.Rows[0]["sum_tex"] = com_clong(invoice["tax_price"].ToString(), true);
+                    datas1.Rows[0]["tex_total"] = com_clong(invoice["total_price"].ToString(), true);
+                    Ds_data.Tables.Add(datas1);
+                    return;
+                }
                 Dt_users = Ds_data.Tables.Add("users");
                 foreach (string c in new string[] { "cnumber", "cnames", "cname", "caddress", "coption1", "coption2", "cphone", "cfax", "cemail", "date", "user" })
                     Dt_users.Columns.Add(c);

@@ -311,6 +311,25 @@ namespace selvalin.Tests
         }
 
         [Fact(Skip = WaitsForSearch)]
+        public void TaxInvoiceIsFiledForTheSlipAndPreviewed()
+        {
+            MAIN main = NewCompany();
+            Form slip = Slip(main, "매출전표");
+            PickCustomer(slip, "Buyer");
+            AddLine(slip, "Pen", "2", null);
+            string supply = null;
+            Fixture.OnDialog<Print_tax>(p =>
+            {
+                supply = Fixture.Field<System.Data.DataSet>(p, "printData").Tables["datas1"].Rows[0]["sum_supply"].ToString();
+                p.Close();
+            });
+            F<SimpleButton>(slip, "Link_tax").PerformClick();
+            Assert.Equal("2,000", supply);
+            Assert.Equal("2000|200|2200|Pen black ", Text("select concat_ws('|',round(supply_price),round(tax_price),round(total_price),product_0) from New_tax"));
+            Assert.Equal(Text("select num from New_tax"), Text("select tax_out from BuySell"));
+        }
+
+        [Fact(Skip = WaitsForSearch)]
         public void SlipWithoutCustomerIsRefused()
         {
             MAIN main = NewCompany();
