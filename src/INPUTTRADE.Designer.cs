@@ -394,7 +394,6 @@ namespace selvalin
             place(this.panel3, this.Button_savego, 785, 150, 95, "저장(&S)");
             place(this.panel3, this.Button_save, 885, 150, 95, "저장후 닫기");
             place(this.panel3, this.Button_cancel, 885, 185, 95, "닫기(&C)");
-            this.Button_cancel.DialogResult = DialogResult.Cancel;
 
             this.Panel_wait.SetBounds(360, 300, 280, 50);
             this.Panel_wait.Visible = false;
