@@ -169,6 +169,19 @@ namespace selvalin
                     DAILYDETAIL_NEW detail = new DAILYDETAIL_NEW(name, this, id, Dbconn);
                     if (detail.can_oepn()) show_child(detail, name);
                     break;
+                case "급여대장":
+                    frmSalary salary = new frmSalary(name, this);
+                    if (salary.can_open()) show_child(salary, name);
+                    break;
+                case "급여관리":
+                    show_child(new INPUTEmpSALARY(this, id, Dbconn), name);
+                    break;
+                case "급여지급현황":
+                    show_child(new Print_salary(this, id, Dbconn), name);
+                    break;
+                case "급여항목별지급현황":
+                    show_child(new Print_salaryAttr(this, id, Dbconn), name);
+                    break;
                 default:
                     if (Array.IndexOf(diagram_names, name) >= 0)
                     {
@@ -177,13 +190,7 @@ namespace selvalin
                     }
                     break;
             }
-            salary_menu_click(name);
         }
-
-        /// <summary>
-        /// The payroll screens (MAIN.Salary.cs; they come into the build with their forms).
-        /// </summary>
-        partial void salary_menu_click(string name);
 
         /// <summary>
         /// Shows a screen as a child window, titled with the company, and keeps its handle.
