@@ -302,6 +302,24 @@ namespace selvalin.Tests
                 Assert.Equal(2500000L, Convert.ToInt64(row["price_total"]));
             }
         }
+
+        [Fact]
+        public void ItemStatusTotalsTheAllowancesOfTheMonth()
+        {
+            using (new MessageBoxes(DialogResult.Yes))
+            {
+                PlanOctober(out MAIN main);
+                main.Menu_click("급여항목별지급현황");
+                var status = main.MdiChildren.OfType<Print_salaryAttr>().Single();
+                Fixture.Field<DateEdit>(status, "Datetime_start").DateTime = new DateTime(2024, 10, 1);
+                Fixture.Field<DateEdit>(status, "Datetime_end").DateTime = new DateTime(2024, 10, 31);
+
+                Fixture.Call(status, "Button_search_Click", status, EventArgs.Empty);
+
+                DataRow row = ((DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(status, "gridMain").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("식대 2024-10 100000", row["attr_name"] + " " + row["yy"] + "-" + row["mm"] + " " + row["price_total"]);
+            }
+        }
     }
 
     /// <summary>Answers the program's own (WinForms) message boxes and keeps their texts.</summary>
