@@ -42,10 +42,20 @@ namespace selvalin
         };
 
         /// <summary>
+        /// The master lists (INPUTBASIC), by the config.xml table names they take.
+        /// </summary>
+        private static readonly string[] basic_names = new string[]
+        {
+            "상품등록", "거래처등록", "부서별사원등록", "부서등록", "자사은행계좌등록", "신용카드등록", "입출금항목등록", "분류등록", "테마등록",
+            "마진율그룹정보", "상품분류별마진정보", "테마분류별마진정보", "수당항목등록", "공제항목등록"
+        };
+
+        /// <summary>
         /// The menu: each group and the screens it opens, by the names the screens take.
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "기초자료" }.Concat(basic_names).ToArray(),
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
@@ -174,6 +184,11 @@ namespace selvalin
                     {
                         DIAGRAM diagram = new DIAGRAM(name, this, id, Dbconn, false);
                         if (diagram.can_open()) show_child(diagram, name);
+                    }
+                    else if (Array.IndexOf(basic_names, name) >= 0)
+                    {
+                        INPUTBASIC basic = new INPUTBASIC(name, this, id, Dbconn);
+                        if (basic.can_open()) show_child(basic, name);
                     }
                     break;
             }
