@@ -130,6 +130,39 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void ProductGetsItsComponentsFromTheList()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Products(pcode,pname,punit) values('S01','세트','EA'),('M01','부품','EA')");
+            string set = main.Dbconn.ExcuteScalar("select num from Products where pcode='S01'").ToString();
+            string part = main.Dbconn.ExcuteScalar("select num from Products where pcode='M01'").ToString();
+            INPUTBASIC products = Open(main, "상품등록");
+            Fixture.Field<MyGridView>(products, "gviewMain").FocusedRowHandle = List(products).Rows.IndexOf(List(products).Select("pcode='S01'")[0]);
+
+            Fixture.OnDialog<INPUTPRODUCT_BOM>(bom =>
+            {
+                Fixture.OnDialog<ADDPRODUCT_BOM>(add =>
+                {
+                    Fixture.OnDialog<MULTISEARCH>(search =>
+                    {
+                        var list = Fixture.Field<ListView>(search, "Listview_result");
+                        list.Items.Cast<ListViewItem>().Single(i => i.Tag.ToString() == part).Selected = true;
+                        Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
+                    });
+                    Fixture.Call(add, "Button_search_Click", add, EventArgs.Empty);
+                    Fixture.Field<TextEdit>(add, "Textbox_unit").Text = "2";
+                    Fixture.Call(add, "Button_addproduct_Click", add, EventArgs.Empty);
+                });
+                Fixture.Call(bom, "Link_add_Click", bom, EventArgs.Empty);
+                Fixture.Call(bom, "Button_save_Click", bom, EventArgs.Empty);
+            });
+            Fixture.Call(products, "BarButtonBox_ItemClick", products, null);
+
+            Assert.Equal(part + ":2", main.Dbconn.ExcuteScalar("select concat(sp_num,':',round(sp_unit)) from Bom where p_num=" + set).ToString());
+            Assert.Equal("1", main.Dbconn.ExcuteScalar("select box from Products where num=" + set).ToString());
+        }
+
+        [Fact]
         public void MarginGroupGetsAMarginPerCategory()
         {
             MAIN main = NewMain();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -58,6 +59,21 @@ namespace selvalin.Tests
             var edit = new INPUTUSER(num, main.Dbconn);
             Assert.Equal("영업부", Fixture.Field<LookUpEdit>(edit, "Combobox_part").Text);
             Assert.Equal("9999-12-31", Fixture.Field<TextEdit>(edit, "Textbox_odate").Text);
+        }
+
+        [Fact]
+        public void CustomerCodeBoxFlagsATakenCodeAndSuggestsTheNextFree()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Office(ocode,onames) values('C009','한빛상사')");
+            var form = new INPUTOFFICE(main.Dbconn);
+            var code = Fixture.Field<TextEdit>(form, "Textbox_o_num");
+            var hints = Fixture.Field<ListBox>(form, "Listbox__num");
+
+            code.Text = "C";
+            Assert.Equal(new[] { "(입력가능한 코드입니다.)", "C010" }, hints.Items.Cast<object>().Select(o => o.ToString()));
+            code.Text = "c009";
+            Assert.Equal("(존재하는 코드입니다.)", hints.Items[0].ToString());
         }
 
         [Fact]
