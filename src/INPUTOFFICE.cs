@@ -1979,7 +1979,7 @@ namespace selvalin {
 			if (e.KeyChar == '\r') {
 				this.Textbox_oserial.Focus();
 			}else{
-				this.form_exit = true;
+				this.form_exit = false;
 			}
 		}
 

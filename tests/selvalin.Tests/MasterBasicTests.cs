@@ -74,6 +74,19 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CustomerDialogAsksBeforeDroppingATypedName()
+        {
+            MAIN main = Fixture.NewMain();
+            var form = new INPUTOFFICE(main.Dbconn);
+            form.Show();
+            Fixture.Call(form, "Textbox_oname_KeyPress_1", form, new KeyPressEventArgs('홍'));
+
+            AnswerMessageBox(DialogResult.No);
+            form.Close();
+            Assert.True(form.Visible);
+        }
+
+        [Fact]
         public void BankAccountCardAndDepartmentAreListed()
         {
             MAIN main = NewMain();
