@@ -84,6 +84,8 @@ namespace selvalin.Tests
             AnswerMessageBox(DialogResult.No);
             form.Close();
             Assert.True(form.Visible);
+            AnswerMessageBox(DialogResult.Yes);
+            form.Close();
         }
 
         [Fact]
