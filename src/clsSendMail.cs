@@ -24,9 +24,9 @@ namespace selvalin
             bool ret = true;
             int try_count = 0;
 
-            string uri = "ftp://sollerex.example//home/sollerex/mail_send/file/" + inputFile;
-            string id = "sollerex";
-            string pw = "YOUR_FTP_PASSWORD";
+            string uri = System.Configuration.ConfigurationManager.AppSettings["MailFtpServer"] + Path.GetFileName(inputFile);
+            string id = System.Configuration.ConfigurationManager.AppSettings["FtpUser"] ?? "anonymous";
+            string pw = System.Configuration.ConfigurationManager.AppSettings["FtpPassword"] ?? "";
 
             Uri target = new Uri(uri);
 
@@ -140,8 +140,8 @@ namespace selvalin
 
                 if (DB_INFO_SEND_MAIL.Insert(sendDataRow))
                 {
-                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://sollerex.example/sendmail_file.php");
-                    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["MailTriggerUrl"]);
+                    using (HttpWebResponse response = (HttpWebResponse)request.GetResponse()) { }
 
                     table = DB_Orders.Get_Data(DB_Orders.ORD_KEYINDEX);
                     if (table != null && table.Rows.Count > 0)

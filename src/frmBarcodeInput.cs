@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
 using MySql.Data.MySqlClient;
-using selvalin.PRINT;
 using System;
 using System.Data;
 using System.Drawing;

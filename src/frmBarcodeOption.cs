@@ -110,15 +110,15 @@ namespace selvalin
                     xRoot.AppendChild(newNode);
 
                     XmlNode newNode1 = xmldoc.CreateElement("barcode_pstandard");
-                    newNode1.InnerXml = "0";
+                    newNode1.InnerXml = chk_pstandard.EditValue.ToString();
                     newNode.AppendChild(newNode1);
 
                     XmlNode newNode2 = xmldoc.CreateElement("barcode_pdstandard");
-                    newNode2.InnerXml = "0";
+                    newNode2.InnerXml = chk_pdstandard.EditValue.ToString();
                     newNode.AppendChild(newNode2);
 
                     XmlNode newNode3 = xmldoc.CreateElement("barcode_won");
-                    newNode3.InnerXml = "0";
+                    newNode3.InnerXml = chk_won.EditValue.ToString();
                     newNode.AppendChild(newNode3);
                 }
 

@@ -520,7 +520,7 @@ namespace selvalin
         private static string Get_Company(string WebID)
         {
             DataTable dt = new DataTable();
-            DBBILL_mysql m_dbbill = new DBBILL_mysql(null);
+            DBBILL_webcash m_dbbill = new DBBILL_webcash(null);
             string sCompany = string.Empty;
 
             try

@@ -69,3 +69,18 @@ CREATE TABLE IF NOT EXISTS `sollerex_userdata`.`log_menu` (
   `menu_name` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`num`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8;
+
+-- Order mail queue (DB_INFO_SEND_MAIL, clsSendMail.DB_Mail_Send); the API stand-in's /sendmail_file/ takes its rows.
+CREATE TABLE IF NOT EXISTS `easypanme`.`INFO_SEND_MAIL` (
+  `NUM` bigint(20) NOT NULL AUTO_INCREMENT,
+  `ORD_KEYINDEX` bigint(20) DEFAULT NULL,
+  `ORD_ADATE` varchar(10) DEFAULT NULL,
+  `WEB_ID` varchar(50) DEFAULT NULL,
+  `SND_NM` varchar(100) DEFAULT NULL,
+  `RES_NM` varchar(100) DEFAULT NULL,
+  `FILE_NM` varchar(255) DEFAULT NULL,
+  `SND_MAIL` varchar(100) DEFAULT NULL,
+  `RES_MAIL` varchar(100) DEFAULT NULL,
+  `SND_GB` int(11) DEFAULT NULL,
+  PRIMARY KEY (`NUM`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8;

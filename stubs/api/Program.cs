@@ -69,6 +69,7 @@ namespace SelvalinApi
                 case "tax": result = Tax.Handle(req, body); break;
                 case "point": result = Point.Handle(req, body); break;
                 case "email": result = Email.Handle(req, body); break;
+                case "sendmail_file": result = SendMailFile.Handle(req); break;
                 default: result = Result.Error("unknown service: " + area); break;
             }
             Reply(ctx, watch, result.Ok ? "OK" : "ERROR", result.Message, result.Data, result.Ok ? 200 : 400);
