@@ -65,7 +65,6 @@ namespace selvalin
                         }
                     }
                 }
-                gviewMain.RefreshData();
             }
             catch (Exception ex)
             {
@@ -145,7 +144,6 @@ namespace selvalin
             DataRow dr = gviewMain.GetFocusedDataRow();
             if (dr == null) return;
             itemDT.Rows.Remove(dr);
-            gviewMain.RefreshData();
         }
 
         private void btn_option_Click(object sender, EventArgs e)
