@@ -22,7 +22,7 @@ namespace selvalin
         {
             try
             {
-                string Conn = "workstation id=bill_sollerex;packet size=4096;user id=bill_sollerex;data source=\"203.0.113.10\";persist security info=True;Connect Timeout=3;initial catalog=bill_sollerex;password=\"YOUR_PASSWORD\"";
+                string Conn = "workstation id=bill_sollerex;packet size=4096;user id=bill_sollerex;data source=\"" + System.Configuration.ConfigurationManager.AppSettings["SqlServerHost"] + "\";persist security info=True;Connect Timeout=3;initial catalog=bill_sollerex;password=\"YOUR_PASSWORD\"";
 
 
                 conn = new SqlConnection();

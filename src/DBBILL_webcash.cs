@@ -39,7 +39,7 @@ namespace selvalin
 		{
 			try 
 			{
-                string str_connCon = @"workstation id=sample_user;packet size=4096;user id=sample_user;data source=""203.0.113.10"";persist security info=True;Connect Timeout=3;initial catalog=sample_user;password=""<password>""";
+                string str_connCon = @"workstation id=sample_user;packet size=4096;user id=sample_user;data source=""" + System.Configuration.ConfigurationManager.AppSettings["SqlServerHost"] + @""";persist security info=True;Connect Timeout=3;initial catalog=sample_user;password=""<password>""";
                 //
 				conn = new SqlConnection();
 				com = new SqlCommand();

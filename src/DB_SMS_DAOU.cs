@@ -32,7 +32,7 @@ namespace selvalin
         {
             try
             {
-                string ConnectionInfo = "SERVER=203.0.113.10;Database=daou_fax;Uid=sollerex;Pwd=YOUR_DB_PASSWORD;allow user variables=true;charset=utf8;";
+                string ConnectionInfo = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=daou_fax;Uid=sollerex;Pwd=YOUR_DB_PASSWORD;allow user variables=true;charset=utf8;";
                 conn = new MySqlConnection();
                 com = new MySqlCommand();
                 conn.ConnectionString = ConnectionInfo;

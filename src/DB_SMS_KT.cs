@@ -33,7 +33,7 @@ namespace selvalin
         {
             try
             {
-                string connectionString = "SERVER=203.0.113.10;Database=kt_sms_fax;Uid=DB_USER;Pwd=DB_PASSWORD;allow user variables=true;charset=utf8;";
+                string connectionString = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=kt_sms_fax;Uid=DB_USER;Pwd=DB_PASSWORD;allow user variables=true;charset=utf8;";
                 conn = new MySqlConnection();
                 com = new MySqlCommand();
 

@@ -23,7 +23,7 @@ namespace selvalin
         {
             try
             {
-                string Conn = "SERVER=sms.example;Database=sms_lgu;Uid=sms_lgu;Pwd=YOUR_PASSWORD";
+                string Conn = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=sms_lgu;Uid=sms_lgu;Pwd=YOUR_PASSWORD";
                 conn = new MySqlConnection();
                 com = new MySqlCommand();
                 conn.ConnectionString = Conn;

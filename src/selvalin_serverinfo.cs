@@ -615,7 +615,7 @@ namespace selvalin
 
     public static class Mobile_DbHelper
     {
-        public static string connectionstring = @"SERVER=203.0.113.10;Database=easyMobile;Uid=easypanme;Pwd=<DB_PASSWORD>;charset=utf8;";
+        public static string connectionstring = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=easyMobile;Uid=easypanme;Pwd=<DB_PASSWORD>;charset=utf8;";
 
         private static bool mobile_transfer_yn = false;
         private static bool mobile_use = false;

@@ -18,7 +18,7 @@ namespace selvalin
         public sql_connect(string[] re)
         {
             string[] re_value = { "", "", "", "", "", "", "", "" };   //제품번호,등록번호,업체명,대표자,사업자번호,전화번호,이메일,접속수
-            string connString = "workstation id=WORKSTATION01;packet size=4096;user id=<db-user>;data source=\"203.0.113.10\";persist security info=True;Connect Timeout=3;initial catalog=appdb;password=\"<db-password>\"";
+            string connString = "workstation id=WORKSTATION01;packet size=4096;user id=<db-user>;data source=\"" + System.Configuration.ConfigurationManager.AppSettings["SqlServerHost"] + "\";persist security info=True;Connect Timeout=3;initial catalog=appdb;password=\"<db-password>\"";
 
             this.conn = new SqlConnection();
             this.com = new SqlCommand();
