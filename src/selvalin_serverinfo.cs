@@ -520,7 +520,7 @@ namespace selvalin
         private static string Get_Company(string WebID)
         {
             DataTable dt = new DataTable();
-            DBBILL_mysql m_dbbill = new DBBILL_mysql(null);
+            DBBILL_webcash m_dbbill = new DBBILL_webcash(null);
             string sCompany = string.Empty;
 
             try
@@ -615,7 +615,7 @@ namespace selvalin
 
     public static class Mobile_DbHelper
     {
-        public static string connectionstring = @"SERVER=203.0.113.10;Database=easyMobile;Uid=easypanme;Pwd=<DB_PASSWORD>;charset=utf8;";
+        public static string connectionstring = "SERVER=" + System.Configuration.ConfigurationManager.AppSettings["CentralDbHost"] + ";Database=easyMobile;Uid=easypanme;Pwd=<DB_PASSWORD>;charset=utf8;";
 
         private static bool mobile_transfer_yn = false;
         private static bool mobile_use = false;
