@@ -429,8 +429,8 @@ namespace selvalin {
         }
 
         public void diagram_show(string names, string date, string text, string data1) {
-            if (this.Owner.Name == "REGISTER") {
-                (this.Owner as REGISTER).diagram_show(names, date, text, data1);
+            if (this.Owner.Name == "REGISTER_TAX") {
+                (this.Owner as REGISTER_TAX).diagram_show(names, date, text, data1);
             }
         }
 

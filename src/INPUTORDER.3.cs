@@ -805,12 +805,12 @@ namespace selvalin
         }
         private void Button_savego_Click(object sender, EventArgs e)
         {
-            // Refreshes the owner's list, which must be a REGISTER, then clears the form for the
+            // Refreshes the owner's list, which must be a REGISTER_TAX, then clears the form for the
             // next entry.
             save_db();
             try
             {
-                ((REGISTER)Owner).fill_data();
+                ((REGISTER_TAX)Owner).fill_data();
             }
             catch (Exception ex) { Dbconn.exception(ex.ToString()); }
             clean_up();

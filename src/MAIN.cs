@@ -47,6 +47,7 @@ namespace selvalin
         private static readonly string[][] menu_groups = new string[][]
         {
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
+            new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
         };
@@ -178,7 +179,13 @@ namespace selvalin
                     break;
             }
             salary_menu_click(name);
+            tax_menu_click(name);
         }
+
+        /// <summary>
+        /// The tax invoice, statement and SMS screens (MAIN.Tax.cs).
+        /// </summary>
+        partial void tax_menu_click(string name);
 
         /// <summary>
         /// The payroll screens (MAIN.Salary.cs; they come into the build with their forms).

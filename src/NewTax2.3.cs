@@ -6,7 +6,6 @@ using System.Net.Mail;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using selvalin.Paperless;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraScheduler;
 

@@ -12,15 +12,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraSplashScreen;
 
-using ComPlus;
-using biz.excels;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
 using MySql.Data.MySqlClient;
 
-using helper;
-using NetFwTypeLib;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Web;
@@ -32,7 +28,6 @@ using System.Management;
 using DevExpress.XtraPivotGrid;
 
 using System.Security.Cryptography;
-using 서버_소스;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.Utils.Menu;
-using DevExpress.Printing;
 using DevExpress.XtraPrinting;
 using MySql.Data.MySqlClient;
 

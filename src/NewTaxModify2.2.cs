@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using MySql.Data.MySqlClient;
 
 
-using easypanme;
 
 
 namespace selvalin

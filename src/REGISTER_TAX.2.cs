@@ -19,11 +19,6 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting.Export.Pdf;
 using DevExpress.XtraReports.UI;
-using easypanme.Properties;
-using myLib;
-using myReport;
-using mysql_lib;
-using selvalin.m_login;
 using Excel = Microsoft.Office.Interop.Excel;
 
 #endregion

@@ -1336,3 +1336,30 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowCellMerge { get; set; }
     }
 }
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public partial class ColumnFilterInfo
+    {
+        public ColumnFilterInfo() { }
+        public ColumnFilterInfo(string filterString, string displayText) { FilterString = filterString ?? ""; }
+
+        /// <summary>The tax list's state boxes: the column's view keeps only the rows the filter string keeps.</summary>
+        public void Add(GridColumn column, ColumnFilterInfo filter)
+        {
+            FilterString = filter.FilterString;
+            column?.View?.ApplyRowFilter(FilterString);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class ColumnView
+    {
+        internal void ApplyRowFilter(string filter)
+        {
+            if (bs != null && bs.SupportsFiltering) bs.Filter = filter;
+        }
+    }
+}
