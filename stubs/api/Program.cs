@@ -69,6 +69,8 @@ namespace SelvalinApi
                 case "tax": result = Tax.Handle(req, body); break;
                 case "point": result = Point.Handle(req, body); break;
                 case "email": result = Email.Handle(req, body); break;
+                case "tran": result = Tran.Handle(req, body); break;
+                case "sms": result = Sms.Handle(req, body); break;
                 default: result = Result.Error("unknown service: " + area); break;
             }
             Reply(ctx, watch, result.Ok ? "OK" : "ERROR", result.Message, result.Data, result.Ok ? 200 : 400);
