@@ -28,7 +28,7 @@ namespace SelvalinApi
                     case "make_seq":
                         long seq = Convert.ToInt64(Store.Command(conn, "INSERT INTO tax_issue (webid, selr_corp_no, selr_corp_nm, regs_date, stat_code, sdate) VALUES (@w, @c, @n, @d, '09', NOW()); SELECT LAST_INSERT_ID();",
                             "@w", webid, "@c", Program.Field(body, "moserial"), "@n", Program.Field(body, "monames"), "@d", Program.Field(body, "regs_date")).ExecuteScalar());
-                        string id = Program.Field(body, "moserial") + DateTime.Now.ToString("yyyyMMdd") + seq.ToString("D8");
+                        string id = Program.Field(body, "moserial") + DateTime.Now.ToString("yyyyMMdd") + seq.ToString("D6");  // 24 characters, as New_tax.issu_id holds
                         Store.Command(conn, "UPDATE tax_issue SET issu_id=@i WHERE issu_seqno=@s", "@i", id, "@s", seq).ExecuteNonQuery();
                         return Result.Success(new JsonObject { ["issu_seqno"] = seq.ToString(), ["issu_id"] = id });
                     case "send_tax":
