@@ -3,6 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using AXCROSSCERTLib;
 using Xunit;
 
@@ -104,6 +106,135 @@ namespace selvalin.Tests
                 Environment.SetEnvironmentVariable("CROSSCERT_DIR", null);
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>A company with its business number and web id, the web id holding the given points at the API stand-in.</summary>
+        static MAIN Company(string webid, int points)
+        {
+            MAIN main = Fixture.NewMain();
+            Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891', web_id='" + webid + "', company_name='Seller', president='Kim'");
+            clsEasyFax.WebID = webid;
+            CallApiService.LoadUserPoint(webid);
+            Fixture.Scalar("easy_api", "REPLACE INTO point (webid, mb_point) VALUES ('" + webid + "', " + points + ")");
+            return main;
+        }
+
+        /// <summary>A sales invoice of one line: supply 100,000 and tax 10,000, to a customer with a valid business number.</summary>
+        static void SalesInvoice(DateTime date, string total = "110000")
+        {
+            Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO New_tax (atype, pdate, tax_number, pay_type, tax_option, tax_option_sub, supply_price, tax_price, total_price, o_num, " +
+                "onames, oname, oserial, oemail, monames, moname, moserial, moemail, month_0, day_0, product_0, unit_0, price_0, supply_0, tax_0, stat_code) VALUES " +
+                "(2, '" + date.ToString("yyyy-MM-dd") + "', '" + date.ToString("yyyy-MM") + "-0001-01', 2, 1, 0, '100000', '10000', '" + total + "', 0, " +
+                "'Buyer', 'Lee', '220-81-62517', 'buyer@example.com', 'Seller', 'Kim', '123-45-67891', 'seller@example.com', '" + date.ToString("MM") + "', '" + date.ToString("dd") + "', 'Widget', '10', '10000', '100000', '10000', '')");
+        }
+
+        /// <summary>The 매출세금계산서 list as MAIN opens it, with every invoice checked for sending.</summary>
+        static REGISTER_TAX SalesList(MAIN main)
+        {
+            main.Menu_click("매출세금계산서");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Last();
+            foreach (DataRow row in Fixture.Field<DataTable>(list, "dt_data").Rows)
+                row["checks"] = "2";
+            return list;
+        }
+
+        /// <summary>Closes the plain message boxes the list shows, keeping their texts.</summary>
+        static System.Collections.Generic.List<string> CloseMessageBoxes()
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        static object Api(string sql)
+        {
+            return Fixture.Scalar("easy_api", sql);
+        }
+
+        [Fact]
+        public void SentInvoiceIsRecordedChargedAndItsStatusReadBack()
+        {
+            string webid = "tax" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            MAIN main = Company(webid, 1000);
+            SalesInvoice(DateTime.Today);
+            string dir = Path.Combine(Path.GetTempPath(), "npki-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("CROSSCERT_DIR", dir);
+            try
+            {
+                AxCrossCertClass.CreateTestCertificate("123-45-67891");
+                REGISTER_TAX list = SalesList(main);
+                Fixture.OnDialog<frmTaxMessage>(f => f.Close());
+                Fixture.Call(list, "BarButtonEtaxSubmit_ItemClick", null, null);
+
+                Assert.Equal("00", Api("SELECT stat_code FROM tax_issue WHERE webid='" + webid + "'"));
+                Assert.Equal(110000L, Convert.ToInt64(Api("SELECT totl_amt FROM tax_issue WHERE webid='" + webid + "'")));
+                Assert.Equal(800, Convert.ToInt32(Api("SELECT mb_point FROM point WHERE webid='" + webid + "'")));
+                Assert.Equal(Api("SELECT issu_id FROM tax_issue WHERE webid='" + webid + "'"), Fixture.Scalar(Fixture.CompanyDb, "SELECT issu_id FROM New_tax"));
+                // The list reloads after sending and takes the service's status.
+                Assert.Equal("00", Fixture.Scalar(Fixture.CompanyDb, "SELECT stat_code FROM New_tax"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CROSSCERT_DIR", null);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void SendingIsRefusedWithNoPoints()
+        {
+            string webid = "tax" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            MAIN main = Company(webid, 0);
+            SalesInvoice(DateTime.Today);
+            REGISTER_TAX list = SalesList(main);
+            var shown = CloseMessageBoxes();
+            Fixture.Call(list, "BarButtonEtaxSubmit_ItemClick", null, null);
+
+            Assert.Contains(shown, t => t.Contains("포인트"));
+            Assert.Equal(0L, Convert.ToInt64(Api("SELECT COUNT(*) FROM tax_issue WHERE webid='" + webid + "'")));
+            Assert.Equal("", Fixture.Scalar(Fixture.CompanyDb, "SELECT stat_code FROM New_tax"));
+        }
+
+        static bool Valid(REGISTER_TAX list)
+        {
+            return (bool)typeof(REGISTER_TAX).GetMethod("check_tax_valid", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, null);
+        }
+
+        [Fact]
+        public void OnlyThisOrLastMonthsInvoicesMaySend()
+        {
+            MAIN main = Company("tax" + Guid.NewGuid().ToString("N").Substring(0, 8), 0);
+            SalesInvoice(DateTime.Today.AddMonths(-2));
+            REGISTER_TAX list = SalesList(main);
+            var window = list.GetType().GetField("Datetime_start", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            ((DevExpress.XtraEditors.DateEdit)window.GetValue(list)).DateTime = DateTime.Today.AddMonths(-3);
+            list.fill_data();
+            foreach (DataRow row in Fixture.Field<DataTable>(list, "dt_data").Rows) row["checks"] = "2";
+            var shown = CloseMessageBoxes();
+
+            Assert.False(Valid(list));
+            Assert.Contains(shown, t => t.Contains("직전월"));
+        }
+
+        [Fact]
+        public void AnInvoiceWhoseTotalIsNotSupplyPlusTaxMayNotSend()
+        {
+            MAIN main = Company("tax" + Guid.NewGuid().ToString("N").Substring(0, 8), 0);
+            SalesInvoice(DateTime.Today, "120000");
+            REGISTER_TAX list = SalesList(main);
+            var shown = CloseMessageBoxes();
+
+            Assert.False(Valid(list));
+            Assert.Contains(shown, t => t.Contains("총금액"));
         }
     }
 }
