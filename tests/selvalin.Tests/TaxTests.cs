@@ -138,23 +138,6 @@ namespace selvalin.Tests
             return list;
         }
 
-        /// <summary>Closes the plain message boxes the list shows, keeping their texts.</summary>
-        static System.Collections.Generic.List<string> CloseMessageBoxes()
-        {
-            var texts = new System.Collections.Generic.List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    texts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + f.Text);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            return texts;
-        }
-
         static object Api(string sql)
         {
             return Fixture.Scalar("easy_api", sql);
@@ -196,10 +179,13 @@ namespace selvalin.Tests
             MAIN main = Company(webid, 0);
             SalesInvoice(DateTime.Today);
             REGISTER_TAX list = SalesList(main);
-            var shown = CloseMessageBoxes();
-            Fixture.Call(list, "BarButtonEtaxSubmit_ItemClick", null, null);
-
-            Assert.Contains(shown, t => t.Contains("포인트"));
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                try { Fixture.Call(list, "BarButtonEtaxSubmit_ItemClick", null, null); }
+                // The refusal then opens the charge page in a browser, which this machine lacks.
+                catch (System.Reflection.TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception) { }
+                Assert.Contains(boxes.Texts, t => t.Contains("포인트"));
+            }
             Assert.Equal(0L, Convert.ToInt64(Api("SELECT COUNT(*) FROM tax_issue WHERE webid='" + webid + "'")));
             Assert.Equal("", Fixture.Scalar(Fixture.CompanyDb, "SELECT stat_code FROM New_tax"));
         }
@@ -219,10 +205,11 @@ namespace selvalin.Tests
             ((DevExpress.XtraEditors.DateEdit)window.GetValue(list)).DateTime = DateTime.Today.AddMonths(-3);
             list.fill_data();
             foreach (DataRow row in Fixture.Field<DataTable>(list, "dt_data").Rows) row["checks"] = "2";
-            var shown = CloseMessageBoxes();
-
-            Assert.False(Valid(list));
-            Assert.Contains(shown, t => t.Contains("직전월"));
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                Assert.False(Valid(list));
+                Assert.Contains(boxes.Texts, t => t.Contains("직전월"));
+            }
         }
 
         [Fact]
@@ -231,10 +218,11 @@ namespace selvalin.Tests
             MAIN main = Company("tax" + Guid.NewGuid().ToString("N").Substring(0, 8), 0);
             SalesInvoice(DateTime.Today, "120000");
             REGISTER_TAX list = SalesList(main);
-            var shown = CloseMessageBoxes();
-
-            Assert.False(Valid(list));
-            Assert.Contains(shown, t => t.Contains("총금액"));
+            using (var boxes = new MessageBoxes(DialogResult.OK))
+            {
+                Assert.False(Valid(list));
+                Assert.Contains(boxes.Texts, t => t.Contains("총금액"));
+            }
         }
     }
 }
