@@ -138,6 +138,29 @@ namespace selvalin.Tests
             return list;
         }
 
+        /// <summary>Closes the plain message boxes the list shows, keeping their texts.</summary>
+        sealed class Boxes : IDisposable
+        {
+            public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
+            readonly Timer timer = new Timer { Interval = 30 };
+
+            public Boxes()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        Texts.Add(text == null ? f.Text : (string)text.GetValue(f));
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Stop(); timer.Dispose(); }
+        }
+
         static object Api(string sql)
         {
             return Fixture.Scalar("easy_api", sql);
@@ -179,7 +202,7 @@ namespace selvalin.Tests
             MAIN main = Company(webid, 0);
             SalesInvoice(DateTime.Today);
             REGISTER_TAX list = SalesList(main);
-            using (var boxes = new MessageBoxes(DialogResult.OK))
+            using (var boxes = new Boxes())
             {
                 try { Fixture.Call(list, "BarButtonEtaxSubmit_ItemClick", null, null); }
                 // The refusal then opens the charge page in a browser, which this machine lacks.
@@ -205,7 +228,7 @@ namespace selvalin.Tests
             ((DevExpress.XtraEditors.DateEdit)window.GetValue(list)).DateTime = DateTime.Today.AddMonths(-3);
             list.fill_data();
             foreach (DataRow row in Fixture.Field<DataTable>(list, "dt_data").Rows) row["checks"] = "2";
-            using (var boxes = new MessageBoxes(DialogResult.OK))
+            using (var boxes = new Boxes())
             {
                 Assert.False(Valid(list));
                 Assert.Contains(boxes.Texts, t => t.Contains("직전월"));
@@ -218,7 +241,7 @@ namespace selvalin.Tests
             MAIN main = Company("tax" + Guid.NewGuid().ToString("N").Substring(0, 8), 0);
             SalesInvoice(DateTime.Today, "120000");
             REGISTER_TAX list = SalesList(main);
-            using (var boxes = new MessageBoxes(DialogResult.OK))
+            using (var boxes = new Boxes())
             {
                 Assert.False(Valid(list));
                 Assert.Contains(boxes.Texts, t => t.Contains("총금액"));
