@@ -58,6 +58,7 @@ namespace selvalin
             new string[] { "기초자료" }.Concat(basic_names).ToArray(),
             new string[] { "전표", "매출전표", "매입전표", "조립전표" },
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
+            new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
         };
@@ -199,6 +200,16 @@ namespace selvalin
                     break;
                 case "급여항목별지급현황":
                     show_child(new Print_salaryAttr(this, id, Dbconn), name);
+                    break;
+                case "매출세금계산서":
+                case "매입세금계산서":
+                case "거래명세서관리":
+                case "미발행 매출리스트":
+                    REGISTER_TAX register = new REGISTER_TAX(name, this, id, Dbconn);
+                    if (register.can_open()) show_child(register, name);
+                    break;
+                case "문자발송":
+                    show_child(new Form_sms(this, Dbconn), name);
                     break;
                 default:
                     if (Array.IndexOf(diagram_names, name) >= 0)
