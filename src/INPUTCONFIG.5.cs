@@ -29,7 +29,7 @@ using DevExpress.XtraReports.UI;
 using office = Microsoft.Office.Interop.Excel;
 using System.Web;
 using System.Security.Cryptography.X509Certificates;
-using AxCROSSCERTLib;
+using AXCROSSCERTLib;
 using DevExpress.XtraNavBar;
 using System.Management;
 

@@ -6,7 +6,7 @@ using System.Data;
 using DevExpress.XtraEditors;
 using System.Text;
 using System.Security.Cryptography;
-using easypanme2015_Cloud;
+using easypanme2015Cloud;
 
 namespace selvalin
 {

@@ -48,7 +48,7 @@ namespace selvalin
         {
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
-            new string[] { "환경설정", "사업장변경" },
+            new string[] { "환경설정", "환경설정", "자사정보등록", "자동문자설정", "급여설정", "사업장변경" },
         };
 
         public static MAIN GetInstance()
@@ -178,12 +178,18 @@ namespace selvalin
                     break;
             }
             salary_menu_click(name);
+            config_menu_click(name);
         }
 
         /// <summary>
         /// The payroll screens (MAIN.Salary.cs; they come into the build with their forms).
         /// </summary>
         partial void salary_menu_click(string name);
+
+        /// <summary>
+        /// The settings dialog (MAIN.Config.cs).
+        /// </summary>
+        partial void config_menu_click(string name);
 
         /// <summary>
         /// Shows a screen as a child window, titled with the company, and keeps its handle.

@@ -404,7 +404,9 @@ namespace selvalin
                                 }
                                 workbook.Close(true, Type.Missing, Type.Missing);
                                 excel.Quit();
-                                Marshal.ReleaseComObject(excel);
+                                // Only Office's own Excel is a COM object to release (the stand-in is not).
+                                if (Marshal.IsComObject(excel))
+                                    Marshal.ReleaseComObject(excel);
                             }
                             return true;
                         }

@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>What DevExpress's own control bases offer, for code that casts a control to them.</summary>
-    public interface BaseControl { BorderStyles BorderStyle { get; set; } }
+    public partial interface BaseControl { BorderStyles BorderStyle { get; set; } }
     public interface BaseStyleControl { AppearanceObject Appearance { get; } }
 
     public partial class LabelControl : Label, BaseControl, BaseStyleControl
@@ -945,4 +945,12 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
             : this(fieldName, caption, width) { Visible = visible; }
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    // The settings form (INPUTCONFIG) sets an editor's tooltip through BaseControl.
+    public partial interface BaseControl { string ToolTip { get; set; } }
+    public partial class BaseEdit : BaseControl { BorderStyles BaseControl.BorderStyle { get; set; } }
+    public partial class LabelControl { public string ToolTip { get; set; } }
 }
