@@ -149,6 +149,30 @@ namespace selvalin.Tests
     }
 
         [Fact]
+        public void AutoTextForTaxInvoicesGetsDefaultMessagesWithTheCompanyName()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Show();
+            Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET company_name = '셀바상사'");
+            bool onSmsPage = false;
+            Settings(main, "자동문자설정", cfg =>
+            {
+                onSmsPage = Fixture.Field<DevExpress.XtraTab.XtraTabControl>(cfg, "Tabcontrol").SelectedTabPage == Fixture.Field<DevExpress.XtraTab.XtraTabPage>(cfg, "Page_sms");
+                Fixture.Field<CheckBox>(cfg, "chk_SMS_TAX").Checked = true;
+                var sender = Fixture.Field<ComboBox>(cfg, "tb_sms_sender");
+                sender.Items.Add("02-123-4567");
+                sender.SelectedIndex = 0;
+                Fixture.Field<TextBox>(cfg, "tb_sms_content1").Text = "";
+                Ok(cfg);
+            });
+
+            Assert.True(onSmsPage);
+            Assert.Equal("1", Fixture.Scalar(Fixture.CompanyDb, "SELECT sms_check_tax FROM Admin"));
+            Assert.Equal("02-123-4567", Fixture.Scalar(Fixture.CompanyDb, "SELECT sms_send_tax FROM Admin"));
+            Assert.Equal("셀바상사에서 세금계산서가 발송되었습니다.\r\n확인바랍니다.", Fixture.Scalar(Fixture.CompanyDb, "SELECT sms_contents1 FROM Admin"));
+        }
+
+        [Fact]
         public void ListGridIsExportedToAWorkbookFromThePreview()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
