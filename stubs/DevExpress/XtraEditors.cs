@@ -954,3 +954,20 @@ namespace DevExpress.XtraEditors
     public partial class BaseEdit : BaseControl { BorderStyles BaseControl.BorderStyle { get; set; } }
     public partial class LabelControl { public string ToolTip { get; set; } }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        /// <summary>
+        /// A dialog closed by Close() right after its DialogResult was set keeps that result, as in .NET,
+        /// also for callers that read it through a plain Form (the settings form's tax-free item dialog).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (result.HasValue && base.DialogResult != result.Value)
+                typeof(System.Windows.Forms.Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(this, result.Value);
+            base.OnFormClosed(e);
+        }
+    }
+}

@@ -173,6 +173,29 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void TaxFreeItemIsAddedFromThePayrollPageWithTheNextCode()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Show();
+            int listed = 0;
+            Settings(main, "급여설정", cfg =>
+            {
+                Fixture.OnDialog<ADDTAXFREE>(f =>
+                {
+                    Fixture.Field<TextEdit>(f, "txt_code_nm1").Text = "식대";
+                    Fixture.Field<SimpleButton>(f, "Button_add").PerformClick();
+                });
+                Fixture.Field<SimpleButton>(cfg, "btn_taxfree_add").PerformClick();
+                listed = ((System.Data.DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(cfg, "gridSalary").DataSource).Rows.Count;
+                cfg.Close();
+            });
+
+            Assert.Equal(2, listed);
+            Assert.Equal("002", Fixture.Scalar(Fixture.CompanyDb, "SELECT code_id FROM com_code WHERE group_code_id = 'TaxFree' AND code_nm1 = '식대'"));
+            Assert.Equal(2L, Convert.ToInt64(Fixture.Scalar(Fixture.CompanyDb, "SELECT sort FROM com_code WHERE group_code_id = 'TaxFree' AND code_nm1 = '식대'")));
+        }
+
+        [Fact]
         public void ListGridIsExportedToAWorkbookFromThePreview()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
