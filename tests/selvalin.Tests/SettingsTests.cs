@@ -146,7 +146,6 @@ namespace selvalin.Tests
             Assert.NotEqual("웹아이디없음", afterFirst);
             Assert.Equal("웹아이디없음", Fixture.Scalar(Fixture.CompanyDb, "SELECT company_name FROM Admin"));
         }
-    }
 
         [Fact]
         public void AutoTextForTaxInvoicesGetsDefaultMessagesWithTheCompanyName()
