@@ -7,7 +7,7 @@ namespace selvalin.UC
 {
     /// <summary>
     /// 검색 선택 상자: DATA_BIND_TEXT 의 목록(자사은행 = 자사 은행계좌)을 dbconn_setting 에서 읽어 보여주고,
-    /// 고른 행의 num 을 EditValue 로 준다.
+    /// 고르면 EditValueChanged 를 알린다.
     /// </summary>
     public partial class sSearchLookUpTxt : DevExpress.XtraEditors.XtraUserControl
     {
@@ -52,15 +52,6 @@ namespace selvalin.UC
         {
             get { return data_bind_text; }
             set { data_bind_text = value; }
-        }
-
-        /// <summary>
-        /// 고른 행의 num (없으면 null)
-        /// </summary>
-        public object EditValue
-        {
-            get { return cb_list.SelectedValue; }
-            set { cb_list.SelectedValue = value ?? -1; }
         }
 
         protected override void OnLoad(EventArgs e)
