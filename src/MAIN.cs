@@ -46,6 +46,7 @@ namespace selvalin
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "전표", "매출전표", "매입전표", "조립전표" },
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "환경설정", "자사정보등록", "자동문자설정", "급여설정", "사업장변경" },
@@ -161,6 +162,13 @@ namespace selvalin
                 case "사업장변경":
                     office_change();
                     break;
+                case "매출전표":
+                case "매입전표":
+                    trade_open(name, -1, true);
+                    break;
+                case "조립전표":
+                    bom_open(-1);
+                    break;
                 case "일계표":
                     DAILY2 daily = new DAILY2(name, this, id, Dbconn);
                     if (daily.can_open()) show_child(daily, name);
@@ -264,6 +272,55 @@ namespace selvalin
                 Text = "이지판매 - " + Dbconn.office_title;
                 start_setting();
             }
+        }
+
+        /// <summary>
+        /// Opens a saved slip (jin) or an estimate/order (not jin) in the slip window: the order
+        /// becomes a new slip of its side.
+        /// </summary>
+        public void update_trade(long keyindex, string type, bool jin)
+        {
+            trade_open(type, keyindex, jin);
+        }
+
+        /// <summary>
+        /// The slip window for a type, new (keyindex -1) or loaded (MAIN.Trade.cs, built with the
+        /// slip files).
+        /// </summary>
+        partial void trade_open(string type, long keyindex, bool jin);
+
+        /// <summary>
+        /// Opens a saved assembly slip in the assembly window.
+        /// </summary>
+        public void update_bom(long keyindex)
+        {
+            bom_open(keyindex);
+        }
+
+        /// <summary>The assembly window, new (keyindex -1) or loaded (MAIN.Trade.cs).</summary>
+        partial void bom_open(long keyindex);
+
+        /// <summary>A slip was saved: the lists open beside it show it.</summary>
+        public void update_list(long keyindex)
+        {
+            start_reflash();
+        }
+
+        /// <summary>Whether a slip window stays open for the next slip after a save.</summary>
+        public bool asign = true;
+
+        public bool asign_check()
+        {
+            return asign;
+        }
+
+        /// <summary>
+        /// After a save: the open screens repaint with the new figures.
+        /// </summary>
+        public void start_reflash()
+        {
+            foreach (Form child in MdiChildren)
+                child.Refresh();
         }
 
         /// <summary>
