@@ -60,7 +60,7 @@ namespace selvalin
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
-            new string[] { "환경설정", "사업장변경" },
+            new string[] { "환경설정", "환경설정", "자사정보등록", "자동문자설정", "급여설정", "사업장변경" },
         };
 
         public static MAIN GetInstance()
@@ -211,6 +211,12 @@ namespace selvalin
                 case "문자발송":
                     show_child(new Form_sms(this, Dbconn), name);
                     break;
+                case "환경설정":
+                case "자사정보등록":
+                case "자동문자설정":
+                case "급여설정":
+                    config_open(name);
+                    break;
                 default:
                     if (Array.IndexOf(diagram_names, name) >= 0)
                     {
@@ -235,6 +241,20 @@ namespace selvalin
             frm.Text = name + "-" + Dbconn.office_title;
             handl.Add(frm.Handle);
             frm.Show();
+        }
+
+        /// <summary>
+        /// Opens the settings dialog (INPUTCONFIG) on the pages the name asks for: 환경설정 all settings (0),
+        /// 자사정보등록 the company page (1), 자동문자설정 the text-message tab (5), 급여설정 the payroll rates (10).
+        /// </summary>
+        private void config_open(string name)
+        {
+            int types = name == "자사정보등록" ? 1 : name == "자동문자설정" ? 5 : name == "급여설정" ? 10 : 0;
+            using (INPUTCONFIG config = new INPUTCONFIG(Dbconn, types, Dbconn.user_num, this))
+            {
+                config.Text = name + "-" + Dbconn.office_title;
+                config.ShowDialog(this);
+            }
         }
 
         /// <summary>

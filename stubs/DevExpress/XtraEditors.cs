@@ -365,7 +365,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>What DevExpress's own control bases offer, for code that casts a control to them.</summary>
-    public interface BaseControl { BorderStyles BorderStyle { get; set; } }
+    public partial interface BaseControl { BorderStyles BorderStyle { get; set; } }
     public interface BaseStyleControl { AppearanceObject Appearance { get; } }
 
     public partial class LabelControl : Label, BaseControl, BaseStyleControl
@@ -944,5 +944,30 @@ namespace DevExpress.XtraEditors.Controls
     {
         public LookUpColumnInfo(string fieldName, string caption, int width, DevExpress.Utils.FormatType formatType, string formatString, bool visible, DevExpress.Utils.HorzAlignment alignment)
             : this(fieldName, caption, width) { Visible = visible; }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    // The settings form (INPUTCONFIG) sets an editor's tooltip through BaseControl.
+    public partial interface BaseControl { string ToolTip { get; set; } }
+    public partial class BaseEdit : BaseControl { BorderStyles BaseControl.BorderStyle { get; set; } }
+    public partial class LabelControl { public string ToolTip { get; set; } }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        /// <summary>
+        /// A dialog closed by Close() right after its DialogResult was set keeps that result, as in .NET,
+        /// also for callers that read it through a plain Form (the settings form's tax-free item dialog).
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (result.HasValue && base.DialogResult != result.Value)
+                typeof(System.Windows.Forms.Form).GetField("dialog_result", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(this, result.Value);
+            base.OnFormClosed(e);
+        }
     }
 }
