@@ -14,10 +14,6 @@ namespace selvalin.Tests
     /// </summary>
     public class TradeTests
     {
-        /// <summary>INPUTTRADE comes into the build with MULTISEARCH and INPUTOFFICE (issue 3); then drop the Skip.</summary>
-        const string WaitsForSearch = "INPUTTRADE waits for MULTISEARCH and INPUTOFFICE";
-        /// <summary>INPUTORDER also waits for REGISTER (issue 8) and Print_diagram's clsExcel.</summary>
-        const string WaitsForRegister = "INPUTORDER waits for MULTISEARCH, REGISTER and clsExcel";
 
         static object Scalar(string sql) { return Fixture.Scalar(Fixture.CompanyDb, sql); }
         static string Text(string sql) { return Convert.ToString(Scalar(sql)); }
@@ -93,7 +89,7 @@ namespace selvalin.Tests
             F<SimpleButton>(slip, "Button_savego").PerformClick();
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void SalesSlipWithTwoLinesAndCashIsSavedAndMovesStock()
         {
             MAIN main = NewCompany();
@@ -117,7 +113,7 @@ namespace selvalin.Tests
             Assert.Equal("", F<TextEdit>(slip, "Textbox_office").Text);
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void PurchaseSlipAddsStockAtItsCost()
         {
             MAIN main = NewCompany();
@@ -145,7 +141,7 @@ namespace selvalin.Tests
             Assert.Equal("600", Text("select round(stock_price) from BuySell_products where atype=2"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void SavedSlipIsEditedFromMainAndItsRemovedLinesAndPaymentsGo()
         {
             MAIN main = NewCompany();
@@ -175,7 +171,7 @@ namespace selvalin.Tests
             Assert.Equal("0", Text("select count(*) from Calls"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void CardPaymentStoresItsFeeRate()
         {
             MAIN main = NewCompany();
@@ -200,7 +196,7 @@ namespace selvalin.Tests
             Assert.Equal("1", Text("select count(*) from Inouts where igname='카드채권'"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void DiscountOnAllLinesLowersTheirPrices()
         {
             MAIN main = NewCompany();
@@ -231,7 +227,7 @@ namespace selvalin.Tests
             return Convert.ToInt64(Scalar("select max(keyindex) from Orders"));
         }
 
-        [Fact(Skip = WaitsForRegister)]
+        [Fact]
         public void EstimateIsSavedAndTurnedIntoASalesSlip()
         {
             MAIN main = NewCompany();
@@ -247,7 +243,7 @@ namespace selvalin.Tests
             Assert.Equal("1|3|800", Text("select concat_ws('|',sub_type,round(unit),round(unit_price)) from BuySell_products"));
         }
 
-        [Fact(Skip = WaitsForRegister)]
+        [Fact]
         public void PurchaseOrderIsSavedAsAnOrder()
         {
             MAIN main = NewCompany();
@@ -256,7 +252,7 @@ namespace selvalin.Tests
             Assert.Equal("7|5", Text("select concat_ws('|',sub_type,round(unit)) from Orders_products"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void AssemblySlipTakesItsPartsAndAddsTheSet()
         {
             MAIN main = NewCompany();
@@ -292,7 +288,7 @@ namespace selvalin.Tests
             Assert.Equal(1, F<DataTable>(again, "dt").Rows.Count);
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void StatementIsSavedWithTheSlipAndPreviewed()
         {
             MAIN main = NewCompany();
@@ -310,7 +306,7 @@ namespace selvalin.Tests
             Assert.Equal("220-81-62517|Buyer Co", Text("select concat_ws('|',serial,c_name) from Tran_office"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void TaxInvoiceIsFiledForTheSlipAndPreviewed()
         {
             MAIN main = NewCompany();
@@ -329,7 +325,7 @@ namespace selvalin.Tests
             Assert.Equal(Text("select num from New_tax"), Text("select tax_out from BuySell"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void SlipWithoutCustomerIsRefused()
         {
             MAIN main = NewCompany();
@@ -343,7 +339,7 @@ namespace selvalin.Tests
             Assert.Equal("0", Text("select count(*) from BuySell"));
         }
 
-        [Fact(Skip = WaitsForSearch)]
+        [Fact]
         public void TaxIsWorkedOutForEachAmountOption()
         {
             MAIN main = NewCompany();
