@@ -46,6 +46,7 @@ namespace selvalin
         /// </summary>
         private static readonly string[][] menu_groups = new string[][]
         {
+            new string[] { "전표", "수금전표", "지급전표", "입출금전표" },
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
@@ -161,6 +162,12 @@ namespace selvalin
                 case "사업장변경":
                     office_change();
                     break;
+                case "수금전표":
+                case "지급전표":
+                case "입출금전표":
+                    INPUTOTHER other = new INPUTOTHER(name, this, id, Dbconn);
+                    if (other.can_open()) show_child(other, name);
+                    break;
                 case "일계표":
                     DAILY2 daily = new DAILY2(name, this, id, Dbconn);
                     if (daily.can_open()) show_child(daily, name);
@@ -258,6 +265,18 @@ namespace selvalin
                 Text = "이지판매 - " + Dbconn.office_title;
                 start_setting();
             }
+        }
+
+        /// <summary>
+        /// Opens a saved receipt (수금), payment (지급) or income/expense slip (기타입) for editing.
+        /// </summary>
+        public void update_other(long keyindex, string type)
+        {
+            INPUTOTHER other = new INPUTOTHER(type, this, id, Dbconn);
+            if (!other.can_open())
+                return;
+            other.update_setting(keyindex);
+            show_child(other, other.type + "전표수정");
         }
 
         /// <summary>
