@@ -151,7 +151,6 @@ namespace selvalin
                 if (s[0] != null)
                     dateTimePicker1.DateTime = Convert.ToDateTime(s[0]);
                 Textbox_memo.Text = s[6];
-                Text = type + "전표수정";
                 calls_load();
                 balance_show();
             }
@@ -559,7 +558,6 @@ namespace selvalin
                     Dbconn.delete_call_num(num.ToString());
                 for (int i = 0; i < decide_datatable.Rows.Count; i++)
                     ok &= Dbconn.Db_inout_call_input(call_array(decide_datatable.Rows[i], date), keyindex);
-                Text = type + "전표수정";
                 calls_load();
                 balance_show();
                 return ok;

@@ -275,8 +275,8 @@ namespace selvalin
             INPUTOTHER other = new INPUTOTHER(type, this, id, Dbconn);
             if (!other.can_open())
                 return;
-            other.update_setting(keyindex);
             show_child(other, other.type + "전표수정");
+            other.update_setting(keyindex);
         }
 
         /// <summary>

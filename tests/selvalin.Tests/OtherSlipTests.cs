@@ -37,17 +37,31 @@ namespace selvalin.Tests
             return main.MdiChildren.OfType<INPUTOTHER>().Last();
         }
 
-        /// <summary>Picks the first row the search window lists, as a double click does.</summary>
-        static void Pick(MULTISEARCH search)
+        /// <summary>
+        /// Picks the first row of the next search window, as a double click does, once its list
+        /// is on screen (a selection made before that is not seen).
+        /// </summary>
+        static void Pick()
         {
-            F<ListView>(search, "Listview_result").Items[0].Selected = true;
-            Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var search = Application.OpenForms.OfType<MULTISEARCH>().FirstOrDefault(f => f.Visible);
+                if (search == null) return;
+                ListView list = F<ListView>(search, "Listview_result");
+                if (list.Items.Count == 0) return;
+                list.Items[0].Selected = true;
+                if (list.SelectedItems.Count == 0) return;
+                timer.Stop();
+                Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
+            };
+            timer.Start();
         }
 
         /// <summary>The customer or item through the search window the slip's search button opens.</summary>
         static void PickOffice(INPUTOTHER slip)
         {
-            Fixture.OnDialog<MULTISEARCH>(Pick);
+            Pick();
             F<SimpleButton>(slip, "Button_search_office").PerformClick();
         }
 
@@ -97,7 +111,7 @@ namespace selvalin.Tests
             Pay(slip, "Button_bank", d =>
             {
                 // 은행으로 수금 (13) is preset for a receipt; the account through its own search.
-                Fixture.OnDialog<MULTISEARCH>(Pick);
+                Pick();
                 Fixture.Call(d, "Button_bank_innumber_Click", d, EventArgs.Empty);
                 F<TextEdit>(d, "Textbox_bank_price").Text = "45000";
                 Fixture.Call(d, "Button_input_Click", d, EventArgs.Empty);
@@ -115,7 +129,7 @@ namespace selvalin.Tests
         {
             MAIN main = NewCompany();
             INPUTOTHER slip = Slip(main, "지급전표");
-            Fixture.OnDialog<MULTISEARCH>(Pick);
+            Pick();
             F<SimpleButton>(slip, "Button_search_office").PerformClick();
             Assert.Equal("Maker Co", F<TextEdit>(slip, "Textbox_office").Text);
             Pay(slip, "Button_bill", d =>
@@ -151,9 +165,9 @@ namespace selvalin.Tests
             // An expense paid to an employee: the item's related record is the employee.
             INPUTOTHER expense = Slip(main, "입출금전표");
             F<TextEdit>(expense, "Textbox_office").Text = "식대";
-            Fixture.OnDialog<MULTISEARCH>(Pick);
+            Pick();
             Fixture.Call(expense, "Textbox_office_KeyUp", expense, new KeyEventArgs(Keys.Enter));
-            Fixture.OnDialog<MULTISEARCH>(Pick);
+            Pick();
             F<SimpleButton>(expense, "Button_search_relation").PerformClick();
             Assert.Equal("Park", F<TextEdit>(expense, "Textbox_relation").Text);
             PayCash(expense, "12000");
@@ -175,8 +189,8 @@ namespace selvalin.Tests
             Assert.True(slip.save_input());
             long keyindex = slip.keyindex;
             string call = Text("select num from Calls where keyindex=" + keyindex);
-            slip.Close();
 
+            // From a report's drill-down (DIAGRAM), beside the slip still open.
             main.update_other(keyindex, "수금");
             INPUTOTHER edit = main.MdiChildren.OfType<INPUTOTHER>().Last();
             Assert.Equal("Buyer Co", F<TextEdit>(edit, "Textbox_office").Text);
@@ -188,7 +202,7 @@ namespace selvalin.Tests
                 Fixture.Call(d, "Button_input_Click", d, EventArgs.Empty);
             });
             F<SimpleButton>(edit, "Button_fix").PerformClick();
-            F<TextEdit>(edit, "Textbox_memo").Text = "1월분";
+            F<MemoEdit>(edit, "Textbox_memo").Text = "1월분";
             Assert.True(edit.save_input());
 
             // The same Calls row is updated and the Supply row replaced, not added.
