@@ -56,7 +56,7 @@ namespace selvalin
         private static readonly string[][] menu_groups = new string[][]
         {
             new string[] { "기초자료" }.Concat(basic_names).ToArray(),
-            new string[] { "전표", "매출전표", "매입전표", "조립전표" },
+            new string[] { "전표", "매출전표", "매입전표", "조립전표", "수금전표", "지급전표", "입출금전표" },
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
@@ -179,6 +179,12 @@ namespace selvalin
                     break;
                 case "조립전표":
                     bom_open(-1);
+                    break;
+                case "수금전표":
+                case "지급전표":
+                case "입출금전표":
+                    INPUTOTHER other = new INPUTOTHER(name, this, id, Dbconn);
+                    if (other.can_open()) show_child(other, name);
                     break;
                 case "일계표":
                     DAILY2 daily = new DAILY2(name, this, id, Dbconn);
@@ -368,6 +374,18 @@ namespace selvalin
         {
             foreach (Form child in MdiChildren)
                 child.Refresh();
+        }
+
+        /// <summary>
+        /// Opens a saved receipt (수금), payment (지급) or income/expense slip (기타입) for editing.
+        /// </summary>
+        public void update_other(long keyindex, string type)
+        {
+            INPUTOTHER other = new INPUTOTHER(type, this, id, Dbconn);
+            if (!other.can_open())
+                return;
+            show_child(other, other.type + "전표수정");
+            other.update_setting(keyindex);
         }
 
         /// <summary>

@@ -1609,9 +1609,9 @@ namespace selvalin
                 }
             }
 
-            if (this.Owner.Name == "INPUTAMOUNT")
+            if (this.Owner.Name == "INPUTOTHER")
             {
-                INPUTAMOUNT ctrl = this.Owner as INPUTAMOUNT;
+                INPUTOTHER ctrl = this.Owner as INPUTOTHER;
                 if (ctrl != null)
                 {
                     ctrl.diagram_show(names, date, text, data1);
