@@ -79,7 +79,7 @@ namespace selvalin
                         double bank_out = 0;
                         // Call_type 15 appears in both the inbound and outbound sets. It adds to
                         // the account named in in_num and subtracts from the one in out_num.
-                        Odbccomm.CommandText = "select sum(call_price) as in_price from Call where in_num='" + dtbank.Rows[j]["num"].ToString() + "' and call_type in (11,13,15) and (cdate <= '" + make_end(System.Convert.ToDateTime(end_date), "day") + "')";
+                        Odbccomm.CommandText = "select sum(call_price) as in_price from Calls where in_num='" + dtbank.Rows[j]["num"].ToString() + "' and call_type in (11,13,15) and (cdate <= '" + make_end(System.Convert.ToDateTime(end_date), "day") + "')";
                         Odbcreader = Odbccomm.ExecuteReader();
                         while (Odbcreader.Read())
                         {
@@ -101,7 +101,7 @@ namespace selvalin
 
                         // Outflows include the charge. For example, 500 in and 120 out with a
                         // charge of 5 gives 375.
-                        Odbccomm.CommandText = "select sum(call_price+charge) as out_price from Call where out_num='" + dtbank.Rows[j]["num"].ToString() + "' and call_type in (12,14,15) and (cdate <= '" + make_end(System.Convert.ToDateTime(end_date), "day") + "')";
+                        Odbccomm.CommandText = "select sum(call_price+charge) as out_price from Calls where out_num='" + dtbank.Rows[j]["num"].ToString() + "' and call_type in (12,14,15) and (cdate <= '" + make_end(System.Convert.ToDateTime(end_date), "day") + "')";
                         Odbcreader = Odbccomm.ExecuteReader();
                         while (Odbcreader.Read())
                         {
@@ -120,7 +120,7 @@ namespace selvalin
                             { exception(exx.ToString()); }
                         }
                         Odbcreader.Close();
-                        dtbank.Rows[j]["price"] = com_clong((bank_in - bank_out).ToString(), true);
+                        dtbank.Rows[j]["price"] = (bank_in - bank_out).ToString();
                     }
                 }
                 catch (Exception ex)
@@ -143,7 +143,7 @@ namespace selvalin
 
 
                 dt_recebill = Db_search_bill_new("", "수취", end_date);
-                dt_paybill = Db_search_bill_new("", "지급", end_date);
+                dt_paybill = Db_search_bill_new("", "발행", end_date);
 
 
                 try
@@ -233,6 +233,7 @@ namespace selvalin
                     Odbcreader.Close();
                 }
 
+                dt_paybill.Columns.Add("o_num");
                 for (int i = 0; i < dt_paybill.Rows.Count; i++)
                 {
                     Odbccomm.CommandText = "select o_num from Calls where call_type=22 and num=" + dt_paybill.Rows[i]["num"].ToString();
@@ -281,7 +282,7 @@ namespace selvalin
                 Odbccomm.ExecuteNonQuery();
 
 
-                Odbccomm.CommandText = "delete from call";
+                Odbccomm.CommandText = "delete from Calls";
                 if (after_del == false)
                 {
                     Odbccomm.CommandText += " where cdate<=('" + end_date_sql + "')";
@@ -436,9 +437,9 @@ namespace selvalin
 
 
 
-                    Odbccomm.Parameters["out_num"].Value = dt_recebill.Rows[i]["bnumber"].ToString();
-                    Odbccomm.Parameters["o_num"].Value = dt_recebill.Rows[i]["o_num"].ToString();
-                    Odbccomm.Parameters["call_option"].Value = dt_recebill.Rows[i]["bedate"].ToString();
+                    Odbccomm.Parameters["@out_num"].Value = dt_recebill.Rows[i]["bnumber"].ToString();
+                    Odbccomm.Parameters["@o_num"].Value = dt_recebill.Rows[i]["o_num"].ToString();
+                    Odbccomm.Parameters["@call_option"].Value = dt_recebill.Rows[i]["bedate"].ToString();
 
                     buysell = "";
                     buysell += "insert into Calls(call_type,out_num,call_price,call_option,o_num,cdate,atype) values(";
@@ -473,9 +474,9 @@ namespace selvalin
                 for (int i = 0; i < dt_paybill.Rows.Count; i++)
                 {
 
-                    Odbccomm.Parameters["out_num"].Value = dt_paybill.Rows[i]["bnumber"].ToString();
-                    Odbccomm.Parameters["o_num"].Value = dt_paybill.Rows[i]["o_num"].ToString();
-                    Odbccomm.Parameters["call_option"].Value = dt_paybill.Rows[i]["bedate"].ToString();
+                    Odbccomm.Parameters["@out_num"].Value = dt_paybill.Rows[i]["bnumber"].ToString();
+                    Odbccomm.Parameters["@o_num"].Value = dt_paybill.Rows[i]["o_num"].ToString();
+                    Odbccomm.Parameters["@call_option"].Value = dt_paybill.Rows[i]["bedate"].ToString();
 
 
                     buysell = "";
@@ -556,7 +557,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "select * into " + al[i].ToString() + "1 from " + al[i].ToString();
+                    Odbccomm.CommandText = string.Format("CREATE TABLE `{0}1` LIKE `{0}`; INSERT INTO `{0}1` SELECT * FROM `{0}`", al[i]);
                     Odbccomm.ExecuteNonQuery();
                 }
                 catch (Exception ex)

@@ -1,27 +1,26 @@
 using System;
-using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel;
-using DevExpress.XtraPivotGrid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace selvalin
 {
     /// <summary>
-    /// Writes rows into a sheet through SQL statements. Register the columns, call Make_column
-    /// once, then add rows. Columns and ints are parallel lists read by the same index.
+    /// Writes rows into the first sheet of an Excel (.xls) file. Register the columns, call
+    /// Make_column once, then add rows; Close writes the file. Columns and ints are parallel
+    /// lists read by the same index.
     /// </summary>
     public class DBCONN_EXCEL
     {
-        MySqlConnection Econn;
-        MySqlCommand Ecomm;
+        HSSFWorkbook book;
+        ISheet sheet;
         public int columns_count;
 
         System.Collections.ArrayList Columns;
         System.Collections.ArrayList ints;
 
         private string filename = "";
-        private string comm_header = "";
         public DBCONN_EXCEL()
         {
             Columns = new System.Collections.ArrayList();
@@ -35,11 +34,10 @@ namespace selvalin
             try
             {
                 filename = file;
-                string ODB = "Provider=Microsoft.Jet.Odbc.4.0;Data Source=" + filename + ";Extended Properties='Excel 8.0;HDR=YES'";
-                Econn = new MySqlConnection(ODB);
-                Econn.Open();
-                Ecomm = new MySqlCommand();
-                Ecomm.Connection = Econn;
+                // The file must be writable before any row is gathered.
+                using (FileStream fs = new FileStream(filename, FileMode.Create, FileAccess.Write)) { }
+                book = new HSSFWorkbook();
+                sheet = book.CreateSheet("Sheet1");
             }
             catch { return false; }
             return true;
@@ -48,7 +46,12 @@ namespace selvalin
         {
 
             try
-            { Econn.Close(); }
+            {
+                using (FileStream fs = new FileStream(filename, FileMode.Create, FileAccess.Write))
+                {
+                    book.Write(fs);
+                }
+            }
             catch (Exception ee) { exception(ee.ToString()); }
 
 
@@ -69,53 +72,37 @@ namespace selvalin
         {
             Columns.Add(column);
         }
+        /// <summary>
+        /// Writes the header row; the Add_data methods put each row below the last one.
+        /// </summary>
         public bool Make_column()
         {
             try
             {
-                // Builds both the CREATE TABLE statement and the INSERT prefix. Add_data relies on
-                // comm_header, so this must run first.
-                string aa = "CREATE TABLE [Sheet1] (";
-                comm_header = "INSERT INTO[Sheet1$](";
+                IRow row = sheet.CreateRow(0);
                 for (int i = 0; i < Columns.Count; i++)
                 {
-                    if (ints[i].ToString() == "1")
-                    {
-                        aa += "[" + Columns[i] + "] float ,";
-                    }
-                    else { aa += "[" + Columns[i] + "] nvarchar ,"; }
-
-                    comm_header += "[" + Columns[i] + "]" + ",";
+                    // Read here so a column added without a type fails as the sheet is made.
+                    string kind = ints[i].ToString();
+                    row.CreateCell(i).SetCellValue(Columns[i].ToString());
                 }
-                // Drops the trailing comma the loop leaves behind.
-                aa = aa.Substring(0, aa.Length - 1) + ")";
-                comm_header = comm_header.Substring(0, comm_header.Length - 1) + ") VALUES(";
-                Ecomm.CommandText = aa;
-                Ecomm.ExecuteNonQuery();
             }
             catch { return false; }
             return true;
         }
         /// <summary>
-        /// Adds one parameter per sub-item. Numeric columns have their separators removed, and an
-        /// empty numeric cell becomes "0".
+        /// One cell per sub-item. Numeric columns have their separators removed, and an empty
+        /// numeric cell becomes 0.
         /// </summary>
         public void Add_data(ListViewItem li)
         {
             try
             {
-                Ecomm.CommandText = comm_header;
-                // The command is reused for every row, so the previous row's values are cleared
-                // first.
-                Ecomm.Parameters.Clear();
+                IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
                 for (int i = 0; i < li.SubItems.Count; i++)
                 {
-                    if (ints[i].ToString() == "1") { Ecomm.Parameters.AddWithValue("@" + i, decom(li.SubItems[i].Text)); }
-                    else { Ecomm.Parameters.AddWithValue("@" + i, li.SubItems[i].Text); }
-                    Ecomm.CommandText += "@" + i + ",";
+                    set_cell(row, i, li.SubItems[i].Text);
                 }
-                Ecomm.CommandText = Ecomm.CommandText.Substring(0, Ecomm.CommandText.Length - 1) + ")";
-                Ecomm.ExecuteNonQuery();
             }
             catch (Exception ee) { exception(ee.ToString()); }
         }
@@ -127,18 +114,22 @@ namespace selvalin
         {
             try
             {
-                Ecomm.CommandText = comm_header;
-                Ecomm.Parameters.Clear();
+                IRow row = sheet.CreateRow(sheet.LastRowNum + 1);
                 for (int i = 0; i < columns_count; i++)
                 {
-                    if (ints[i].ToString() == "1") { Ecomm.Parameters.Add(i.ToString(), decom(li[i].ToString())); }
-                    else { Ecomm.Parameters.Add(i.ToString(), li[i].ToString()); }
-                    Ecomm.CommandText += ":" + i + ",";
+                    set_cell(row, i, li[i].ToString());
                 }
-                Ecomm.CommandText = Ecomm.CommandText.Substring(0, Ecomm.CommandText.Length - 1) + ")";
-                Ecomm.ExecuteNonQuery();
             }
             catch (Exception ee) { exception(ee.ToString()); }
+        }
+        /// <summary>
+        /// A numeric column takes the number (text that is no number stays text); others the text.
+        /// </summary>
+        private void set_cell(IRow row, int i, string text)
+        {
+            double value;
+            if (ints[i].ToString() == "1" && double.TryParse(decom(text), out value)) { row.CreateCell(i).SetCellValue(value); }
+            else { row.CreateCell(i).SetCellValue(text); }
         }
         public string decom(string str)
         {

@@ -9,7 +9,6 @@ using System.Data;
 using System.Data.Odbc;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using ERPlogin;
 
 namespace selvalin
 {

@@ -49,6 +49,7 @@ namespace selvalin
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "사업장변경" },
+            new string[] { "이월/마감", "어음이월", "채권채무이월", "상품재고이월", "미수미지급금이월", "은행잔고이월", "현금잔고이월", "재고조정", "원가재계산", "사업장마감", "사업장관리" },
         };
 
         public static MAIN GetInstance()
@@ -178,6 +179,7 @@ namespace selvalin
                     break;
             }
             salary_menu_click(name);
+            move_menu_click(name);
         }
 
         /// <summary>

@@ -191,6 +191,7 @@ namespace selvalin
             catch (Exception exception)
             {
                 this.exception(exception.ToString());
+                return false;
             }
             return true;
         }
