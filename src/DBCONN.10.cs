@@ -588,6 +588,28 @@ namespace selvalin
         }
 
         /// <summary>
+        /// Copies every table of the company database, rows included, into a new database of the
+        /// given name: the closing's backup. A failure throws to the caller.
+        /// </summary>
+        public void Db_copy_database(string name)
+        {
+            DataTable tables = new DataTable("tables");
+            Odbccomm.Parameters.Clear();
+            Odbccomm.CommandText = "show full tables where Table_type='BASE TABLE'";
+            Odbcadapter.SelectCommand = Odbccomm;
+            Odbcadapter.Fill(tables);
+            string target = "`" + name.Replace("`", "``") + "`";
+            Odbccomm.CommandText = "CREATE DATABASE " + target + " CHARACTER SET utf8";
+            Odbccomm.ExecuteNonQuery();
+            foreach (DataRow row in tables.Rows)
+            {
+                string table = "`" + row[0].ToString() + "`";
+                Odbccomm.CommandText = "CREATE TABLE " + target + "." + table + " LIKE " + table + "; INSERT INTO " + target + "." + table + " SELECT * FROM " + table;
+                Odbccomm.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Makes sure Cash has its single row (num 1), because the closing and remove_table only
         /// update Cash and never insert into it.
         /// </summary>

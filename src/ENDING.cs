@@ -577,16 +577,12 @@ namespace selvalin
 					Usefilename = Usefilename + "_" + (dd + 1);
 				}
 
-				// Dropping the last 10 characters of mdbpoint leaves its folder, so
-				// "C:\erp\office.mdb" gives "C:\erp\". The backup goes into a subfolder there
-				// named Usefilename.
-				System.IO.DirectoryInfo dr_0 = new System.IO.DirectoryInfo(Dbconn.mdbpoint.Substring(0, Dbconn.mdbpoint.Length - 10) + @"\" + Usefilename);
-				if (!dr_0.Exists)
-				{
-					dr_0.Create();
-				}
+				// The company database is copied whole, rows included, into a database named
+				// after it and Usefilename.
+				Dbconn.Db_copy_database(Dbconn.mdbpoint + "_" + Usefilename);
 
-                File.Copy(Dbconn.mdbpoint, Dbconn.mdbpoint.Substring(0, Dbconn.mdbpoint.Length - 10) + @"\" + Usefilename + @"\office.mdb", true);
+				if (!datasetProbe.Tables.Contains("office"))
+					datasetProbe.Tables.Add("office").Columns.AddRange(new DataColumn[] { new DataColumn("num"), new DataColumn("name"), new DataColumn("office_Text") });
 
 				row = datasetProbe.Tables["office"].NewRow();
 

@@ -197,6 +197,13 @@ namespace selvalin.Tests
             main.Dbconn.ExcuteNonQuery("insert into Calls(atype,call_type,call_price,out_num,call_option,o_num,cdate) values(99,21,1500,'R-1','2024-05-01'," + office + ",'2024-01-01'),(99,22,2000,'P-1','2024-06-01'," + office + ",'2024-01-01')");
             main.Dbconn.ExcuteNonQuery("insert into Cash(caremain) values(0)");
 
+            string backup = CompanyDb + "_마감_2024-1";
+            using (var conn = new MySql.Data.MySqlClient.MySqlConnection(Root))
+            {
+                conn.Open();
+                new MySql.Data.MySqlClient.MySqlCommand("DROP DATABASE IF EXISTS `" + backup + "`", conn).ExecuteNonQuery();
+            }
+
             ENDING ending = Open<ENDING>(main, "사업장마감");
             Field<DevExpress.XtraEditors.ComboBoxEdit>(ending, "Combobox_year").Text = "2024";
             Field<DevExpress.XtraEditors.ComboBoxEdit>(ending, "Combobox_month").Text = "1";
@@ -210,6 +217,8 @@ namespace selvalin.Tests
             Assert.Equal("3000", Db("select cast(call_price as signed) from Calls where atype=99 and call_type=13 and in_num='" + bank + "'"));
             Assert.Equal("1500", Db("select cast(call_price as signed) from Calls where call_type=21 and out_num='R-1' and cdate='2024-02-01'"));
             Assert.Equal("2000", Db("select cast(call_price as signed) from Calls where call_type=22 and out_num='P-1' and cdate='2024-02-01'"));
+            // The backup taken before the close still holds the month's sale.
+            Assert.Equal("1", Convert.ToString(Scalar(backup, "select count(*) from BuySell_products where atype=2")));
             // What lies after the closed month stays.
             Assert.Equal("1", Db("select count(*) from Calls where call_type=2 and cdate='2024-03-02'"));
         }
