@@ -6,9 +6,7 @@ namespace selvalin
         /// Opens the screens of the 이월/마감 menu (opening balances, stock adjustment, cost
         /// recalculation, period closing and a new company) as child windows.
         /// </summary>
-        partial void move_menu_click(string name);
-
-        partial void move_menu_click(string name)
+        private void move_menu_click(string name)
         {
             switch (name)
             {

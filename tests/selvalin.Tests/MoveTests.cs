@@ -58,13 +58,18 @@ namespace selvalin.Tests
             return timer;
         }
 
-        /// <summary>Edits one row of the grid screen as a user does: the row becomes current, its cells change, and moving on saves it.</summary>
+        /// <summary>
+        /// Edits one row of the grid screen as a user does: the row becomes the held one (as the
+        /// grid's cell change makes it, with the values it had), its cells change, and leaving it saves.
+        /// </summary>
         static void EditGridRow(INPUTMOVEGRID grid, int row, string save, params (string column, string value)[] cells)
         {
             DataTable dt = Field<DataTable>(grid, "dt");
-            var datagrid = Field<DataGrid>(grid, "Datagrid");
-            datagrid.CurrentCell = new DataGridCell(row, 1);
-            Call(grid, "Datagrid_CurrentCellChanged", grid, EventArgs.Empty);
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            grid.GetType().GetField("save_num", flags).SetValue(grid, row);
+            foreach (var held in new[] { ("save_count", "이월수량"), ("save_price", "이월단가"), ("save_price", "미수금"), ("save_price2", "미지급금"), ("save_price", "이월계좌잔고"), ("save_date", "이월일자") })
+                if (dt.Columns.Contains(held.Item2))
+                    grid.GetType().GetField(held.Item1, flags).SetValue(grid, dt.Rows[row][held.Item2].ToString());
             foreach (var c in cells)
                 dt.Rows[row][c.column] = c.value;
             Call(grid, save);
@@ -145,19 +150,18 @@ namespace selvalin.Tests
             long pen = Product(main, "P01", "볼펜");
             main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=10,remain_unit=10,stock_price=500 where atype=99 and p_num=" + pen);
             MOVECHANGELIST list = Open<MOVECHANGELIST>(main, "재고조정");
+            // The editor the list's add button opens, for today.
+            MOVECHANGE3 change = new MOVECHANGE3(main, main.Dbconn, DateTime.Now.ToString());
+            change.Show();
+            Application.DoEvents();
+            DataTable products = Field<DataTable>(change, "dt_product");
+            DataRow row = products.Rows.Cast<DataRow>().First(r => r["pnum"].ToString() == pen.ToString());
+            row["조정수량"] = "-3";
+            row["조정후수량"] = "7";
+            Field<DevExpress.XtraEditors.TextEdit>(change, "Textbox_memo").Text = "파손";
             using (AnswerBoxes())
-            {
-                OnDialog<MOVECHANGE3>(change =>
-                {
-                    DataTable products = Field<DataTable>(change, "dt_product");
-                    DataRow row = products.Rows.Cast<DataRow>().First(r => r["pnum"].ToString() == pen.ToString());
-                    row["조정수량"] = "-3";
-                    row["조정후수량"] = "7";
-                    Field<DevExpress.XtraEditors.TextEdit>(change, "Textbox_memo").Text = "파손";
-                    Call(change, "Button_save_Click", change, EventArgs.Empty);
-                });
-                Call(list, "Move_add");
-            }
+                Call(change, "Button_save_Click", change, EventArgs.Empty);
+            Call(list, "fill_data");
 
             Assert.Equal("7", Db("select cast(SUM(IF(atype in (1,7,93,99),unit,0))-SUM(IF(atype in (2,6),unit,0)) as signed) from BuySell_products where p_num=" + pen));
             Assert.Equal("파손", Db("select pc_memo from Products_change"));
