@@ -43,6 +43,8 @@ namespace selvalin.Tests
         public static MAIN NewMain()
         {
             Program.SetCulture();
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                open.Dispose();
             ResetDatabase(CompanyDb);
             File.Delete(Path.Combine(Application.StartupPath, "probe.xml"));
             return new MAIN(WebId);

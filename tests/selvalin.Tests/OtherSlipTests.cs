@@ -215,7 +215,7 @@ namespace selvalin.Tests
             Assert.Equal(100000, Receivable(main, "1"));
         }
 
-        [Fact(Skip = "Passes alone; in the whole class its supplier pick comes back empty (order-dependent, not yet found)")]
+        [Fact]
         public void BillRemovedFromASavedPaymentTakesItsNoteEntryWithIt()
         {
             MAIN main = NewCompany();
