@@ -120,7 +120,7 @@ namespace selvalin
 
               DataRow newdt = dt.NewRow();
 
-              newdt["bsdate"] = Odbcreader.GetDateTime(13).ToString("u").Substring(0, 10);
+              newdt["bsdate"] = Convert.ToDateTime(Odbcreader["bsdate"]).ToString("u").Substring(0, 10);
               newdt["oname"] = Odbcreader["onames"];
               newdt["uname"] = Odbcreader["uname"];
               newdt["p_num"] = Odbcreader["pcode"];

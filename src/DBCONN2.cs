@@ -182,7 +182,7 @@ namespace selvalin
 
                         DataRow r = dt.NewRow();
                         DataRow add_r;
-                        r["bsdate"] = Odbcreader.GetDateTime(13).ToString("u").Substring(0, 10);
+                        r["bsdate"] = Convert.ToDateTime(Odbcreader["bsdate"]).ToString("u").Substring(0, 10);
                         r["oname"] = Odbcreader["onames"];
                         r["uname"] = Odbcreader["uname"];
                         r["p_num"] = Odbcreader["pcode"];

@@ -106,5 +106,89 @@ namespace selvalin.Tests
             Assert.Equal("5,500", buy["db_total_price"].ToString());
             Assert.Equal("5,000", buy["db_give_price"].ToString());
         }
+        static DataTable Rows(DIAGRAM diagram)
+        {
+            return (DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(diagram, "gridMain").DataSource;
+        }
+
+        static void SaleLine(MAIN main, long key, string date, long office, long product, int unit, int price)
+        {
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products (keyindex, p_num, o_num, unit, unit_price, amount_option, amount, sub_type, bsdate, atype) values (" + key + ", " + product + ", " + office + ", " + unit + ", " + price + ", 0, 10, 1, '" + date + "', 2)");
+        }
+
+        static long Product(MAIN main, string code, string name)
+        {
+            main.Dbconn.ExcuteNonQuery("insert into Products (pcode, pname) values ('" + code + "', '" + name + "')");
+            return Convert.ToInt64(main.Dbconn.ExcuteScalar("select max(num) from Products"));
+        }
+
+        [Fact]
+        public void CustomerLedgerRowOpensItsSlip()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C05", "자차상사");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7006, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into Appear (keyindex, atype, adate) values (7006, 2, '" + today + "')");
+            main.Show();
+            main.diagram_show_link("거래처원장", "", "자차상사", "C05,자차상사");
+
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            DataTable rows = Rows(diagram);
+            int sale = rows.Rows.IndexOf(rows.Rows.Cast<DataRow>().Single(r => r["keyindex"].ToString() == "7006"));
+            Fixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(diagram, "gviewMain").FocusedRowHandle = sale;
+            Fixture.Call(diagram, "Listview_DoubleClick", diagram, EventArgs.Empty);
+
+            INPUTTRADE slip = main.MdiChildren.OfType<INPUTTRADE>().Single();
+            Assert.Equal(7006L, Fixture.Field<long>(slip, "keyindex"));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void SaleDetailListsEachLineWithTaxAndTheRunningTotal()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C06", "카타상사");
+            long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7007, 2, '" + today + "', " + office + ", 13000, 14300, 0, 14300, 0)");
+            SaleLine(main, 7007, today, office, pen, 2, 5000);
+            SaleLine(main, 7007, today, office, ink, 1, 3000);
+
+            main.Show();
+            main.Menu_click("매출명세서");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
+
+            DataRow[] lines = Rows(diagram).Rows.Cast<DataRow>().Where(r => r["pname"].ToString() != "").ToArray();
+            Assert.Equal(new[] { "펜|10,000|1,000|11,000", "잉크|3,000|300|3,300" },
+                lines.Select(r => r["pname"] + "|" + r["supply_price"] + "|" + r["amount"] + "|" + r["total_price"]).ToArray());
+            DataRow total = Rows(diagram).Rows.Cast<DataRow>().Last();
+            Assert.Equal("(누계)", total["pstandard"].ToString());
+            Assert.Equal("14,300", total["total_price"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
+        public void PeriodTakesASlipOnItsEndDayAndNotTheNextDay()
+        {
+            MAIN main = NewMain();
+            long office = Office(main, "C07", "파하상사");
+            long pen = Product(main, "P1", "펜");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price) values (7008, 2, '2020-03-31', " + office + ", 1000, 1100), (7009, 2, '2020-04-01', " + office + ", 2000, 2200)");
+            SaleLine(main, 7008, "2020-03-31", office, pen, 1, 1000);
+            SaleLine(main, 7009, "2020-04-01", office, pen, 1, 2000);
+
+            main.Show();
+            main.Menu_click("매출명세서");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Field<DevExpress.XtraEditors.DateEdit>(diagram, "Datetime_start").DateTime = new DateTime(2020, 3, 1);
+            Fixture.Field<DevExpress.XtraEditors.DateEdit>(diagram, "Datetime_end").DateTime = new DateTime(2020, 3, 31);
+            Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
+
+            Assert.Equal(new[] { "7008" }, Rows(diagram).Rows.Cast<DataRow>().Where(r => r["pname"].ToString() != "").Select(r => r["keyindex"].ToString()).ToArray());
+            Assert.Equal("1,100", Rows(diagram).Rows.Cast<DataRow>().Last()["total_price"].ToString());
+            main.Dispose();
+        }
     }
 }
