@@ -190,5 +190,26 @@ namespace selvalin.Tests
             Assert.Equal("1,100", Rows(diagram).Rows.Cast<DataRow>().Last()["total_price"].ToString());
             main.Dispose();
         }
+        [Fact]
+        public void StockStatusCarriesTheOpeningStockAndTotalsTheRemainder()
+        {
+            MAIN main = NewMain();
+            long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크");
+            DateTime today = DateTime.Today;
+            string before = new DateTime(today.Year, today.Month, 1).AddDays(-1).ToString("yyyy-MM-dd"), now = today.ToString("yyyy-MM-dd");
+            // Pen: 10 bought before the month, 5 bought and 3 sold in it, all at a cost of 600; ink: 4 bought at 1,000.
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products (keyindex, p_num, unit, stock_price, sub_type, bsdate, atype) values "
+                + "(7010, " + pen + ", 10, 600, 1, '" + before + "', 1), (7011, " + pen + ", 5, 600, 1, '" + now + "', 1), "
+                + "(7012, " + pen + ", 3, 600, 1, '" + now + "', 2), (7013, " + ink + ", 4, 1000, 1, '" + now + "', 1)");
+
+            main.Show();
+            main.Menu_click("재고현황");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
+
+            Assert.Equal(new[] { "펜|10|5|3|12|7,200", "잉크|0|4|0|4|4,000", "(누계)|10|9|3|16|11,200" },
+                Rows(diagram).Rows.Cast<DataRow>().Select(r => (r["pname"].ToString() + r["pstandard"]) + "|" + r["pre_unit"] + "|" + r["input"] + "|" + r["output"] + "|" + r["remain"] + "|" + r["stock_price"]).ToArray());
+            main.Dispose();
+        }
     }
 }
