@@ -211,5 +211,26 @@ namespace selvalin.Tests
                 Rows(diagram).Rows.Cast<DataRow>().Select(r => (r["pname"].ToString() + r["pstandard"]) + "|" + r["pre_unit"] + "|" + r["input"] + "|" + r["output"] + "|" + r["remain"] + "|" + r["stock_price"]).ToArray());
             main.Dispose();
         }
+        [Fact]
+        public void BankBookRunsTheBalanceOnFromTheCarriedOverAmount()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Bank (bacode, baname, banumber) values ('B1', '국민', '123')");
+            string bank = main.Dbconn.ExcuteScalar("select num from Bank").ToString();
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            // 100,000 paid in long before the period; in it, 30,000 drawn and then 50,000 paid in.
+            main.Dbconn.ExcuteNonQuery("insert into Calls (keyindex, call_type, call_price, charge, cdate, in_num, out_num) values "
+                + "(7020, 11, 100000, 0, '2020-01-01', '" + bank + "', ''), (7021, 12, 30000, 0, '" + today + "', '', '" + bank + "'), (7022, 11, 50000, 0, '" + today + "', '" + bank + "', '')");
+
+            main.Show();
+            main.diagram_show_link("은행계좌명세서", "", "국민", "B1,국민,123");
+
+            DataRow[] rows = Rows(main.MdiChildren.OfType<DIAGRAM>().Single()).Rows.Cast<DataRow>().ToArray();
+            Func<DataRow, string> money = r => r["bank_in"].ToString().Replace(",", "") + "|" + r["bank_out"].ToString().Replace(",", "") + "|" + r["bank_remain"].ToString().Replace(",", "");
+            Assert.Equal(new[] { "||100000", "0|30000|70000", "50000|0|120000" }, rows.Take(3).Select(money).ToArray());
+            Assert.Equal("(일계:" + today + ")", rows[3]["call_type"].ToString());
+            Assert.Equal("50000|30000", rows[3]["bank_in"].ToString().Replace(",", "") + "|" + rows[3]["bank_out"].ToString().Replace(",", ""));
+            main.Dispose();
+        }
     }
 }
