@@ -144,7 +144,7 @@ namespace selvalin.Tests
             public readonly System.Collections.Generic.List<string> Texts = new System.Collections.Generic.List<string>();
             readonly Timer timer = new Timer { Interval = 30 };
 
-            public Boxes()
+            public Boxes(DialogResult answer = DialogResult.OK)
             {
                 timer.Tick += (s, e) =>
                 {
@@ -152,7 +152,7 @@ namespace selvalin.Tests
                     {
                         var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                         Texts.Add(text == null ? f.Text : (string)text.GetValue(f));
-                        f.DialogResult = DialogResult.OK;
+                        f.DialogResult = answer;
                     }
                 };
                 timer.Start();
@@ -247,5 +247,50 @@ namespace selvalin.Tests
                 Assert.Contains(boxes.Texts, t => t.Contains("총금액"));
             }
         }
-    }
+    
+
+        [Fact]
+        public void SmsIsRecordedAndChargedAtTheService()
+        {
+            string webid = "sms" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            MAIN main = Company(webid, 100);
+            CallApiService.LoadSendNumberList(webid);
+            Api("INSERT INTO sms_sender (webid, call_no) VALUES ('" + webid + "', '0212345678')");
+            main.Menu_click("문자발송");
+            Form_sms sms = main.MdiChildren.OfType<Form_sms>().Last();
+            Fixture.Field<TextBox>(sms, "tb_sms_contents").Text = "Hello";
+            Fixture.Field<TextBox>(sms, "tb_sms_reciver").Text = "010-1234-5678";
+            Fixture.Call(sms, "btn_sms_add_reciver_Click", null, EventArgs.Empty);
+            using (var boxes = new Boxes(DialogResult.Yes))
+            {
+                Fixture.Call(sms, "btn_sms_send_Click", null, EventArgs.Empty);
+                Assert.Contains(boxes.Texts, t => t.Contains("전송성공: 1"));
+            }
+            Assert.Equal("01012345678|0212345678|Hello", Api("SELECT CONCAT(call_no, '|', sender, '|', msg_contents) FROM sms_send WHERE webid='" + webid + "'"));
+            Assert.Equal(80, Convert.ToInt32(Api("SELECT mb_point FROM point WHERE webid='" + webid + "'")));
+            Assert.Equal("80", Fixture.Field<Label>(sms, "tb_sms").Text);
+        }
+
+        [Fact]
+        public void StatementIsSavedWithItsLines()
+        {
+            MAIN main = Company("tran" + Guid.NewGuid().ToString("N").Substring(0, 8), 1000);
+            main.Menu_click("거래명세서관리");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Last();
+            Fixture.OnDialog<INPUTTAX>(f =>
+            {
+                Fixture.Field<DevExpress.XtraEditors.TextEdit>(f, "Textbox_office").Text = "Buyer";
+                Fixture.Field<DevExpress.XtraEditors.TextEdit>(f, "Textbox_number").Text = "220-81-62517";
+                f.List_add("Widget", "S", "3", "5000", "EA", "", "");
+                Fixture.Call(f, "Button_save_Click", null, EventArgs.Empty);
+            });
+            Fixture.Call(list, "item_insert_Click", null, null);
+
+            Assert.Equal("1|15000|1500", Fixture.Scalar(Fixture.CompanyDb, "SELECT CONCAT(numbers, '|', ROUND(supply_price), '|', ROUND(tax_price)) FROM Tran"));
+            Assert.Equal("Widget|3|5000|15000|1500", Fixture.Scalar(Fixture.CompanyDb, "SELECT CONCAT(p_name, '|', p_unit, '|', p_stock, '|', p_price, '|', p_tax) FROM Tran_products p JOIN Tran t ON p.t_num=t.num"));
+            Assert.Equal("Buyer", Fixture.Scalar(Fixture.CompanyDb, "SELECT c_name FROM Tran_office o JOIN Tran t ON o.t_num=t.num"));
+            // The list reloads after the entry and shows it.
+            Assert.Single(Fixture.Field<DataTable>(list, "dt_data").Rows);
+        }
+}
 }
