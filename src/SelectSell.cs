@@ -637,10 +637,10 @@ namespace selvalin
             long num2 = 0L;
             long num3 = 0L;
             // Loops over view row handles, so only rows the view currently shows are summed. A row
-            // counts only when its check cell equals the boxed int 1.
+            // counts only when its check cell reads "1" (tax_out is bigint, so the cell holds a long).
             for (int i = 0; i < gviewMain.RowCount; i++)
             {
-                if (gviewMain.GetRowCellValue(i, gviewMain.Columns["tax_out"]).Equals(1))
+                if (Convert.ToString(gviewMain.GetRowCellValue(i, gviewMain.Columns["tax_out"])) == "1")
                 {
                     num += Convert.ToInt64(gviewMain.GetRowCellValue(i, gviewMain.Columns["supply_price"]));
                     num2 += Convert.ToInt64(gviewMain.GetRowCellValue(i, gviewMain.Columns["amount_price"]));

@@ -728,7 +728,8 @@ namespace DevExpress.XtraEditors
     {
         RepositoryItemRadioGroup props = new RepositoryItemRadioGroup();
         int selected = -1;
-        public RadioGroup() { props.Owner = this; props.Items.Changed += (s, e) => Build(); }
+        object pending; // an EditValue set before its item exists (as Designer code does) takes effect once the item is added
+        public RadioGroup() { props.Owner = this; props.Items.Changed += (s, e) => { Build(); if (selected < 0 && pending != null) EditValue = pending; }; }
         public RepositoryItemRadioGroup Properties => props;
         public object MenuManager { get; set; }
         public event EventHandler SelectedIndexChanged;
@@ -749,7 +750,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return selected < 0 || selected >= props.Items.Count ? null : props.Items[selected].Value; }
-            set { SelectedIndex = props.Items.FindIndex(i => Equals(i.Value, value) || Convert.ToString(i.Value) == Convert.ToString(value)); }
+            set { pending = value; SelectedIndex = props.Items.FindIndex(i => Equals(i.Value, value) || Convert.ToString(i.Value) == Convert.ToString(value)); }
         }
         void Build()
         {

@@ -365,7 +365,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
-        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean AllowDeleteRows { get; set; }
         public DefaultBoolean AllowAddRowsValue { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;

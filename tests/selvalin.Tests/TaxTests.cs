@@ -292,5 +292,34 @@ namespace selvalin.Tests
             // The list reloads after the entry and shows it.
             Assert.Single(Fixture.Field<DataTable>(list, "dt_data").Rows);
         }
+
+        [Fact]
+        public void InvoiceIsIssuedFromSlipsPickedInSelectSell()
+        {
+            MAIN main = Company("tax" + Guid.NewGuid().ToString("N").Substring(0, 8), 0);
+            object office = Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO Office (onames, onamed, oname, oserial, oemail) VALUES ('Buyer', 'Buyer', 'Lee', '220-81-62517', 'buyer@example.com'); SELECT LAST_INSERT_ID()");
+            Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO BuySell (keyindex, adate, o_num, atype, amount_option, supply_price, amount_price, total_price, tax_out) VALUES " +
+                "(7, NOW(), " + office + ", 2, 1, 100000, 10000, 110000, 0)");
+            REGISTER_TAX list = SalesList(main);
+            // As the list's 작성(매출) opens it for a new invoice.
+            var tax = new NewTax2(main.Dbconn, list, "매출", "1", 0);
+            tax.Show();
+            typeof(NewTax2).GetField("office_num", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(tax, office.ToString());
+            Fixture.Call(tax, "quick_fill_office_data_Rx");
+            Fixture.OnDialog<SelectSell>(f =>
+            {
+                Fixture.Call(f, "Button_check_all_Click", null, EventArgs.Empty);
+                Fixture.Call(f, "Button_save_Click", null, EventArgs.Empty);
+            });
+            Fixture.Call(tax, "simpleButton1_Click", null, EventArgs.Empty);
+            using (var boxes = new Boxes())
+            {
+                Fixture.Call(tax, "Button_save_Click", null, EventArgs.Empty);
+                Assert.Empty(boxes.Texts.Where(t => t.Contains("입력되지") || t.Contains("0원")));
+            }
+
+            Assert.Equal("2|100000|10000|110000|220-81-62517", Fixture.Scalar(Fixture.CompanyDb, "SELECT CONCAT(atype, '|', ROUND(supply_price), '|', ROUND(tax_price), '|', ROUND(total_price), '|', oserial) FROM New_tax"));
+            Assert.Equal(Fixture.Scalar(Fixture.CompanyDb, "SELECT num FROM New_tax").ToString(), Fixture.Scalar(Fixture.CompanyDb, "SELECT tax_out FROM BuySell").ToString());
+        }
 }
 }
