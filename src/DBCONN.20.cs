@@ -10,6 +10,11 @@ namespace selvalin
         /// </summary>
         public DateTime make_start(DateTime d, string unit)
         {
+            return period_start(d, unit);
+        }
+
+        internal static DateTime period_start(DateTime d, string unit)
+        {
             switch (unit)
             {
                 case "month": return new DateTime(d.Year, d.Month, 1);
@@ -25,7 +30,12 @@ namespace selvalin
         /// </summary>
         public DateTime make_end(DateTime d, string unit)
         {
-            DateTime start = make_start(d, unit);
+            return period_end(d, unit);
+        }
+
+        internal static DateTime period_end(DateTime d, string unit)
+        {
+            DateTime start = period_start(d, unit);
             switch (unit)
             {
                 case "month": start = start.AddMonths(1); break;

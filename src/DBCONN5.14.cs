@@ -11,14 +11,7 @@ namespace selvalin
         /// </summary>
         public DateTime make_start(DateTime d, string unit)
         {
-            switch (unit)
-            {
-                case "month": return new DateTime(d.Year, d.Month, 1);
-                case "quater": return new DateTime(d.Year, (d.Month - 1) / 3 * 3 + 1, 1);
-                case "half": return new DateTime(d.Year, d.Month <= 6 ? 1 : 7, 1);
-                case "year": return new DateTime(d.Year, 1, 1);
-                default: return d.Date;
-            }
+            return DBCONN.period_start(d, unit);
         }
 
         /// <summary>
@@ -26,16 +19,7 @@ namespace selvalin
         /// </summary>
         public DateTime make_end(DateTime d, string unit)
         {
-            DateTime start = make_start(d, unit);
-            switch (unit)
-            {
-                case "month": start = start.AddMonths(1); break;
-                case "quater": start = start.AddMonths(3); break;
-                case "half": start = start.AddMonths(6); break;
-                case "year": start = start.AddYears(1); break;
-                default: start = start.AddDays(1); break;
-            }
-            return start.AddSeconds(-1);
+            return DBCONN.period_end(d, unit);
         }
 
         /// <summary>Bank row: 0 bacode, 1 banumber, 2 baname.</summary>

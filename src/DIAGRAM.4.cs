@@ -337,19 +337,14 @@ namespace selvalin
         private string[] Search_button(string kind, string keyword)
         {
             string[] rt = { "", "", "", "" };
-            // The picker (MULTISEARCH) opens the slip and master screens of the other parts, so it
-            // joins the build with them; until then no picker opens and nothing is picked.
-            Type picker = GetType().Assembly.GetType("selvalin.MULTISEARCH");
-            if (picker == null)
-                return rt;
-            using (Form search = (Form)Activator.CreateInstance(picker, kind, keyword, Dbconn))
+            using (MULTISEARCH search = new MULTISEARCH(kind, keyword, Dbconn))
             {
-                if (search.ShowDialog(this) == DialogResult.OK && picker.GetField("select_num").GetValue(search) != null)
+                if (search.ShowDialog(this) == DialogResult.OK && search.select_num != null)
                 {
-                    rt[0] = (string)picker.GetField("select_num").GetValue(search);
-                    rt[1] = (string)picker.GetField("selectcode").GetValue(search);
-                    rt[2] = (string)picker.GetField("selectname").GetValue(search);
-                    rt[3] = (string)picker.GetField("selectinto").GetValue(search);
+                    rt[0] = search.select_num;
+                    rt[1] = search.selectcode;
+                    rt[2] = search.selectname;
+                    rt[3] = search.selectinto;
                 }
             }
             return rt;

@@ -2,7 +2,7 @@ namespace selvalin
 {
     public partial class MAIN
     {
-        partial void trade_open(string type, long keyindex, bool jin)
+        private void trade_open(string type, long keyindex, bool jin)
         {
             INPUTTRADE trade = new INPUTTRADE(type, this, id, Dbconn);
             if (!trade.can_open())
@@ -16,7 +16,7 @@ namespace selvalin
             show_child(trade, trade.type.Substring(0, 2) + (jin ? "전표수정" : "전표작성"));
         }
 
-        partial void bom_open(long keyindex)
+        private void bom_open(long keyindex)
         {
             INPUTBOM bom = new INPUTBOM(Dbconn, this, id);
             if (!bom.can_open())

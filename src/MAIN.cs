@@ -369,21 +369,12 @@ namespace selvalin
         }
 
         /// <summary>
-        /// The slip window for a type, new (keyindex -1) or loaded (MAIN.Trade.cs, built with the
-        /// slip files).
-        /// </summary>
-        partial void trade_open(string type, long keyindex, bool jin);
-
-        /// <summary>
         /// Opens a saved assembly slip in the assembly window.
         /// </summary>
         public void update_bom(long keyindex)
         {
             bom_open(keyindex);
         }
-
-        /// <summary>The assembly window, new (keyindex -1) or loaded (MAIN.Trade.cs).</summary>
-        partial void bom_open(long keyindex);
 
         /// <summary>A slip was saved: the lists open beside it show it.</summary>
         public void update_list(long keyindex)

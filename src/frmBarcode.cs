@@ -10,8 +10,8 @@ namespace selvalin
 {
     /// <summary>
     /// 바코드출력: the list of labels to print. Rows come from frmSearchItem (customers or products)
-    /// and frmBarcodeInput (typed by hand), in the layout num, type, barcode, name, option1-3, plus
-    /// the number of labels (count). Printing lays them five to a line into ds_barcode for rptBarcode.
+    /// and frmBarcodeInput (typed by hand), in the layout num, type, barcode, name, option1-3.
+    /// Printing lays them five to a line into ds_barcode for rptBarcode.
     /// </summary>
     public class frmBarcode : DevExpress.XtraEditors.XtraForm
     {
@@ -30,7 +30,6 @@ namespace selvalin
             itemDT.Columns.Add("option1", typeof(String));
             itemDT.Columns.Add("option2", typeof(String));
             itemDT.Columns.Add("option3", typeof(String));
-            itemDT.Columns.Add("count", typeof(Int32)).DefaultValue = 1;
             gridMain.DataSource = itemDT;
         }
 
@@ -175,7 +174,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Lays the labels five to a line: each row prints count times. A product's name takes its
+        /// Lays the labels five to a line, one a row. A product's name takes its
         /// 규격 (option2) and 상세규격 (option3) as frmBarcodeOption sets, and its price (option1)
         /// takes "원" when barcode_won is on. The option line shows only when 금액 인쇄 is checked.
         /// </summary>
@@ -216,20 +215,16 @@ namespace selvalin
                     if (pdstandard == "1" && dr["option3"].ToString() != "") name += " " + dr["option3"];
                     if (won == "1" && option != "") option += "원";
                 }
-                int count = dr["count"] == DBNull.Value ? 1 : Convert.ToInt32(dr["count"]);
-                for (int i = 0; i < count; i++)
+                if (col == 0)
                 {
-                    if (col == 0)
-                    {
-                        line = ds.barcodeDT.NewRow();
-                        ds.barcodeDT.Rows.Add(line);
-                    }
-                    col++;
-                    line["barcode" + col] = dr["barcode"].ToString();
-                    line["name" + col] = name;
-                    line["option" + col] = option;
-                    if (col == 5) col = 0;
+                    line = ds.barcodeDT.NewRow();
+                    ds.barcodeDT.Rows.Add(line);
                 }
+                col++;
+                line["barcode" + col] = dr["barcode"].ToString();
+                line["name" + col] = name;
+                line["option" + col] = option;
+                if (col == 5) col = 0;
             }
 
             rptBarcode report = new rptBarcode();
@@ -260,14 +255,14 @@ namespace selvalin
             this.gviewMain.Name = "gviewMain";
             this.gviewMain.OptionsView.ShowGroupPanel = false;
 
-            string[,] cols = { { "type", "구분", "70" }, { "barcode", "바코드", "110" }, { "name", "명칭", "160" }, { "option1", "옵션1", "90" }, { "option2", "옵션2", "80" }, { "option3", "옵션3", "60" }, { "count", "수량", "50" } };
+            string[,] cols = { { "type", "구분", "70" }, { "barcode", "바코드", "110" }, { "name", "명칭", "160" }, { "option1", "옵션1", "90" }, { "option2", "옵션2", "80" }, { "option3", "옵션3", "60" } };
             for (int i = 0; i < cols.GetLength(0); i++)
             {
                 DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
                 column.FieldName = cols[i, 0];
                 column.Caption = cols[i, 1];
                 column.Width = Convert.ToInt32(cols[i, 2]);
-                column.OptionsColumn.AllowEdit = cols[i, 0] == "count";
+                column.OptionsColumn.AllowEdit = false;
                 column.Visible = true;
                 column.VisibleIndex = i;
                 this.gviewMain.Columns.Add(column);
