@@ -87,7 +87,7 @@ namespace selvalin
 
         public static bool File_Del(string fileName)
         {
-            var path = Application.StartupPath + "\\" + fileName;
+            var path = Path.Combine(Application.StartupPath, fileName);
             FileInfo fileInfo = new FileInfo(path);
             if (File.Exists(path))
             {

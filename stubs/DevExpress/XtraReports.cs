@@ -477,3 +477,34 @@ namespace DevExpress.XtraReports.UI
         public void EndInit() { }
     }
 }
+
+namespace DevExpress.XtraReports.UI
+{
+    // The report saved as a PDF (Print_diagram's mail): each page drawn as at 192 dpi and placed on a page of its size (PDFsharp).
+    public partial class XtraReport
+    {
+        public void ExportToPdf(string path)
+        {
+            Ensure();
+            using (var pdf = new PdfSharp.Pdf.PdfDocument())
+            {
+                foreach (var p in PrintingSystem.Pages)
+                    using (var bmp = new Bitmap(p.Size.Width * 2, p.Size.Height * 2))
+                    using (var png = new System.IO.MemoryStream())
+                    {
+                        using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); g.ScaleTransform(2f, 2f); foreach (var item in p.Items) item.Draw(g); }
+                        bmp.Save(png, ImageFormat.Png);
+                        // Hundredths of an inch to points.
+                        var page = pdf.AddPage();
+                        page.Width = PdfSharp.Drawing.XUnit.FromPoint(p.Size.Width * 0.72);
+                        page.Height = PdfSharp.Drawing.XUnit.FromPoint(p.Size.Height * 0.72);
+                        using (var gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
+                        using (var image = PdfSharp.Drawing.XImage.FromStream(png))
+                            gfx.DrawImage(image, 0, 0, page.Width.Point, page.Height.Point);
+                    }
+                // Through a managed stream, so that Mono maps a Windows path (MONO_IOMAP) as for other files.
+                using (var file = System.IO.File.Create(path)) pdf.Save(file);
+            }
+        }
+    }
+}
