@@ -62,8 +62,10 @@ namespace selvalin.Tests
             long key = MailEstimate("buyer@example.com");
 
             string file = clsSendMail.SendMail_FileName;
-            Assert.Equal(key + "|buyer@example.com|office@example.com|우리상사|Buyer Co|4|" + file,
-                Central("select concat_ws('|',ORD_KEYINDEX,RES_MAIL,SND_MAIL,SND_NM,RES_NM,SND_GB,FILE_NM) from INFO_SEND_MAIL order by NUM desc limit 1"));
+            Assert.Equal(key + "|demo|buyer@example.com|office@example.com|우리상사|Buyer Co|4|" + file,
+                Central("select concat_ws('|',ORD_KEYINDEX,WEB_ID,RES_MAIL,SND_MAIL,SND_NM,RES_NM,SND_GB,FILE_NM) from INFO_SEND_MAIL order by NUM desc limit 1"));
+            // The trigger had the mail sender take the queued row.
+            Assert.Equal("buyer@example.com", Fixture.Scalar("easy_api", "select res_mail from email_send where file_nm='" + file + "'"));
             string run = Environment.GetEnvironmentVariable("SELVALIN_RUN_DIR") ?? "/tmp/selvalin-services";
             byte[] pdf = File.ReadAllBytes(Path.Combine(run, "ftp", "mail", file));
             Assert.Equal("%PDF-", Encoding.ASCII.GetString(pdf, 0, 5));
