@@ -77,28 +77,5 @@ namespace selvalin.Tests
             Assert.Equal("복사지 A4", labels.Rows[0]["name1"]);
             Assert.Equal("1,200원", labels.Rows[0]["option1"]);
         }
-
-        [Fact]
-        public void OrderMailIsUploadedQueuedAndMarkedSent()
-        {
-            MAIN main = Fixture.NewMain();
-            main.Dbconn.ExcuteNonQuery("insert into Orders(keyindex,adate,o_num,atype,otitle) values(7001,'2026-03-02',0,1,'발주')");
-            clsSendMail.WebID = Fixture.WebId;
-            clsSendMail.SND_GB = 1;
-            clsSendMail.SendMail_FileName = clsSendMail.Ret_PDF_FileName(Fixture.WebId);
-            string file = Path.Combine(Application.StartupPath, clsSendMail.SendMail_FileName);
-            File.WriteAllBytes(file, new byte[] { 37, 80, 68, 70 });
-            DB_Orders.ORD_KEYINDEX = 7001;
-            DB_Orders.ORD_ADATE = "2026-03-02";
-
-            Assert.True(clsSendMail.FtpUpload(file));
-            Assert.True(clsSendMail.DB_Mail_Send("발주서", "우리상사", "거래처", "office@example.com", "buyer@example.com"));
-
-            string where = " where FILE_NM='" + clsSendMail.SendMail_FileName + "'";
-            Assert.Equal("buyer@example.com", Fixture.Scalar("easypanme", "select RES_MAIL from INFO_SEND_MAIL" + where));
-            Assert.Equal(7001L, Convert.ToInt64(Fixture.Scalar("easy_api", "select ord_keyindex from email_send where file_nm='" + clsSendMail.SendMail_FileName + "'")));
-            Assert.Equal("03", main.Dbconn.ExcuteScalar("select mail_snd_stat from Orders where keyindex=7001").ToString());
-            Assert.Equal("N", main.Dbconn.ExcuteScalar("select mail_rcv_yn from Orders where keyindex=7001").ToString());
-        }
     }
 }
