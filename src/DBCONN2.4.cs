@@ -552,12 +552,12 @@ namespace selvalin
                 string str2 = "";
                 try
                 {
-                    this.Odbccomm.CommandText = "SELECT ap.adate,ap.keyindex,ap.atype,bs.total_price,o_bs.ocode,o_bs.onames,";
+                    this.Odbccomm.CommandText = "SELECT ap.adate,ap.keyindex,ap.atype,bs.total_price AS `bs.total_price`,o_bs.ocode AS `o_bs.ocode`,o_bs.onames AS `o_bs.onames`,";
                     // price is the Supply discount negated. On a collection it lowers the sales
                     // column, and on a payment it lowers the purchase column. Example: sales of
                     // 1,000,000 and a collection with a 30,000 discount give a day sales total of
                     // 970,000.
-                    this.Odbccomm.CommandText += "sy.total_price,(sy.sale_price*-1) as price,o_sy.ocode,o_sy.onames FROM (((Appear AS ap ";
+                    this.Odbccomm.CommandText += "sy.total_price AS `sy.total_price`,(sy.sale_price*-1) as price,o_sy.ocode AS `o_sy.ocode`,o_sy.onames AS `o_sy.onames` FROM (((Appear AS ap ";
                     this.Odbccomm.CommandText += "LEFT JOIN BuySell AS bs ON ap.keyindex=bs.keyindex) ";
                     this.Odbccomm.CommandText += "LEFT JOIN Supply AS sy ON ap.keyindex=sy.keyindex) ";
                     this.Odbccomm.CommandText += "LEFT JOIN Office AS o_sy ON o_sy.num=sy.o_num) ";
@@ -570,7 +570,7 @@ namespace selvalin
                         Odbccomm.Parameters.AddWithValue("@o2", office2);
                         // With a partner range, a row is kept if its code-and-name string sorts
                         // between the two bounds. office2 is only used in this case.
-                        this.Odbccomm.CommandText = this.Odbccomm.CommandText + " and (CONCAT(sy.ocode,',',sy.onames) between @o1 AND @o2 or CONCAT(bs.ocode,',',bs.onames) between @o1 AND @o2 ) ";
+                        this.Odbccomm.CommandText = this.Odbccomm.CommandText + " and (CONCAT(o_sy.ocode,',',o_sy.onames) between @o1 AND @o2 or CONCAT(o_bs.ocode,',',o_bs.onames) between @o1 AND @o2 ) ";
                     }
                     // atype<5 keeps purchases, sales, collections and payments and drops the
                     // carry-over codes 91 and 92.

@@ -288,7 +288,7 @@ namespace selvalin
                     {
                         // Offices whose count, supply and tax are all zero are left out, so only
                         // offices with activity in the range get a row.
-                        if (Odbcreader["s1"].ToString() != "0" || Odbcreader["s2"].ToString() != "0" || Odbcreader["s3"].ToString() != "0")
+                        if (ConvertInt64(Odbcreader["s1"]) != 0 || ConvertInt64(Odbcreader["s2"]) != 0 || ConvertInt64(Odbcreader["s3"]) != 0)
                         {
                             _daRow = dt.NewRow();
                             _daRow["o_code"] = Odbcreader["ocode"].ToString();
