@@ -407,7 +407,10 @@ namespace selvalin
                             else
                                 print = new Print_diagram(report, "발주서", false);
                             // 미리보기 창의 메일 발송에 넘겨줄 값 (메일 구분: 발주서 1, 명세서 2, 견적서 4)
-                            clsSendMail.Chk_send_mail_print_diagram = preview; clsSendMail.OFFICE_NUM = DB_Orders.ORD_OFFICE_NUM; clsSendMail.WebID = clsEasyFax.WebID; clsSendMail.SND_GB = type.Substring(0, 2) != "견적" ? 1 : chk_invoice ? 2 : 4;
+                            clsSendMail.Chk_send_mail_print_diagram = preview;
+                            clsSendMail.OFFICE_NUM = DB_Orders.ORD_OFFICE_NUM;
+                            clsSendMail.WebID = clsEasyFax.WebID;
+                            clsSendMail.SND_GB = type.Substring(0, 2) != "견적" ? 1 : chk_invoice ? 2 : 4;
                             if (preview)
                                 print.ShowDialog();
                             else
@@ -436,7 +439,10 @@ namespace selvalin
                         }
                         else
                             print = new Print_diagram(report, "발주서", false);
-                        clsSendMail.Chk_send_mail_print_diagram = preview; clsSendMail.OFFICE_NUM = DB_Orders.ORD_OFFICE_NUM; clsSendMail.WebID = clsEasyFax.WebID; clsSendMail.SND_GB = type.Substring(0, 2) != "견적" ? 1 : chk_invoice ? 2 : 4;
+                        clsSendMail.Chk_send_mail_print_diagram = preview;
+                        clsSendMail.OFFICE_NUM = DB_Orders.ORD_OFFICE_NUM;
+                        clsSendMail.WebID = clsEasyFax.WebID;
+                        clsSendMail.SND_GB = type.Substring(0, 2) != "견적" ? 1 : chk_invoice ? 2 : 4;
                         if (preview)
                             print.ShowDialog();
                         else
