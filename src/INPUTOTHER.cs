@@ -599,51 +599,9 @@ namespace selvalin
         /// </summary>
         private string[] call_array(DataRow dr, string date)
         {
-            string[] str = new string[18];
-            for (int i = 0; i < str.Length; i++)
-                str[i] = "";
-            int code = Convert.ToInt32(dr["call_type"].ToString());
-            str[0] = code < 10 ? "현금" : code < 20 ? "은행" : code < 30 ? "어음" : "카드";
-            str[1] = atype.ToString();
-            str[2] = date;
             if (atype == 5)
-            {
-                str[3] = item_relative == "2" ? ref_num : "0";
-                str[4] = item_relative == "3" ? ref_num : "0";
-            }
-            else
-            {
-                str[3] = office_num;
-                str[4] = user_num;
-            }
-            str[6] = code.ToString();
-            str[7] = decom(dr["call_price"].ToString());
-            switch (str[0])
-            {
-                case "현금":
-                    str[8] = dr["call_option"].ToString();
-                    break;
-                case "은행":
-                    str[8] = dr["out__num"].ToString();
-                    str[9] = dr["out_number"].ToString();
-                    str[10] = dr["in__num"].ToString();
-                    str[11] = dr["in_number"].ToString();
-                    str[12] = dr["call_option"].ToString();
-                    str[17] = dr["charge"].ToString();
-                    break;
-                case "어음":
-                    str[5] = dr["out__num"].ToString();
-                    str[8] = dr["call_option"].ToString();
-                    str[10] = dr["card_per"].ToString();
-                    break;
-                case "카드":
-                    str[5] = dr["out__num"].ToString();
-                    str[8] = dr["call_option"].ToString();
-                    str[9] = dr["card_per"].ToString();
-                    break;
-            }
-            str[16] = dr["num"].ToString();
-            return str;
+                return Dbconn.call_array(dr, date, atype, item_relative == "2" ? ref_num : "0", item_relative == "3" ? ref_num : "0");
+            return Dbconn.call_array(dr, date, atype, office_num, user_num);
         }
 
         private void Button_delete_Click(object sender, EventArgs e)

@@ -59,7 +59,7 @@ namespace selvalin
                     Dbconn.Db_buysell_product_input(product_array(Dt_product.Rows[i], date, atype), i);
 
                 for (int i = 0; i < decide_datatable.Rows.Count; i++)
-                    Dbconn.Db_inout_call_input(call_array(decide_datatable.Rows[i], date, atype), keyindex);
+                    Dbconn.Db_inout_call_input(Dbconn.call_array(decide_datatable.Rows[i], date, atype, office_num, user_num), keyindex);
 
                 strKeyLog = "";
                 form_exit = true;
@@ -124,59 +124,6 @@ namespace selvalin
             str[12] = decom(dr["tax_price"].ToString());
             str[13] = dr["price_type"].ToString();
             str[14] = dr["memo"].ToString();
-            return str;
-        }
-
-        /// <summary>
-        /// One payment row (decide_datatable: code, amount, kind, out num/name/number, in
-        /// num/name/number, option, rate or bill, update, num, charge) in the layout
-        /// Db_inout_call_input reads.
-        /// </summary>
-        private string[] call_array(DataRow dr, string date, int atype)
-        {
-            string[] str = new string[18];
-            for (int i = 0; i < str.Length; i++)
-                str[i] = "";
-            int code = Convert.ToInt32(dr["call_type"].ToString());
-            if (code < 10)
-                str[0] = "현금";
-            else if (code < 20)
-                str[0] = "은행";
-            else if (code < 30)
-                str[0] = "어음";
-            else
-                str[0] = "카드";
-            str[1] = atype.ToString();
-            str[2] = date;
-            str[3] = office_num;
-            str[4] = user_num;
-            str[6] = code.ToString();
-            str[7] = decom(dr["call_price"].ToString());
-            switch (str[0])
-            {
-                case "현금":
-                    str[8] = dr["call_option"].ToString();
-                    break;
-                case "은행":
-                    str[8] = dr["out__num"].ToString();
-                    str[9] = dr["out_number"].ToString();
-                    str[10] = dr["in__num"].ToString();
-                    str[11] = dr["in_number"].ToString();
-                    str[12] = dr["call_option"].ToString();
-                    str[17] = dr["charge"].ToString();
-                    break;
-                case "어음":
-                    str[5] = dr["out__num"].ToString();
-                    str[8] = dr["call_option"].ToString();
-                    str[10] = dr["card_per"].ToString();
-                    break;
-                case "카드":
-                    str[5] = dr["out__num"].ToString();
-                    str[8] = dr["call_option"].ToString();
-                    str[9] = dr["card_per"].ToString();
-                    break;
-            }
-            str[16] = dr["num"].ToString();
             return str;
         }
         #endregion
