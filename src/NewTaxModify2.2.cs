@@ -475,8 +475,9 @@ namespace selvalin
 
 
 
-                command.Parameters.AddWithValue("@bfo_issu_seqno", oData["bfo_issu_seqno"].ToString());
-                command.Parameters.AddWithValue("@bfo_issu_id", oData["bfo_issu_id"].ToString());
+                // The amendment refers to the original invoice by the issue numbers it was sent under.
+                command.Parameters.AddWithValue("@bfo_issu_seqno", oData["issu_seqno"].ToString());
+                command.Parameters.AddWithValue("@bfo_issu_id", oData["issu_id"].ToString());
 
                 // Every row saved from this form records the current modifyMode as its amendment
                 // code.

@@ -182,7 +182,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
         public bool ReadOnlyDefault;
-        public RepositoryItem VistaTimeProperties { get { return vista ?? (vista = new RepositoryItem()); } }
+        public RepositoryItem VistaTimeProperties { get { return vista ?? (vista = new RepositoryItemTimeEdit()); } }
         RepositoryItem vista;
         public bool ShowToday { get; set; } = true;
         public DefaultBoolean VistaDisplayMode { get; set; }
