@@ -157,11 +157,14 @@ namespace selvalin
 
 
 
-            // A tax_option_sub of "1" turns automatic amount calculation off. Any other value
-            // leaves the checkbox as it was rather than turning it on.
+            // A tax_option_sub of "1" (an amended invoice) turns automatic amount calculation off
+            // and titles the form as an amendment. Any other value leaves both as they were.
             boolinRemodify = taxDr["tax_option_sub"].ToString().Equals("1") ? true : false;
             if (boolinRemodify)
+            {
                 Check_automoney.Checked = false;
+                this.Text = this.Text.Replace(" 세금계산서 발행", "수정세금계산서 발행");
+            }
 
             cbeModify.EditValue = (object)modifyCode;
 

@@ -412,12 +412,8 @@ namespace selvalin
             // LookUpColumnInfoCollection을 수정하려면 LookUpColumnInfo형식으로 변환해야 합니다.
             cbeModify.Properties.Columns[0].Visible = false;
             
-            if (boolinRemodify) 
-            {
-                    this.Text = "수정세금계산서 발행";
-            }
-            // The purchase or sales prefix is added after any title change above, so it always
-            // leads the caption.
+            // The purchase or sales prefix leads the caption; an amendment's title is set when it
+            // loads (newTaxDataBind).
             if (type == "2")
             {
                 tax_type = "2";

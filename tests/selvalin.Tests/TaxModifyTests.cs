@@ -18,9 +18,10 @@ namespace selvalin.Tests
         /// <summary>
         /// Issues (as sending records it) an invoice of 2026-11-20 with two lines, 10 x 10,000 and 5 x 20,000:
         /// supply 200,000, tax 20,000, total 220,000; then clicks the list's amendment menu item, lets
-        /// fill set the amendment form's entries and saves. Returns the keys of the invoices NewTax2 then showed.
+        /// fill set the amendment form's entries and saves. Returns the keys of the invoices NewTax2 then showed
+        /// (each closed after review, if given, has run on it).
         /// </summary>
-        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill)
+        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill, Action<NewTax2> review = null)
         {
             MAIN main = Fixture.NewMain();
             Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891', web_id='taxmodify', company_name='Seller', president='Kim'");
@@ -39,7 +40,10 @@ namespace selvalin.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
                     if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
-                    if (f is NewTax2) { shown.Add(Fixture.Field<long>(f, "keys")); f.Close(); }
+                    if (!(f is NewTax2) || shown.Contains(Fixture.Field<long>(f, "keys"))) continue;
+                    shown.Add(Fixture.Field<long>(f, "keys"));
+                    review?.Invoke((NewTax2)f);
+                    if (f.Visible) f.Close();
                 }
             };
             timer.Start();
@@ -77,6 +81,7 @@ namespace selvalin.Tests
         public void CorrectionCancelsTheInvoiceAndReissuesItToTheRightBuyerOnTheNewDate()
         {
             string office = null;
+            var titles = new List<string>();
             List<long> shown = Amend("barButtonrtaxM2", f =>
             {
                 office = Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO Office (onames, onamed, oname, oserial, oemail, oaddress1) VALUES " +
@@ -88,9 +93,10 @@ namespace selvalin.Tests
                 });
                 Fixture.Call(f, "btnSearchOnames_Click", null, EventArgs.Empty);
                 Date(f, "dtModify22", "2026-11-25");
-            });
+            }, tax => titles.Add(tax.Text));
 
             Assert.Equal(new long[] { 2, 3 }, shown);
+            Assert.Equal(new[] { "매출 수정세금계산서 발행", "매출 수정세금계산서 발행" }, titles);
             Assert.Equal("-200000.0000|-20000.0000|-220000.0000|-10|-100000|-10000|-5|-100000|-10000|0|0", Row(2, Lines));
             Assert.Equal("2026-11-20|2026-11-0001-02||01|1|202611200001|ISSU-1", Link(2));
             Assert.Equal("0|Buyer|Lee|220-81-62517", Row(2, "o_num, onames, oname, oserial"));
@@ -131,10 +137,12 @@ namespace selvalin.Tests
         [Fact]
         public void CancelledContractIssuesTheWholeInvoiceAsMinusOnTheCancelDate()
         {
-            List<long> shown = Amend("barButtonrtaxM1", f => Date(f, "dtMonth12", "2026-12-01"));
+            // The minus invoice is saved again from the review NewTax2 opens it in.
+            List<long> shown = Amend("barButtonrtaxM1", f => Date(f, "dtMonth12", "2026-12-01"),
+                tax => Fixture.Call(tax, "Button_save_Click", null, EventArgs.Empty));
 
             Assert.Equal(new long[] { 2 }, shown);
-            Assert.Equal("-200000.0000|-20000.0000|-220000.0000|-10|-100000|-10000|-5|-100000|-10000|0|0", Row(2, Lines));
+            Assert.Equal("-200000.0000|-20000.0000|-220000.0000|-10|-100000|-10000|-5|-100000|-10000||", Row(2, Lines));
             Assert.Equal("2026-12-01|2026-11-0001-02|2026-11-20|04|1|202611200001|ISSU-1", Link(2));
         }
 
