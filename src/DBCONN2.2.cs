@@ -203,7 +203,7 @@ namespace selvalin
 
                          //합계저장
                          p_total_total_price -=  ConvertInt64(Convert.ToDouble(_bs_option0)) ;
-                         all_total_total_price -= ConvertInt64(Convert.ToDouble(_bs_option0));
+                         p_total_price -= ConvertInt64(Convert.ToDouble(_bs_option0));
                      }
 
                      if (_bs_option1 != "0")
@@ -219,7 +219,7 @@ namespace selvalin
 
                          //합계저장
                          p_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
-                         all_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
+                         p_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
                      }
 
                      if (_bs_option2 != "0")
@@ -235,7 +235,7 @@ namespace selvalin
 
                          //합계저장
                          p_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
-                         all_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
+                         p_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
                      }
 
                      Application.DoEvents();
@@ -285,9 +285,9 @@ namespace selvalin
               _bsdate = newdt["bsdate"].ToString();
               _buy_sell_type = newdt["bsdate"].ToString().Substring(0,7);
               _keyindex = newdt["keyindex"].ToString();
-              _bs_option0 = Odbcreader["sale_price"].ToString();
-              _bs_option1 = Odbcreader["etc_price"].ToString();
-              _bs_option2 = Odbcreader["card_price"].ToString();
+              _bs_option0 = ConvertInt64(Odbcreader["sale_price"]).ToString();
+              _bs_option1 = ConvertInt64(Odbcreader["etc_price"]).ToString();
+              _bs_option2 = ConvertInt64(Odbcreader["card_price"]).ToString();
               #endregion
               dt.Rows.Add(newdt);
                     Application.DoEvents();
@@ -311,7 +311,7 @@ namespace selvalin
 
                     //합계저장
                     p_total_total_price -= ConvertInt64(Convert.ToDouble(_bs_option0));
-                    all_total_total_price -= ConvertInt64(Convert.ToDouble(_bs_option0));
+                    p_total_price -= ConvertInt64(Convert.ToDouble(_bs_option0));
                 }
 
                 if (_bs_option1 != "0")
@@ -327,7 +327,7 @@ namespace selvalin
 
                     //합계저장
                     p_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
-                    all_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
+                    p_total_price += ConvertInt64(Convert.ToDouble(_bs_option1));
                 }
 
                 if (_bs_option2 != "0")
@@ -343,7 +343,7 @@ namespace selvalin
 
                     //합계저장
                     p_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
-                    all_total_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
+                    p_total_price += ConvertInt64(Convert.ToDouble(_bs_option2));
                 }
 
                 Application.DoEvents();
