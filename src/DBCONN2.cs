@@ -370,9 +370,9 @@ namespace selvalin
                         bdate = r["bsdate"].ToString();//일계
                         bmonth = r["bsdate"].ToString().Substring(0, 7);//월계
                         b_key = r["keyindex"].ToString();
-                        sale_price = Odbcreader["sale_price"].ToString();
-                        etc_price = Odbcreader["etc_price"].ToString();
-                        card_price = Odbcreader["card_price"].ToString();
+                        sale_price = ConvertInt64(Odbcreader["sale_price"]).ToString();
+                        etc_price = ConvertInt64(Odbcreader["etc_price"]).ToString();
+                        card_price = ConvertInt64(Odbcreader["card_price"]).ToString();
                         #endregion
 
                         dt.Rows.Add(r);

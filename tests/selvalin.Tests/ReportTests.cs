@@ -163,6 +163,8 @@ namespace selvalin.Tests
             DataRow[] lines = Rows(diagram).Rows.Cast<DataRow>().Where(r => r["pname"].ToString() != "").ToArray();
             Assert.Equal(new[] { "펜|10,000|1,000|11,000", "잉크|3,000|300|3,300" },
                 lines.Select(r => r["pname"] + "|" + r["supply_price"] + "|" + r["amount"] + "|" + r["total_price"]).ToArray());
+            // A slip with no discount, costs or card fee gets no rows for them.
+            Assert.DoesNotContain(Rows(diagram).Rows.Cast<DataRow>(), r => r["pstandard"].ToString() == "(제비용)" || r["pstandard"].ToString() == "(카드수수료)");
             DataRow total = Rows(diagram).Rows.Cast<DataRow>().Last();
             Assert.Equal("(누계)", total["pstandard"].ToString());
             Assert.Equal("14,300", total["total_price"].ToString());
