@@ -792,7 +792,7 @@ namespace selvalin
                     a_c_amt += ex_price;
                     a_s_amt += acc_price;
                     row2 = dt.NewRow();
-                    row2["iname"] = "(월계:" + lasttime + ")";
+                    row2["iname"] = "(월계:" + ft_time + ")";
                     row2["minus"] = com_clong(ex_price.ToString(), true);
 
                     row2["plus"] = com_clong(acc_price.ToString(), true);

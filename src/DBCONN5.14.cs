@@ -181,8 +181,10 @@ namespace selvalin
             dr["tax_price"] = com_clong(tax.ToString(), true);
             dr["total_price"] = com_clong(total.ToString(), true);
             dr["cost_price"] = com(stock.ToString(), true, "price");
-            dr["profit_price"] = com((supply - stock).ToString(), true, "price");
-            dr["margin_price"] = com((supply != 0 ? (supply - stock) / supply * 100 : 0).ToString(), false, "price") + "%";
+            // As in 상품별매출집계표_상세: with tax_add the profit counts the tax; the margin divides by the total.
+            double profit = (tax_add ? total : supply) - stock;
+            dr["profit_price"] = com(profit.ToString(), true, "price");
+            dr["margin_price"] = com((total != 0 ? profit / total * 100 : 0).ToString(), false, "price") + "%";
             return dr;
         }
 

@@ -38,7 +38,7 @@ namespace selvalin
             this.link = link;
             type_sub = type.Split(',')[0];
             Dbconn2 = new DBCONN2(Dbconn.Odbcconn);
-            Dbconn3 = new DBCONN3(Dbconn.Odbcconn);
+            Dbconn3 = new DBCONN3(Dbconn.Odbcconn, Dbconn.connectionstring);
             Dbconn5 = new DBCONN5(Dbconn.Odbcconn);
             data1 = new string[] { "", "", "", "", "", "", "", "", "", "" };
             ds = new DataSet("config");
