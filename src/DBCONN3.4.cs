@@ -502,7 +502,7 @@ namespace selvalin
                             }
                             Odbcreader.Close();
                         }
-                        else if (dt.Rows[i].RowError != "1")
+                        else if (dt.Rows[i].RowError != "합계")
                         {
                             dt.Rows[i]["ref_name"] = "";
                         }

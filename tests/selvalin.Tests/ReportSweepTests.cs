@@ -37,12 +37,16 @@ namespace selvalin.Tests
         }
 
         [Fact]
-        public void BondDebtStatementRunsOnTheCompanyDatabase()
+        public void BondDebtStatementRunsAndLabelsEachGroupTotal()
         {
             MAIN main = NewCompany();
             // The report reads call numbers on a second connection, made from the company's connection string.
-            DataTable rows = Rows(Search(main, "채권채무명세서"));
-            Assert.NotNull(rows);
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Sql("insert into Inouts(keyindex,atype,adate,itype,iuact,i_num,igname,ref_num,total_price,relation) values"
+                + "(1,5,'" + today + "',2,2,21,'대여금','0',7000,0),(2,5,'" + today + "',2,2,22,'미수금','0',3000,0)");
+            DataRow[] groups = Rows(Search(main, "채권채무명세서")).Rows.Cast<DataRow>().Where(r => r.RowError == "합계").ToArray();
+            // Each group closes with its labelled total, the first as well as the last.
+            Assert.Equal(new[] { "(합계)|7,000", "(합계)|3,000" }, groups.Select(r => r["ref_name"] + "|" + r["total"]).ToArray());
             main.Dispose();
         }
 
