@@ -223,11 +223,11 @@ namespace selvalin
                 {
                     // str is an Int64 and goes into the text as a number, while the column name
                     // goes through QuoteColumnName. Passing -1 lists every row.
-                    Odbccomm.CommandText = "select num,cstr(mg_num) as mg,cstr(cate_num) as cate,margin from Margin_cate where " + QuoteColumnName(str1) + "=" + str + " order by mg_num";
+                    Odbccomm.CommandText = "select num,cast(mg_num as char) as mg,cast(cate_num as char) as cate,margin from Margin_cate where " + QuoteColumnName(str1) + "=" + str + " order by mg_num";
                 }
                 else
                 {
-                    Odbccomm.CommandText = "select num,cstr(mg_num) as mg,cstr(cate_num) as cate,margin from Margin_cate order by mg_num";
+                    Odbccomm.CommandText = "select num,cast(mg_num as char) as mg,cast(cate_num as char) as cate,margin from Margin_cate order by mg_num";
                 }
                 Odbcadapter.SelectCommand = Odbccomm;
                 Odbcadapter.Fill(dt);
@@ -298,11 +298,11 @@ namespace selvalin
             {
                 if (str != -1)
                 {
-                    Odbccomm.CommandText = "select num,cstr(mg_num) as mg,cstr(tcate_num) as cate,margin from Margin_tcate where " + QuoteColumnName(str1) + "=" + str + " order by mg_num";
+                    Odbccomm.CommandText = "select num,cast(mg_num as char) as mg,cast(tcate_num as char) as cate,margin from Margin_tcate where " + QuoteColumnName(str1) + "=" + str + " order by mg_num";
                 }
                 else
                 {
-                    Odbccomm.CommandText = "select num,cstr(mg_num) as mg,cstr(tcate_num) as cate,margin from Margin_tcate order by mg_num";
+                    Odbccomm.CommandText = "select num,cast(mg_num as char) as mg,cast(tcate_num as char) as cate,margin from Margin_tcate order by mg_num";
                 }
                 Odbcadapter.SelectCommand = Odbccomm;
                 Odbcadapter.Fill(dt);

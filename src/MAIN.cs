@@ -56,7 +56,7 @@ namespace selvalin
         private static readonly string[][] menu_groups = new string[][]
         {
             new string[] { "기초자료" }.Concat(basic_names).ToArray(),
-            new string[] { "전표", "매출전표", "매입전표", "조립전표", "수금전표", "지급전표", "입출금전표" },
+            new string[] { "전표", "매출전표", "매입전표", "조립전표", "수금전표", "지급전표", "입출금전표", "견적서관리", "발주서관리" },
             new string[] { "장부/현황", "일계표", "일계표(상세포함)" }.Concat(diagram_names).ToArray(),
             new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
@@ -212,6 +212,8 @@ namespace selvalin
                 case "매입세금계산서":
                 case "거래명세서관리":
                 case "미발행 매출리스트":
+                case "견적서관리":
+                case "발주서관리":
                     REGISTER_TAX register = new REGISTER_TAX(name, this, id, Dbconn);
                     if (register.can_open()) show_child(register, name);
                     break;
@@ -271,10 +273,13 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Shows a screen as a child window, titled with the company, and keeps its handle.
+        /// Shows a screen as a child window, titled with the company, and keeps its handle; a
+        /// screen that closed itself while opening (REGISTER_TAX without a web login) is not shown.
         /// </summary>
         private void show_child(Form frm, string name)
         {
+            if (frm.IsDisposed)
+                return;
             frm.MdiParent = this;
             frm.Text = name + "-" + Dbconn.office_title;
             handl.Add(frm.Handle);

@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    /// <summary>Faults found following each non-report screen of MAIN's menu through its add/edit/save paths.</summary>
+    public class MenuSweepTests
+    {
+        static MAIN NewMain()
+        {
+            MAIN main = ReportTests.NewMain();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>Answers every WinForms message box the code shows while it runs.</summary>
+        static Timer AnswerBoxes()
+        {
+            var timer = new Timer { Interval = 30 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        f.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void MarginOfACategoryIsLoadedIntoItsEditDialog()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Margin_group(num,mg_code,mg_name) values(1,'G01','도매')");
+            main.Dbconn.ExcuteNonQuery("insert into Category(num,ccode,cname) values(1,'A01','문구')");
+            main.Dbconn.ExcuteNonQuery("insert into Margin_cate(num,mg_num,cate_num,margin) values(1,1,1,15)");
+            var form = new INPUT_M_CATE(main.Dbconn, "상품분류별마진정보");
+            form.update_setting(1);
+
+            Assert.Equal("도매", Fixture.Field<Control>(form, "Label_code").Text);
+            Assert.Equal("문구", Fixture.Field<Control>(form, "Label_name").Text);
+            Assert.Equal(15m, Convert.ToDecimal(Fixture.Field<TextEdit>(form, "Textbox_margin").Text));
+        }
+
+        [Fact]
+        public void EstimateListOpensFromTheMenuAndAddsThroughTheEstimateWindow()
+        {
+            MAIN main = NewMain();
+            main.Menu_click("견적서관리");
+            Form list = main.MdiChildren.Single(f => f is REGISTER_TAX);
+
+            bool opened = false;
+            Fixture.OnDialog<INPUTORDER>(d => { opened = true; d.DialogResult = DialogResult.Cancel; });
+            Fixture.Call(list, "item_insert_Click", list, null);
+            Assert.True(opened);
+        }
+
+        [Fact]
+        public void TaxInvoiceListWithoutAWebLoginClosesWithoutOpening()
+        {
+            MAIN main = NewMain();
+            Timer boxes = AnswerBoxes();
+            try
+            {
+                main.Menu_click("매출세금계산서");
+                Assert.DoesNotContain(main.MdiChildren, f => f is REGISTER_TAX);
+            }
+            finally { boxes.Stop(); }
+        }
+    }
+}
