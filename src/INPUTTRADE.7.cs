@@ -46,6 +46,8 @@ namespace selvalin
                 else
                 {
                     Dbconn.keyindex = keyindex;
+                    // The bill and card rows write their Inouts entries again (Db_inout_call_input).
+                    Dbconn.delete_call_key();
                     Dbconn.delete_products_part(keyindex);
                     if (!Dbconn.Db_buysell_updates(buysell_array(date, atype), keyindex))
                         return false;

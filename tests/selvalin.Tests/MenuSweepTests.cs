@@ -70,5 +70,42 @@ namespace selvalin.Tests
             }
             finally { boxes.Stop(); }
         }
+
+        [Fact]
+        public void SaleSlipWithABillSavedAgainKeepsOneNoteEntry()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Office(num,ocode,onames,oname,otype) values(1,'B01','Buyer Co','Lee','3')");
+            main.Dbconn.ExcuteNonQuery("insert into Products(num,pcode,pname,punit,psale_price) values(1,'P1','Pen','ea',1000)");
+            main.Menu_click("매출전표");
+            Form slip = main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE");
+            Fixture.Field<TextEdit>(slip, "Textbox_office").Text = "Buyer";
+            Fixture.Call(slip, "Textbox_office_KeyUp", slip, new KeyEventArgs(Keys.A));
+            Fixture.Field<ListBox>(slip, "Listbox_office").SelectedIndex = 0;
+            Fixture.Call(slip, "Listbox_office_KeyUp", slip, new KeyEventArgs(Keys.Return));
+            Fixture.OnDialog<ADDPRODUCT>(d =>
+            {
+                Fixture.Field<TextEdit>(d, "Textbox_pname").Text = "Pen";
+                Fixture.Call(d, "Textbox_pname_KeyUp", d, new KeyEventArgs(Keys.Return));
+                Fixture.Field<TextEdit>(d, "Textbox_unit").Text = "20";
+                Fixture.Field<SimpleButton>(d, "Button_ok").PerformClick();
+            });
+            Fixture.Field<SimpleButton>(slip, "Link_add").PerformClick();
+            Fixture.OnDialog<INPUTAMOUNT>(d =>
+            {
+                Fixture.Field<TextEdit>(d, "Textbox_bill_number").Text = "가123";
+                Fixture.Field<TextEdit>(d, "Textbox_bill_price").Text = "20000";
+                Fixture.Field<SimpleButton>(d, "Button_billok").PerformClick();
+            });
+            Fixture.Field<SimpleButton>(slip, "Link_bill").PerformClick();
+            Fixture.Field<SimpleButton>(slip, "Button_savego").PerformClick();
+            long key = Convert.ToInt64(main.Dbconn.ExcuteScalar("select keyindex from BuySell"));
+
+            main.update_trade(key, "매출전표", true);
+            Form edit = main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE");
+            Fixture.Field<SimpleButton>(edit, "Button_savego").PerformClick();
+
+            Assert.Equal("1|20000", main.Dbconn.ExcuteScalar("select concat(count(*),'|',round(sum(total_price))) from Inouts where keyindex=" + key).ToString());
+        }
     }
 }
