@@ -435,7 +435,7 @@ namespace selvalin
 					this.check_validate.Checked = false;
 				}
 				this.Textbox_title.Text = array[11];
-				this.Textbox_baamount.Text = array[12];
+				this.Textbox_baamount.Text = Dbconn.ConvertInt64(array[12]).ToString();
 				this.Textbox_order_memo.Text = array[13];
 				this.Textbox_manager.Text = array[14];
 				// Product lines must be loaded before fill_money so the totals are computed from

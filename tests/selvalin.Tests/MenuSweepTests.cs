@@ -107,5 +107,38 @@ namespace selvalin.Tests
 
             Assert.Equal("1|20000", main.Dbconn.ExcuteScalar("select concat(count(*),'|',round(sum(total_price))) from Inouts where keyindex=" + key).ToString());
         }
+
+        [Fact]
+        public void EstimateReopenedAndSavedKeepsItsTaxRate()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Office(num,ocode,onames,oname,otype) values(1,'B01','Buyer Co','Lee','3')");
+            main.Dbconn.ExcuteNonQuery("insert into Products(num,pcode,pname,punit,psale_price) values(1,'P1','Pen','ea',1000)");
+            var order = new INPUTORDER("견적서관리", main.Dbconn, main);
+            order.Show();
+            Fixture.Field<TextEdit>(order, "Textbox_office").Text = "Buyer";
+            Fixture.Call(order, "Textbox_office_KeyUp", order, new KeyEventArgs(Keys.A));
+            Fixture.Field<ListBox>(order, "Listbox_office").SelectedIndex = 0;
+            Fixture.Call(order, "Listbox_office_KeyUp", order, new KeyEventArgs(Keys.Return));
+            Fixture.OnDialog<ADDPRODUCT>(d =>
+            {
+                Fixture.Field<TextEdit>(d, "Textbox_pname").Text = "Pen";
+                Fixture.Call(d, "Textbox_pname_KeyUp", d, new KeyEventArgs(Keys.Return));
+                Fixture.Field<TextEdit>(d, "Textbox_unit").Text = "3";
+                Fixture.Field<SimpleButton>(d, "Button_ok").PerformClick();
+            });
+            Fixture.Field<SimpleButton>(order, "Link_add").PerformClick();
+            Fixture.Field<SimpleButton>(order, "Button_save").PerformClick();
+            int key = Convert.ToInt32(main.Dbconn.ExcuteScalar("select keyindex from Orders"));
+
+            var again = new INPUTORDER("견적서관리", main.Dbconn, main);
+            again.updating = true;
+            again.update_setting(key);
+            again.updating = false;
+            again.Show();
+            Fixture.Field<SimpleButton>(again, "Button_save").PerformClick();
+
+            Assert.Equal("300|3300", main.Dbconn.ExcuteScalar("select concat(round(amount_price),'|',round(total_price)) from Orders").ToString());
+        }
     }
 }
