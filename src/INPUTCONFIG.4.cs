@@ -216,8 +216,10 @@ namespace selvalin
                 }
                 // Both saves run before DialogResult is set. xml_write reports its own errors
                 // through exception() and does not rethrow, so the dialog still closes with OK
-                // when that save fails.
-                save_admin_salary();
+                // when that save fails. The company page alone (types 1 and 2) has no payroll
+                // page loaded, so the payroll rates are left as they are.
+                if (types != 1 && types != 2)
+                    save_admin_salary();
                 xml_write();
 
                 this.DialogResult = DialogResult.OK;

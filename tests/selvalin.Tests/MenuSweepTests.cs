@@ -140,5 +140,16 @@ namespace selvalin.Tests
 
             Assert.Equal("300|3300", main.Dbconn.ExcuteScalar("select concat(round(amount_price),'|',round(total_price)) from Orders").ToString());
         }
+
+        [Fact]
+        public void CompanyInformationSavedLeavesThePayrollRates()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("update Admin set web_id='demo', salary_date=25, rate_pension_A=4.5, rate_health_A=3.06");
+            Fixture.OnDialog<INPUTCONFIG>(cfg => Fixture.Field<SimpleButton>(cfg, "Button_ok").PerformClick());
+            main.Menu_click("자사정보등록");
+
+            Assert.Equal("25|4.50|3.06", main.Dbconn.ExcuteScalar("select concat_ws('|',salary_date,round(rate_pension_A,2),round(rate_health_A,2)) from Admin").ToString());
+        }
     }
 }
