@@ -447,11 +447,11 @@ namespace selvalin
                 }
                 if (this.type == "견적서관리")
                 {
-                    this.dt_data = this.Dbconn.ord_load_list(this.Datetime_start.DateTime.ToString("u").Substring(0, 10), this.Datetime_end.DateTime.ToString("u").Substring(0, 10), 1, this.o_num);
+                    this.dt_data = this.Dbconn.ord_load_list_new(this.Datetime_start.DateTime.ToString("u").Substring(0, 10), this.Datetime_end.DateTime.ToString("u").Substring(0, 10), 1, this.o_num);
                 }
                 else if (this.type == "발주서관리")
                 {
-                    this.dt_data = this.Dbconn.ord_load_list(this.Datetime_start.DateTime.ToString("u").Substring(0, 10), this.Datetime_end.DateTime.ToString("u").Substring(0, 10), 2, this.o_num);
+                    this.dt_data = this.Dbconn.ord_load_list_new(this.Datetime_start.DateTime.ToString("u").Substring(0, 10), this.Datetime_end.DateTime.ToString("u").Substring(0, 10), 2, this.o_num);
                 }
                 else if (this.type == "미발행 매출리스트")
                 {
@@ -471,11 +471,10 @@ namespace selvalin
 
         /// <summary>
         /// Loads rows for the current type and range, then maps grid columns to data columns. Grid
-        /// column 0 is the check column, so grid column i+1 belongs to config row i. For "견적서관리"
-        /// and "발주서관리" it takes data column i; for the other types it takes data column i+1,
-        /// skipping the first data column. The loaded table must therefore have its columns in the
-        /// same order as the config rows, with at least as many. show_wait sets Main.running and
-        /// the last line clears it, even after an exception.
+        /// column 0 is the check column, so grid column i+1 belongs to config row i and takes data
+        /// column i+1, skipping the first data column. The loaded table must therefore have its
+        /// columns in the same order as the config rows, with at least as many. show_wait sets
+        /// Main.running and the last line clears it, even after an exception.
         /// </summary>
         public void fill_data()
         {
@@ -485,14 +484,7 @@ namespace selvalin
                 this.xml_load();
                 for (int i = 0; i < this.ds.Tables[this.xml_type].Rows.Count; i++)
                 {
-                    if (this.xml_type == "견적서관리" || this.xml_type == "발주서관리")
-                    {
-                        this.gviewMain.Columns[i + 1].FieldName = this.dt_data.Columns[i].ColumnName;
-                    }
-                    else
-                    {
-                        this.gviewMain.Columns[i + 1].FieldName = this.dt_data.Columns[i + 1].ColumnName;
-                    }
+                    this.gviewMain.Columns[i + 1].FieldName = this.dt_data.Columns[i + 1].ColumnName;
                 }
                 this.gridMain.DataSource = this.dt_data;
                 this.ColumnGetVisible();

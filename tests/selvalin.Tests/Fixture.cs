@@ -45,10 +45,16 @@ namespace selvalin.Tests
             Program.SetCulture();
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 open.Dispose();
+            // The program keeps its connection open until it ends; one test run starts many, and
+            // the driver's pool holds at most 100.
+            if (last != null)
+                last.Dbconn.Odbcconn.Close();
             ResetDatabase(CompanyDb);
             File.Delete(Path.Combine(Application.StartupPath, "probe.xml"));
-            return new MAIN(WebId);
+            return last = new MAIN(WebId);
         }
+
+        static MAIN last;
 
         public static object Scalar(string db, string sql)
         {

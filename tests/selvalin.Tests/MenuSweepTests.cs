@@ -9,6 +9,9 @@ namespace selvalin.Tests
     /// <summary>Faults found following each non-report screen of MAIN's menu through its add/edit/save paths.</summary>
     public class MenuSweepTests
     {
+        /// <summary>A cell as the grid shows it: whole numbers without their decimals.</summary>
+        static string Text(object cell) { return cell is decimal d ? d.ToString("0") : cell.ToString(); }
+
         static MAIN NewMain()
         {
             MAIN main = ReportTests.NewMain();
@@ -56,6 +59,23 @@ namespace selvalin.Tests
             Fixture.OnDialog<INPUTORDER>(d => { opened = true; d.DialogResult = DialogResult.Cancel; });
             Fixture.Call(list, "item_insert_Click", list, null);
             Assert.True(opened);
+        }
+
+        [Fact]
+        public void UnbilledSalesListTotalsEachCustomersSalesWithNoInvoice()
+        {
+            MAIN main = NewMain();
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            main.Dbconn.ExcuteNonQuery("insert into Office(num,ocode,onames,oname,oserial,otype) values(1,'B01','Buyer Co','Lee','1234567890','3')");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell(keyindex,atype,adate,o_num,supply_price,amount_price,tax_out) values(1,2,'" + today + "',1,10000,1000,0),(2,2,'" + today + "',1,5000,500,0),(3,2,'" + today + "',1,7000,700,9)");
+            main.Menu_click("미발행 매출리스트");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Single();
+            list.fill_data();
+
+            var grid = Fixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gviewMain");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("B01|Buyer Co|2|15000|1500|16500", string.Join("|", new[] { "거래처코드", "상호", "건수", "공급가액", "세액", "합계" }
+                .Select(c => Text(grid.GetRowCellValue(0, grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(x => x.Caption == c))))));
         }
 
         [Fact]

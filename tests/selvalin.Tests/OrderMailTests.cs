@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -71,6 +72,16 @@ namespace selvalin.Tests
             Assert.Equal("%PDF-", Encoding.ASCII.GetString(pdf, 0, 5));
             Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), file)));
             Assert.Equal("03|N", Scalar("select concat_ws('|',mail_snd_stat,mail_rcv_yn) from Orders where keyindex=" + key));
+
+            // The estimate list shows the estimate with its customer's mail and the send state.
+            MAIN main = Application.OpenForms.OfType<MAIN>().Last();
+            main.Menu_click("견적서관리");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Single();
+            list.fill_data();
+            var grid = F<DevExpress.XtraGrid.Views.Grid.GridView>(list, "gviewMain");
+            Assert.Equal(1, grid.RowCount);
+            Assert.Equal("Buyer Co|buyer@example.com|2,200|03", string.Join("|", new[] { "거래처|명칭", "거래처|이메일", "|합계", "견적서|메일전송상태" }
+                .Select(c => grid.GetRowCellValue(0, grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(x => x.Caption == c)).ToString())));
         }
 
         [Fact]
