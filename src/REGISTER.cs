@@ -549,7 +549,7 @@ namespace selvalin
                     dataRow["tran_number"] = dataTable7.Rows[0]["tax_number"].ToString();
                     dataTable.Rows.Add(dataRow);
                     dataTable6 = this.Dbconn.Make_datas();
-                    dataTable6.Rows[0]["sum_supply"] = dataTable7.Rows[0]["supply_price"];
+                    dataTable6.Rows[0]["sum_supply"] = this.com_clong(dataTable7.Rows[0]["supply_price"].ToString(), true);
                     // The tax amount uses com_clong with false, which rounds up with no
                     // separators; the other amounts round normally and get separators.
                     dataTable6.Rows[0]["sum_tex"] = this.com_clong(dataTable7.Rows[0]["tax_price"].ToString(), false);
