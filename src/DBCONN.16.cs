@@ -304,7 +304,7 @@ VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, {6})", list_num, yy, mm,attr_num, price
             // keys. input_offices keeps Admin at exactly one row, which this relies on to copy the
             // company's own details into the supplier (mo*) fields.
             query = "update New_tax,Admin set ";
-            query += "monames=company_name, moname=president, moserial=serial,mooption1=cate1,mooption2=cate2,mzipcode=zipcode,moaddress1=address1,moaddress2=address2,moemail=email,";
+            query += "monames=company_name, moname=president, moserial=serial,mooption1=cate1,mooption2=cate2,mzipcode=Admin.zipcode,moaddress1=address1,moaddress2=address2,moemail=email,";
             // Every @ parameter must already be on comm2. The customer (o*) fields come from them.
             query += " pdate=@pdate, ";
             query += "tax_number=@tax_number, ";
@@ -387,7 +387,7 @@ VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, {6})", list_num, yy, mm,attr_num, price
             // Purchase form of Db_tax_save. Admin fills the buyer (o*) fields, and the supplier
             // (mo*) fields come from comm2's parameters.
             query = "update New_tax,Admin set ";
-            query += "onames=company_name, oname=president, oserial=serial,ooption1=cate1,ooption2=cate2,zipcode=zipcode,oaddress1=address1,oaddress2=address2,oemail=email,";
+            query += "onames=company_name, oname=president, oserial=serial,ooption1=cate1,ooption2=cate2,New_tax.zipcode=Admin.zipcode,oaddress1=address1,oaddress2=address2,oemail=email,";
             query += " pdate=@pdate, ";
             query += "tax_number=@tax_number, ";
             query += "write_type=@write_type,";
