@@ -137,16 +137,19 @@ namespace selvalin
         {
             dt = new DataTable("list");
             dt.Columns.Add("num");
-            dt.Columns.Add("numbers");
             dt.Columns.Add("date");
             dt.Columns.Add("office");
+            dt.Columns.Add("d_type");
+            dt.Columns.Add("b_num");
             dt.Columns.Add("price");
+            dt.Columns.Add("addinfo");
             dt.Columns.Add("stat_code");
             dt.Columns.Add("company_state");
             dt.Columns.Add("err_msg");
             dt.Columns.Add("issu_seqno");
             dt.Columns.Add("issu_id");
             dt.Columns.Add("checks");
+            dt.Columns.Add("numbers");
 
             try
             {
@@ -171,6 +174,9 @@ namespace selvalin
                         NewRow["numbers"] = Odbcreader["num"];
                         NewRow["price"] = com_clong(Odbcreader["total_price"].ToString(), true);
                         NewRow["office"] = Odbcreader["office"];
+                        NewRow["d_type"] = Odbcreader["d_type"];
+                        NewRow["b_num"] = Odbcreader["b_num"];
+                        NewRow["addinfo"] = Odbcreader["addinfo"];
                         // The "u" format begins with yyyy-MM-dd, so the first ten characters are
                         // the date without the time.
                         NewRow["date"] = Odbcreader.GetDateTime(1).ToString("u").Substring(0, 10);
