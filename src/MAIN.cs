@@ -343,7 +343,12 @@ namespace selvalin
                 set.Tables["basic"].Rows.Add(set.Tables["basic"].NewRow());
             set.Tables["basic"].Rows[0]["select"] = Dbconn.num;
             if (set.Tables.Contains("office"))
+            {
+                // Settings nest the office list in basic: its relation and key go first.
+                set.Relations.Clear();
+                set.Tables["office"].Constraints.Clear();
                 set.Tables.Remove("office");
+            }
             DataTable office = set.Tables.Add("office");
             office.Columns.Add("num");
             office.Columns.Add("name");
