@@ -350,9 +350,9 @@ namespace selvalin
                 set.Tables.Remove("office");
             }
             DataTable office = set.Tables.Add("office");
-            office.Columns.Add("num");
-            office.Columns.Add("name");
-            office.Columns.Add("office_Text");
+            office.Columns.Add("num").ColumnMapping = MappingType.Attribute;
+            office.Columns.Add("name").ColumnMapping = MappingType.Attribute;
+            office.Columns.Add("office_Text").ColumnMapping = MappingType.SimpleContent;
             for (int i = 0; i < Dbconn.nums.Count; i++)
                 office.Rows.Add(Dbconn.nums[i], Dbconn.names[i], Dbconn.offices[i]);
             set.WriteXml(path);
