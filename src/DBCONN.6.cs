@@ -746,7 +746,7 @@ namespace selvalin
                                 {
                                     if (sc.Rows[j]["remain"].ToString() != sc.Rows[j]["remain_unit"].ToString())
                                     {
-                                        if (sc.Rows[j]["remain_unit"].ToString() == sc.Rows[j]["units"].ToString())
+                                        if (sc.Rows[j]["remain_unit"].ToString() == sc.Rows[j]["unit"].ToString())
                                         {
                                             Odbccomm.CommandText = "update BuySell_products set remain_unit=" + sc.Rows[j]["remain_unit"].ToString() + ",stock_price=" + sc.Rows[j]["unit_price"].ToString() + " where num=" + sc.Rows[j]["num"].ToString();
                                         }
