@@ -538,7 +538,7 @@ namespace selvalin
                 }
                 // With no open lots, the quantity is recorded as a negative remainder on the row
                 // found here. If none is found, pstock_price is the cost.
-                Odbccomm.CommandText = "select num from BuySell_products where num=(select max(bsdate) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=@sp_num)";
+                Odbccomm.CommandText = "select num from BuySell_products where num=(select max(num) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=@sp_num)";
                 Odbcreader = Odbccomm.ExecuteReader();
                 while (Odbcreader.Read())
                 {

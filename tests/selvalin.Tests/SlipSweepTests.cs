@@ -67,5 +67,17 @@ namespace selvalin.Tests
             Assert.Equal("7", Text("select round(remain_unit) from BuySell_products where atype=1"));
             Assert.Equal(7.0, main.Dbconn.product_remain_unit("1"));
         }
+        [Fact]
+        public void SaleBeyondTheLotsUnderAverageCostLeavesTheShortfallOnTheLastLot()
+        {
+            MAIN main = NewCompany();
+            main.Dbconn.stock = 0;   // 재고평가: 총평균 (stack_price1)
+            Form s = Slip(main, "매입전표"); AddLine(s, "10", "500"); Save(s);
+            s = Slip(main, "매출전표"); AddLine(s, "10", null); Save(s);
+            // 3 more sold with no lot open: the purchase lot goes to -3 and they cost the average, 500.
+            s = Slip(main, "매출전표"); AddLine(s, "3", null); Save(s);
+            Assert.Equal("-3", Text("select round(remain_unit) from BuySell_products where atype=1"));
+            Assert.Equal("500", Text("select round(stock_price) from BuySell_products where atype=2 and unit=3"));
+        }
     }
 }
