@@ -196,13 +196,13 @@ namespace selvalin
                 // Aggregate with no GROUP BY, so this returns one row even with no employees.
                 // Headcount is everyone employed on firstdate. Count(*) counts all of them;
                 // Count(EmpSalary.user_num) skips the NULLs from the left join, so it counts only
-                // employees with a contract for that month. A row counts as paid only when
-                // complete_recv sorts after firstdate as a string; '' (unpaid) never does.
+                // employees with a contract for that month. A row counts as paid when it has a
+                // complete_recv date, whatever day it was paid.
                 Odbccomm.CommandText = string.Format(
                 @"SELECT Count(*) as user_count,  Count(EmpSalary.user_num) as planned, ifnull(sum(EmpSalary.recv), 0) as user_recv, 
 if(sum(EmpSalary.price_basic + EmpSalary.price_benefit) is null, 0, sum(EmpSalary.price_basic + EmpSalary.price_benefit)) as price_total 
   FROM Users left join 
-(SELECT user_num, yy, mm, IF(complete_recv > '{2}', 1, 0) as recv ,  price_basic, price_benefit FROM EmpSalary where yy='{0}' and mm='{1}' ) as EmpSalary ON (Users.num = EmpSalary.user_num)
+(SELECT user_num, yy, mm, IF(complete_recv <> '', 1, 0) as recv ,  price_basic, price_benefit FROM EmpSalary where yy='{0}' and mm='{1}' ) as EmpSalary ON (Users.num = EmpSalary.user_num)
 WHERE Users.udate <= '{2}' and Users.odate >= '{2}' LIMIT 1",
 firstdate.ToString("yyyy"), firstdate.ToString("MM"), firstdate.ToString("yyyy-MM-dd"));
 
