@@ -204,5 +204,29 @@ namespace selvalin
             str[16] = dr["num"].ToString();
             return str;
         }
+
+        /// <summary>
+        /// The label of a payment code (call_type): cash 1/2, bank 11-15, bills 21-23, cards 31/32;
+        /// "" for any other.
+        /// </summary>
+        public static string type_print(int code)
+        {
+            switch (code)
+            {
+                case 1: return "현금입금";
+                case 2: return "현금출금";
+                case 11: return "자사현금을 예입";
+                case 12: return "현금을 인출";
+                case 13: return "은행으로 수금";
+                case 14: return "은행으로 지급";
+                case 15: return "자사통장간 이체";
+                case 21: return "어음수취";
+                case 22: return "어음발행";
+                case 23: return "어음양도";
+                case 31: return "카드입금";
+                case 32: return "카드출금";
+            }
+            return "";
+        }
     }
 }

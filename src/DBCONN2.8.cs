@@ -37,22 +37,9 @@ namespace selvalin
         /// </summary>
         private string Convert_call_type(string call_type)
         {
-            switch (call_type)
-            {
-                case "1": return "현금입금";
-                case "2": return "현금출금";
-                case "11": return "자사현금을 예입";
-                case "12": return "현금을 인출";
-                case "13": return "은행으로 수금";
-                case "14": return "은행으로 지급";
-                case "15": return "자사통장간 이체";
-                case "21": return "어음수취";
-                case "22": return "어음발행";
-                case "23": return "어음양도";
-                case "31": return "카드입금";
-                case "32": return "카드출금";
-                default: return call_type;
-            }
+            int code;
+            string label = int.TryParse(call_type, out code) ? DBCONN.type_print(code) : "";
+            return label == "" ? call_type : label;
         }
 
         /// <summary>

@@ -220,7 +220,7 @@ namespace selvalin
         /// <summary>The list text of a payment row: its label and the account, bill or card.</summary>
         private string acount_text(string[] data)
         {
-            string label = type_print(Convert.ToInt32(data[0]));
+            string label = DBCONN.type_print(Convert.ToInt32(data[0]));
             switch (data[2])
             {
                 case "계좌":
@@ -319,26 +319,6 @@ namespace selvalin
                 total = -total;
             Textbox_total.Text = com_clong(total.ToString(), true);
             return total;
-        }
-
-        private string type_print(int code)
-        {
-            switch (code)
-            {
-                case 1: return "현금입금";
-                case 2: return "현금출금";
-                case 11: return "자사현금을 예입";
-                case 12: return "현금을 인출";
-                case 13: return "은행으로 수금";
-                case 14: return "은행으로 지급";
-                case 15: return "자사통장간 이체";
-                case 21: return "어음수취";
-                case 22: return "어음발행";
-                case 23: return "어음양도";
-                case 31: return "카드입금";
-                case 32: return "카드출금";
-            }
-            return "";
         }
         #endregion
 
