@@ -138,7 +138,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Asks for the user name and password until Dbconn.Login knows them; -1 when the user gives up.
+        /// Asks for the user name and password until they are the administrator's login of the settings
+        /// (Admin.aid/apass, user 0) or Dbconn.Login knows them; -1 when the user gives up.
         /// </summary>
         private int login_dialog()
         {
@@ -155,7 +156,8 @@ namespace selvalin
                 form.Controls.AddRange(new Control[] { new Label { Text = "사용자", Left = 12, Top = 15 }, user, new Label { Text = "암호", Left = 12, Top = 43 }, pass, ok });
                 while (form.ShowDialog() == DialogResult.OK)
                 {
-                    int num = Dbconn.Login(user.Text, pass.Text);
+                    DataRow admin = Dbconn.Db_load_admin().Rows[0];
+                    int num = user.Text == admin["aid"].ToString() && pass.Text == admin["apass"].ToString() ? 0 : Dbconn.Login(user.Text, pass.Text);
                     if (num >= 0)
                         return num;
                     XtraMessageBox.Show("사용자 또는 암호가 맞지 않습니다.", "로그인");
