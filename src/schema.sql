@@ -280,7 +280,7 @@ CREATE TABLE IF NOT EXISTS `EmpSalary` (
   `memo` varchar(200) DEFAULT '',
   `stype` varchar(1) DEFAULT 'a',
   `price_ref` decimal(19,4) DEFAULT 0,
-  `amount` decimal(19,4) DEFAULT 0,
+  `amount` decimal(6,3) DEFAULT 0,
   `price_basic` decimal(19,4) DEFAULT 0,
   `price_recv` decimal(19,4) DEFAULT 0,
   `price_deduct` decimal(19,4) DEFAULT 0,
@@ -824,13 +824,15 @@ WHERE NOT EXISTS (SELECT 1 FROM `Admin`);
 INSERT INTO `Cash` (`num`, `caremain`) SELECT 1, 0 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `Cash`);
 
 -- Items 1-5 are the note and card items that the slips write into Inouts.i_num
--- (DBCONN.6.cs, DBCONN.7.cs); user items start above 10 (DBCONN.9.cs).
+-- (DBCONN.6.cs, DBCONN.7.cs), 6 the salary payment that 급여대장 writes (frmSalary.cs);
+-- user items start above 10 (DBCONN.9.cs).
 INSERT IGNORE INTO `Item` (`num`, `icode`, `igname`, `iuname`, `itype`, `iuact`, `irelative`) VALUES
   (1, '', '받을어음', '받을어음', 2, 2, 5),
   (2, '', '지급어음', '지급어음', 1, 4, 5),
   (3, '', '받을어음', '받을어음', 1, 3, 5),
   (4, '', '카드채권', '카드채권', 2, 2, 4),
-  (5, '', '카드채무', '카드채무', 1, 4, 4);
+  (5, '', '카드채무', '카드채무', 1, 4, 4),
+  (6, '', '급여지급', '급여지급', 1, 1, 3);
 ALTER TABLE `Item` AUTO_INCREMENT = 11;
 
 INSERT INTO `Products_punit` (`punit_name`) SELECT 'EA' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `Products_punit`);
