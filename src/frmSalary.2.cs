@@ -888,6 +888,7 @@ namespace selvalin
         #region 하단 금액 바로 새로고침 ------------------------------------
         private void btn_point_reflash_Click(object sender, EventArgs e)
         {
+            Get_Point_Info(false);
         }
         #endregion
 
