@@ -154,7 +154,9 @@ namespace selvalin.Tests
         {
             MAIN main = NewCompany();
             INPUTOTHER income = Slip(main, "입출금전표");
-            PickOffice(income);
+            F<TextEdit>(income, "Textbox_office").Text = "임대";
+            Pick();
+            Fixture.Call(income, "Textbox_office_KeyUp", income, new KeyEventArgs(Keys.Enter));
             Assert.Equal("임대료", F<TextEdit>(income, "Textbox_office").Text);
             PayCash(income, "200000");
             Assert.True(income.save_input());
