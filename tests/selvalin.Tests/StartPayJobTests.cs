@@ -60,6 +60,7 @@ namespace selvalin.Tests
                 MAIN next = new MAIN(Fixture.WebId);
                 login.Stop();
                 next.Dbconn.Odbcconn.Close();
+                next.Dispose();
 
                 Assert.Equal(new[] { "사용자 또는 암호가 맞지 않습니다." }, messages);
                 Assert.Equal(0, next.Dbconn.user_num);
