@@ -94,7 +94,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Splits a unit price into { supply, tax } by the slip's tax option: 0 adds the rate on top, 1 takes it out of the price, any other is tax free.
+        /// Splits a unit price into { supply, tax } by the slip's stored tax option: 1 (부가세별도) adds the rate on top, 2 (부가세포함) takes it out of the price, any other is tax free.
         /// </summary>
         public string[] tax_calcu2(string price, string amount, string amount_option)
         {
@@ -103,12 +103,12 @@ namespace selvalin
             {
                 double rate = amount == null || amount.Trim() == "" ? 0 : Convert.ToDouble(amount);
                 double total = Convert.ToDouble(price);
-                if (amount_option == "0")
+                if (amount_option == "1")
                 {
                     value[0] = total.ToString();
                     value[1] = Math.Round(total * rate / 100, p_num).ToString();
                 }
-                else if (amount_option == "1")
+                else if (amount_option == "2")
                 {
                     value[0] = Math.Round(total / (rate / 100 + 1), p_num).ToString();
                     value[1] = (total - Convert.ToDouble(value[0])).ToString();

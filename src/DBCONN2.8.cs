@@ -43,7 +43,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Splits a line's amount into { supply, tax } by its tax option: 0 adds the rate on top, 1 takes it out of the amount, any other is tax free.
+        /// Splits a line's amount into { supply, tax } by its stored tax option: 1 (부가세별도) adds the rate on top, 2 (부가세포함) takes it out of the amount, any other is tax free.
         /// </summary>
         private string[] tax_calcu(string price, string amount, string amount_option)
         {
@@ -52,12 +52,12 @@ namespace selvalin
             {
                 double rate = amount == null || amount.Trim() == "" ? 0 : Convert.ToDouble(amount);
                 double total = Convert.ToDouble(price);
-                if (amount_option == "0")
+                if (amount_option == "1")
                 {
                     value[0] = total.ToString();
                     value[1] = Math.Round(total * rate / 100, p_num).ToString();
                 }
-                else if (amount_option == "1")
+                else if (amount_option == "2")
                 {
                     value[0] = Math.Round(total / (rate / 100 + 1), p_num).ToString();
                     value[1] = (total - Convert.ToDouble(value[0])).ToString();

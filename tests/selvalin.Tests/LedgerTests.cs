@@ -15,13 +15,13 @@ namespace selvalin.Tests
     {
         static void Sql(MAIN main, string sql) { main.Dbconn.ExcuteNonQuery(sql); }
 
-        static DIAGRAM Report(MAIN main, string name)
+        internal static DIAGRAM Report(MAIN main, string name)
         {
             main.Menu_click(name);
             return main.MdiChildren.OfType<DIAGRAM>().Single();
         }
 
-        static DataRow[] Search(DIAGRAM diagram)
+        internal static DataRow[] Search(DIAGRAM diagram)
         {
             Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
             return ((DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(diagram, "gridMain").DataSource).Rows.Cast<DataRow>().ToArray();
@@ -38,7 +38,7 @@ namespace selvalin.Tests
             // 10 pens bought at 600 and 2 inks sent back at 1,000 (10% VAT on top), 100 off the slip.
             Sql(main, "insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price) values (8001, 1, '" + today + "', 1, 4000, 4300, 100, 4300)");
             Sql(main, "insert into BuySell_products (keyindex, list_num, p_num, o_num, unit, unit_price, amount_option, amount, sub_type, bsdate, atype) values "
-                + "(8001, 1, 1, 1, 10, 600, 0, 10, 7, '" + today + "', 1), (8001, 2, 2, 1, 2, 1000, 0, 10, 2, '" + today + "', 1)");
+                + "(8001, 1, 1, 1, 10, 600, 1, 10, 7, '" + today + "', 1), (8001, 2, 2, 1, 2, 1000, 1, 10, 2, '" + today + "', 1)");
 
             DataRow[] rows = Search(Report(main, "매입명세서"));
 
@@ -70,7 +70,7 @@ namespace selvalin.Tests
         }
 
         /// <summary>Picks the first row of the next search window once its list is on screen.</summary>
-        static void Pick()
+        internal static void Pick()
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

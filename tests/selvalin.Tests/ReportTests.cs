@@ -113,7 +113,7 @@ namespace selvalin.Tests
 
         static void SaleLine(MAIN main, long key, string date, long office, long product, int unit, int price)
         {
-            main.Dbconn.ExcuteNonQuery("insert into BuySell_products (keyindex, p_num, o_num, unit, unit_price, amount_option, amount, sub_type, bsdate, atype) values (" + key + ", " + product + ", " + office + ", " + unit + ", " + price + ", 0, 10, 1, '" + date + "', 2)");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products (keyindex, p_num, o_num, unit, unit_price, amount_option, amount, sub_type, bsdate, atype) values (" + key + ", " + product + ", " + office + ", " + unit + ", " + price + ", 1, 10, 1, '" + date + "', 2)");
         }
 
         static long Product(MAIN main, string code, string name)

@@ -74,10 +74,10 @@ namespace selvalin.Tests
             main.Dbconn.stock = 0;   // 재고평가: 총평균 (stack_price1)
             Form s = Slip(main, "매입전표"); AddLine(s, "10", "500"); Save(s);
             s = Slip(main, "매출전표"); AddLine(s, "10", null); Save(s);
-            // 3 more sold with no lot open: the purchase lot goes to -3 and they cost the average, 500.
+            // 3 more sold with no lot open: the purchase lot goes to -3 and they cost the average, 500 and its 10% VAT under 세액 포함: 550.
             s = Slip(main, "매출전표"); AddLine(s, "3", null); Save(s);
             Assert.Equal("-3", Text("select round(remain_unit) from BuySell_products where atype=1"));
-            Assert.Equal("500", Text("select round(stock_price) from BuySell_products where atype=2 and unit=3"));
+            Assert.Equal("550", Text("select round(stock_price) from BuySell_products where atype=2 and unit=3"));
         }
     }
 }

@@ -19,7 +19,7 @@ namespace selvalin.Tests
         static string Text(string sql) { return Convert.ToString(Scalar(sql)); }
 
         /// <summary>A company with one customer (num 1) and two products (1 pen, 2 ink), the screen layouts (config.xml) beside the program.</summary>
-        static MAIN NewCompany()
+        internal static MAIN NewCompany()
         {
             MAIN main = ReportTests.NewMain();
             main.Show();
@@ -28,7 +28,7 @@ namespace selvalin.Tests
             return main;
         }
 
-        static Form Slip(MAIN main, string name)
+        internal static Form Slip(MAIN main, string name)
         {
             main.Menu_click(name);
             return main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE");
@@ -37,7 +37,7 @@ namespace selvalin.Tests
         static T F<T>(object o, string name) { return Fixture.Field<T>(o, name); }
 
         /// <summary>Types the customer's name and takes the first match of the quick list.</summary>
-        static void PickCustomer(Form slip, string name)
+        internal static void PickCustomer(Form slip, string name)
         {
             F<TextEdit>(slip, "Textbox_office").Text = name;
             Fixture.Call(slip, "Textbox_office_KeyUp", slip, new KeyEventArgs(Keys.A));
@@ -46,7 +46,7 @@ namespace selvalin.Tests
         }
 
         /// <summary>Adds a line through the product dialog: search by name, quantity, price.</summary>
-        static void AddLine(Form slip, string product, string unit, string price, string kind = null)
+        internal static void AddLine(Form slip, string product, string unit, string price, string kind = null)
         {
             Fixture.OnDialog<ADDPRODUCT>(d =>
             {
@@ -75,7 +75,7 @@ namespace selvalin.Tests
             F<SimpleButton>(slip, link).PerformClick();
         }
 
-        static void PayCash(Form slip, string amount)
+        internal static void PayCash(Form slip, string amount)
         {
             Pay(slip, "Link_cash", d =>
             {
@@ -84,7 +84,7 @@ namespace selvalin.Tests
             });
         }
 
-        static void Save(Form slip)
+        internal static void Save(Form slip)
         {
             F<SimpleButton>(slip, "Button_savego").PerformClick();
         }
@@ -125,12 +125,12 @@ namespace selvalin.Tests
             Assert.Equal("7|10|10", Text("select concat_ws('|',sub_type,round(unit),round(remain_unit)) from BuySell_products"));
             Assert.Equal(10.0, main.Dbconn.product_remain_unit("1"));
 
-            // A sale of 3 then takes its cost from that lot (first in, first out or average: 600).
+            // A sale of 3 then takes its cost from that lot (first in, first out or average): 600 and its 10% VAT, counted under 세액 포함: 660.
             slip = Slip(main, "매출전표");
             PickCustomer(slip, "Buyer");
             AddLine(slip, "Pen", "3", null);
             Save(slip);
-            Assert.Equal("600", Text("select round(stock_price) from BuySell_products where atype=2"));
+            Assert.Equal("660", Text("select round(stock_price) from BuySell_products where atype=2"));
             Assert.Equal(7.0, main.Dbconn.product_remain_unit("1"));
             Assert.Equal("7", Text("select round(remain_unit) from BuySell_products where atype=1"));
 
@@ -138,7 +138,7 @@ namespace selvalin.Tests
             main.update_trade(Convert.ToInt64(Scalar("select keyindex from BuySell where atype=2")), "매출", true);
             Save(main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE"));
             Assert.Equal("7", Text("select round(remain_unit) from BuySell_products where atype=1"));
-            Assert.Equal("600", Text("select round(stock_price) from BuySell_products where atype=2"));
+            Assert.Equal("660", Text("select round(stock_price) from BuySell_products where atype=2"));
         }
 
         [Fact]

@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace selvalin.Tests
+{
+    /// <summary>
+    /// Reports and ledgers over slips entered through their own windows: a row's double-click,
+    /// the VAT of the stored lines, the ledger layouts, the receivables summary's link and the
+    /// overdue-bill alert at the start.
+    /// </summary>
+    public class ReportJobTests
+    {
+        /// <summary>A sale to Buyer Co of 5 pens at 1,000 (5,000 and 500 VAT on top), with what is paid at once in cash.</summary>
+        static MAIN SaleOf5000(string paid)
+        {
+            MAIN main = TradeTests.NewCompany();
+            Form slip = TradeTests.Slip(main, "매출전표");
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Pen", "5", null);
+            if (paid != null)
+                TradeTests.PayCash(slip, paid);
+            TradeTests.Save(slip);
+            return main;
+        }
+
+        [Fact]
+        public void SaleAndPurchaseWithVatOnTopShowItAddedAndThePurchaseCostsItUnderTaxIncluded()
+        {
+            MAIN main = SaleOf5000(null);
+            Form slip = TradeTests.Slip(main, "매입전표");
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Ink", "1", "120");
+            TradeTests.Save(slip);
+
+            Func<DataRow, string> line = r => r["pname"] + "|" + r["supply_price"] + "|" + r["amount"] + "|" + r["total_price"];
+            // 5 x 1,000 = 5,000 and 10% on top: 500, 5,500.
+            Assert.Equal("Pen|5,000|500|5,500", line(LedgerTests.Search(LedgerTests.Report(main, "매출명세서")).First(r => r["pname"].ToString() == "Pen")));
+            main.MdiChildren.OfType<DIAGRAM>().Single().Close();
+            // 120 and 10% on top: 12, 132; with 세액 포함 (the default) the ink costs 132.
+            Assert.Equal("Ink|120|12|132", line(LedgerTests.Search(LedgerTests.Report(main, "매입명세서")).First(r => r["pname"].ToString() == "Ink")));
+            Assert.Equal("132", Convert.ToString(main.Dbconn.ExcuteScalar("select round(stock_price) from BuySell_products where atype=1")));
+            main.Dispose();
+        }
+    }
+}
