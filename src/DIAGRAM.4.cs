@@ -31,6 +31,7 @@ namespace selvalin
         public DIAGRAM(string type, MAIN Main, string id, DBCONN Dbconn, bool link)
         {
             InitializeComponent();
+            gviewMain.DoubleClick += new EventHandler(Listview_DoubleClick);
             this.type = type;
             this.Main = Main;
             this.id = id;

@@ -29,6 +29,29 @@ namespace selvalin.Tests
             return main;
         }
 
+        /// <summary>Double-clicks the grid of the report on the given row, as the mouse does.</summary>
+        static void DoubleClick(DIAGRAM diagram, int row)
+        {
+            Fixture.Field<GridView>(diagram, "gviewMain").FocusedRowHandle = row;
+            var grid = Fixture.Field<DataGridView>(Fixture.Field<DevExpress.XtraGrid.GridControl>(diagram, "gridMain"), "Grid");
+            Fixture.Call(grid, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        [Fact]
+        public void DoubleClickOnASaleDetailRowOpensItsSlip()
+        {
+            MAIN main = SaleOf5000(null);
+            string key = Convert.ToString(main.Dbconn.ExcuteScalar("select keyindex from BuySell"));
+            DIAGRAM diagram = LedgerTests.Report(main, "매출명세서");
+            DataRow[] rows = LedgerTests.Search(diagram);
+
+            DoubleClick(diagram, Array.FindIndex(rows, r => r["keyindex"].ToString() == key));
+
+            INPUTTRADE opened = main.MdiChildren.OfType<INPUTTRADE>().Last();
+            Assert.Equal(key, Fixture.Field<long>(opened, "keyindex").ToString());
+            main.Dispose();
+        }
+
         [Fact]
         public void SaleAndPurchaseWithVatOnTopShowItAddedAndThePurchaseCostsItUnderTaxIncluded()
         {
