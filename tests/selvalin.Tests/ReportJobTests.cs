@@ -70,5 +70,28 @@ namespace selvalin.Tests
             Assert.Equal("132", Convert.ToString(main.Dbconn.ExcuteScalar("select round(stock_price) from BuySell_products where atype=1")));
             main.Dispose();
         }
+
+        [Fact]
+        public void SalesLedgerAShowsTheAmountReceivedUnderItsCaption()
+        {
+            MAIN main = SaleOf5000("2000");
+            main.Menu_click("매출처원장_A");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Field<TextEdit>(diagram, "Textbox_11").Text = "Buyer";
+            Fixture.Call(diagram, "Textbox_11_KeyUp", diagram, new KeyEventArgs(Keys.A));
+            Fixture.Field<ListBox>(diagram, "Listbox_11").SelectedIndex = 0;
+            Fixture.Call(diagram, "Listbox_11_KeyUp", diagram, new KeyEventArgs(Keys.Return));
+            DataRow[] rows = LedgerTests.Search(diagram);
+
+            GridView view = Fixture.Field<GridView>(diagram, "gviewMain");
+            int sale = Array.FindIndex(rows, r => r["contents"].ToString() == "상품판매");
+            // 5,500 sold, 2,000 of it received in cash: 3,500 still owed.
+            Assert.Equal(new[] { "거래금액|5,500", "수금액|2,000", "미수잔액|3,500" }, new[] { "거래금액", "수금액", "미수잔액" }.Select(caption =>
+            {
+                GridColumn column = view.Columns.Cast<GridColumn>().Single(c => c.Caption == caption && c.Visible);
+                return caption + "|" + view.GetRowCellDisplayText(sale, column);
+            }).ToArray());
+            main.Dispose();
+        }
     }
 }
