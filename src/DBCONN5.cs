@@ -153,7 +153,7 @@ namespace selvalin
 
             try
             {
-                strsql = "SELECT os.ocode,onames,ophone,";
+                strsql = "SELECT os.num,os.ocode,onames,ophone,";
                 // ngive is BuySell nright_price for atype 1 and 91 minus Supply
                 // total_price+sale_price for atype 4. nright pairs BuySell atype 2 and 92 with
                 // Supply atype 3. IFNULL turns a partner with no entries into 0.
@@ -198,6 +198,7 @@ namespace selvalin
                         m["o_code"] = Odbcreader["ocode"];
                         m["o_name"] = Odbcreader["onames"];
                         m["o_phone"] = Odbcreader["ophone"];
+                        m["hidden"] = Odbcreader["num"];
                         m["nright1"] = ConvertInt64(Odbcreader["nright"].ToString());
                         m["ngive1"] = ConvertInt64(Odbcreader["ngive"].ToString());
                         // The net balance is receivable minus payable. Example: nright 500 and

@@ -986,7 +986,7 @@ namespace selvalin
                         // the range fields store, for example "b_num,bname,bnumber".
                         if (type_sub == "미수미지급집계표")
                         {
-                            Main.diagram_show_link("거래처원장", "", focus["onames"].ToString(), focus["ocode"].ToString() + "," + focus["onames"].ToString());
+                            Main.diagram_show_link("거래처원장", "", focus["o_name"].ToString(), focus["o_code"].ToString() + "," + focus["o_name"].ToString());
 
                         }
                         if (type_sub == "은행계좌잔고현황")

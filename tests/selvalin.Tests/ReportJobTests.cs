@@ -93,5 +93,21 @@ namespace selvalin.Tests
             }).ToArray());
             main.Dispose();
         }
+
+        [Fact]
+        public void ReceivablesSummaryRowOpensTheCustomersLedger()
+        {
+            MAIN main = SaleOf5000(null);
+            DIAGRAM summary = LedgerTests.Report(main, "미수미지급집계표");
+            DataRow[] rows = LedgerTests.Search(summary);
+
+            DoubleClick(summary, Array.FindIndex(rows, r => r["o_name"].ToString() == "Buyer Co"));
+
+            DIAGRAM ledger = main.MdiChildren.OfType<DIAGRAM>().Single(d => d != summary);
+            DataRow[] lines = ((DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(ledger, "gridMain").DataSource).Rows.Cast<DataRow>().ToArray();
+            DataRow sold = lines.Single(r => r["keyindex"].ToString() == Convert.ToString(main.Dbconn.ExcuteScalar("select keyindex from BuySell")));
+            Assert.Equal("5,500|5,500", sold["sale"] + "|" + sold["result"]);
+            main.Dispose();
+        }
     }
 }
