@@ -189,7 +189,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Bills due by the given day that are still open (not handed on, no 만기상환/할인/부도 slip):
+        /// Bills due by the given day that are still open (not handed on, and no Inouts row of iuact 2-5 from a slip other than
+        /// the one that took the bill in or issued it, such as a 만기상환/할인/부도 slip):
         /// 구분 (받을어음/지급어음), 만기일, 어음번호, 금액, 거래처, o_num, in this order (BillAlert's columns).
         /// </summary>
         public DataTable get_bill_alert(string date)
@@ -201,7 +202,7 @@ namespace selvalin
                 + "from Calls AS ca LEFT JOIN Office AS oc ON (oc.num=ca.o_num) where ca.call_type in (21,22) and left(ca.call_option,10)<>'' "
                 + "and left(ca.call_option,10)<=@day "
                 + "and not exists (select 1 from Calls AS c2 where c2.call_type=23 and c2.in_num=ca.num) "
-                + "and not exists (select 1 from Inouts AS iu where iu.ref_num=ca.num and iu.iuact in (2,3,4,5)) "
+                + "and not exists (select 1 from Inouts AS iu where iu.ref_num=ca.num and iu.iuact in (2,3,4,5) and iu.keyindex<>ca.keyindex) "
                 + "order by left(ca.call_option,10), ca.keyindex";
             foreach (DataRow row in query_rows(query, "@day", Convert.ToDateTime(date).ToString("yyyy-MM-dd")).Rows)
                 bills.Rows.Add(row["gubun"], row["end_date"], row["out_num"], com_clong(row["call_price"].ToString(), true), row["onames"], row["o_num"]);

@@ -109,5 +109,49 @@ namespace selvalin.Tests
             Assert.Equal("5,500|5,500", sold["sale"] + "|" + sold["result"]);
             main.Dispose();
         }
+
+        [Fact]
+        public void BillReceivedOnAReceiptSlipAndDueYesterdayIsListedAtTheNextStart()
+        {
+            MAIN main = ReportTests.NewMain();
+            main.Show();
+            main.Dbconn.ExcuteNonQuery("insert into Office (num, ocode, onames, oname, otype) values (1, 'C01', '가나상사', '가나', 2)");
+            main.Menu_click("수금전표");
+            INPUTOTHER slip = main.MdiChildren.OfType<INPUTOTHER>().Single();
+            LedgerTests.Pick();
+            Fixture.Field<SimpleButton>(slip, "Button_search_office").PerformClick();
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            Fixture.OnDialog<INPUTAMOUNT>(d =>
+            {
+                Fixture.Field<TextEdit>(d, "Textbox_bill_number").Text = "자00445566";
+                Fixture.Field<TextEdit>(d, "Textbox_bill_price").Text = "70000";
+                Fixture.Field<DateEdit>(d, "Datetime_bill").DateTime = DateTime.Today.AddDays(-1);
+                Fixture.Call(d, "Button_input_Click", d, EventArgs.Empty);
+            });
+            Fixture.Field<SimpleButton>(slip, "Button_bill").PerformClick();
+            Assert.True(slip.save_input());
+            Fixture.OnDialog<INPUTCONFIG>(cfg =>
+            {
+                Fixture.Field<CheckBox>(cfg, "Checkbox_billalert").Checked = true;
+                Fixture.Field<CheckBox>(cfg, "Checkbox_secu_on").Checked = false;   // no user login at the start
+                Fixture.Field<SimpleButton>(cfg, "Button_ok").PerformClick();
+            });
+            main.Menu_click("환경설정");
+            main.Dispose();
+
+            MAIN next = new MAIN(Fixture.WebId);
+            try
+            {
+                BillAlert alert = Application.OpenForms.OfType<BillAlert>().Single();
+                Assert.Equal(1, alert.count);
+                ListViewItem bill = Fixture.Field<ListView>(alert, "Listview_bill").Items[0];
+                Assert.Equal("받을어음|" + yesterday + "|자00445566|70,000|가나상사", string.Join("|", bill.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(s => s.Text)));
+            }
+            finally
+            {
+                next.Dbconn.Odbcconn.Close();
+                next.Dispose();
+            }
+        }
     }
 }
