@@ -324,6 +324,10 @@ namespace DevExpress.XtraEditors
         public Color ActiveGlowColor { get; set; }
         public Color InactiveGlowColor { get; set; }
         protected override void OnLoad(EventArgs e) { Appearance.ApplyTo(this); base.OnLoad(e); }
+        // With no window manager a shown form is never activated: its first Activated comes once it is shown.
+        bool activated;
+        protected override void OnActivated(EventArgs e) { activated = true; base.OnActivated(e); }
+        protected override void OnShown(EventArgs e) { if (!activated) OnActivated(e); base.OnShown(e); }
     }
 
     public partial class XtraUserControl : UserControl
@@ -615,7 +619,14 @@ namespace DevExpress.XtraEditors
         public DateTime DateTime
         {
             get { DateTime d; return shown.HasValue && Text == shown.Value.ToString(Format) ? shown.Value : DateTime.TryParse(Text, out d) ? d : DateTime.MinValue; }
-            set { shown = value; Text = value.ToString(Format); }
+            set
+            {
+                bool changed = value != DateTime;
+                shown = value;
+                // A new value that shows as the same text (another time of the day) is still a change.
+                if (Text == value.ToString(Format)) { if (changed) OnEditValueChanged(); }
+                else Text = value.ToString(Format);
+            }
         }
         string Format => string.IsNullOrEmpty(props.Mask.EditMask) || props.Mask.EditMask.Length < 2 ? "yyyy-MM-dd" : props.Mask.EditMask;
         public override object EditValue
@@ -775,10 +786,12 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
     }
 
-    public partial class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public HorzAlignment HotTrackItems { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
     public partial class CheckedListBoxControl : CheckedListBox { }
 
