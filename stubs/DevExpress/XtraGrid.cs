@@ -295,7 +295,7 @@ namespace DevExpress.XtraGrid.Columns
         }
         public GridColumnSummaryItemCollection Summary { get; }
         public string FieldNameSortGroup { get; set; }
-        public string ColumnEditName { get; set; }
+        public string ColumnEditName => ColumnEdit == null ? "" : ColumnEdit.Name;
         public int ColumnHandle => AbsoluteIndex;
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public UnboundColumnType UnboundType { get; set; }
