@@ -96,7 +96,7 @@ CREATE TABLE IF NOT EXISTS `BuySell` (
   `o_num` int(11) DEFAULT 0,
   `u_num` int(11) DEFAULT 0,
   `atype` int(11) DEFAULT NULL,
-  `amount_option` int(11) DEFAULT 0,
+  `amount_option` int(11) DEFAULT NULL,
   `supply_price` decimal(19,4) DEFAULT 0,
   `amount_price` decimal(19,4) DEFAULT 0,
   `sale_price` decimal(19,4) DEFAULT 0,
