@@ -536,8 +536,8 @@ namespace selvalin
                     catch { }
                     return 0;
                 }
-                // With no open lots, the quantity is recorded as a negative remainder on the row
-                // found here. If none is found, pstock_price is the cost.
+                // With no open lots, the quantity is taken off the remainder of the row found
+                // here, which goes (further) negative. If none is found, pstock_price is the cost.
                 Odbccomm.CommandText = "select num from BuySell_products where num=(select max(num) from BuySell_products where sub_type in (7,8,9,10,11,12,21) and p_num=@sp_num)";
                 Odbcreader = Odbccomm.ExecuteReader();
                 while (Odbcreader.Read())
@@ -555,7 +555,7 @@ namespace selvalin
                 Odbcreader.Close();
                 if (num != 0)
                 {
-                    Odbccomm.CommandText = "update BuySell_products set remain_unit=" + (-unit) + " where num=" + num;
+                    Odbccomm.CommandText = "update BuySell_products set remain_unit=remain_unit-" + unit + " where num=" + num;
                     Odbccomm.ExecuteNonQuery();
                     Odbccomm.CommandText = "select last_price from Products where num=@sp_num";
                     return Convert.ToDouble(Odbccomm.ExecuteScalar().ToString());

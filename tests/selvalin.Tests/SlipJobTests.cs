@@ -67,5 +67,18 @@ namespace selvalin.Tests
             SaveSlip(main, "매출전표", "10");
             Assert.Equal("10000|1000|11000|11000", Text("select concat_ws('|',round(supply_price),round(amount_price),round(total_price),round(nright_price)) from BuySell where atype=2"));
         }
+
+        [Fact]
+        public void TwoShortfallsUnderAverageCostAddUpOnTheLot()
+        {
+            MAIN main = NewCompany();
+            main.Dbconn.stock = 0;   // 재고평가: 총평균 (stack_price1)
+            SaveSlip(main, "매입전표", "10", "500");
+            // 13 sold: the lot's 10 and a shortfall of 3; then 2 more with no lot open.
+            SaveSlip(main, "매출전표", "13");
+            SaveSlip(main, "매출전표", "2");
+            Assert.Equal("-5", Text("select round(remain_unit) from BuySell_products where atype=1"));
+            Assert.Equal(-5.0, main.Dbconn.product_remain_unit("1"));
+        }
     }
 }
