@@ -64,10 +64,9 @@ namespace selvalin {
 
             this.Datetime_search_date1.DateTime = this.Datetime_search_date2.DateTime = this.Datetime_pdate.DateTime = DateTime.Now;
             // The "u" format begins "yyyy-MM-dd", so its first 8 characters are "yyyy-MM-", the
-            // prefix for this month's serials. If the returned serial is not 12 characters,
-            // numbering restarts at "yyyy-MM-0001". That is exactly 12 characters and fits the
-            // MaxLength of 12 on Textbox_number.
-            this.Textbox_number.Text = this.Dbconn.Db_tax_serial(this.Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type);
+            // prefix for this month's serials. Db_tax_serial gives "yyyy-MM-NNNN-01"; its first 12
+            // characters, "yyyy-MM-NNNN", fit the MaxLength of 12 on Textbox_number.
+            this.Textbox_number.Text = this.Dbconn.Db_tax_serial(this.Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
             //일련번호 설정
             if (this.Textbox_number.Text.Length != 12) {
                 this.Textbox_number.Text = this.Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
@@ -1257,7 +1256,7 @@ namespace selvalin {
                 this.clear_datagrid();
                 Checklist.Items.Clear();
                 //다음번 일련번호 새로고침
-                Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type);
+                Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
                 //예외처리 - 일련번호에 에러가 있을경우 자동으로 0001 처리.
                 if (Textbox_number.Text.Length != 12) {
                     Textbox_number.Text = Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
@@ -1602,10 +1601,9 @@ namespace selvalin {
 
         //발행일자 변경 시 일련번호 새로고침
         private void Datetime_pdate_ValueChanged(object sender, EventArgs e) {
-            // A new issue date draws a new serial for that month, falling back to "yyyy-MM-0001"
-            // when the result is not 12 characters. This also replaces a number typed by hand or
-            // loaded from a saved invoice.
-            Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type);
+            // A new issue date draws the next serial for that month. This also replaces a number
+            // typed by hand or loaded from a saved invoice.
+            Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
             if (Textbox_number.Text.Length != 12) {
                 Textbox_number.Text = Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
             }

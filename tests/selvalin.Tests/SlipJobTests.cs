@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -79,6 +80,22 @@ namespace selvalin.Tests
             SaveSlip(main, "매출전표", "2");
             Assert.Equal("-5", Text("select round(remain_unit) from BuySell_products where atype=1"));
             Assert.Equal(-5.0, main.Dbconn.product_remain_unit("1"));
+        }
+
+        [Fact]
+        public void InvoicesOfOneMonthAreNumberedInTurn()
+        {
+            MAIN main = NewCompany();
+            main.Menu_click("매출세금계산서");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Last();
+            Fixture.OnDialog<FORMTAX>(f =>
+            {
+                Fixture.Call(f, "Button_savego_Click", f, EventArgs.Empty);   // 저장 후 추가: the next number is drawn
+                Fixture.Call(f, "Button_save_Click", f, EventArgs.Empty);
+            });
+            F<BarItem>(list, "barButtonrtaxAdd").PerformClick();   // 추가 ▸ 세금계산서
+            string month = DateTime.Now.ToString("yyyy-MM-");
+            Assert.Equal(month + "0001|" + month + "0002", Text("select group_concat(tax_number order by num separator '|') from New_tax"));
         }
     }
 }
