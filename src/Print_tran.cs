@@ -89,8 +89,8 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Title and number, the buyer, the lines (as many pages as they need) and, on the last
-        /// page, the totals, the balances (layout 2) and the memo.
+        /// Title, number and date, the supplier and the buyer, the lines (as many pages as they
+        /// need) and, on the last page, the totals, the balances (layout 2) and the memo.
         /// </summary>
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
@@ -103,7 +103,15 @@ namespace selvalin
                 g.DrawString(layout == "거래명세서2" ? "거래명세서(잔액포함)" : "거래명세서", title, Brushes.Black, m.Left + m.Width / 2, m.Top, new StringFormat { Alignment = StringAlignment.Center });
                 int y = m.Top + 40;
                 g.DrawString("No. " + tran_number, ft, Brushes.Black, m.Left, y);
-                g.DrawString("일자: " + cell(printData, "users", "date"), ft, Brushes.Black, m.Right, y, right);
+                // The slip hands the date as users.date, the statement screen as other.year/month/day.
+                string date = cell(printData, "users", "date");
+                if (date == "")
+                    date = cell(printData, "other", "year") + "-" + cell(printData, "other", "month").PadLeft(2, '0') + "-" + cell(printData, "other", "day").PadLeft(2, '0');
+                g.DrawString("일자: " + date, ft, Brushes.Black, m.Right, y, right);
+                y += 20;
+                g.DrawString("공급자: " + cell(printData, "users", "snames") + "  (" + cell(printData, "users", "snumber") + ")  대표: " + cell(printData, "users", "sname"), ft, Brushes.Black, m.Left, y);
+                y += 16;
+                g.DrawString("주소: " + cell(printData, "users", "saddress"), ft, Brushes.Black, m.Left, y);
                 y += 20;
                 g.DrawString("공급받는자: " + cell(printData, "users", "cnames") + "  (" + cell(printData, "users", "cnumber") + ")  대표: " + cell(printData, "users", "cname"), ft, Brushes.Black, m.Left, y);
                 y += 16;

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -9,7 +12,8 @@ using Xunit;
 namespace selvalin.Tests
 {
     /// <summary>
-    /// Slips, invoices, statements and opening lists followed from MAIN's menu to what they save.
+    /// Slips, invoices, statements and opening lists followed from MAIN's menu to what they save
+    /// and what their print previews draw.
     /// </summary>
     public class SlipJobTests
     {
@@ -49,6 +53,99 @@ namespace selvalin.Tests
             });
             F<SimpleButton>(slip, "Link_add").PerformClick();
             F<SimpleButton>(slip, "Button_savego").PerformClick();
+        }
+
+        /// <summary>Answers Yes to every WinForms message box while it runs.</summary>
+        static Timer AnswerBoxes()
+        {
+            var timer = new Timer { Interval = 30 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                        f.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Where the first page that the preview's document prints has ink, on paper of 100 dpi.</summary>
+        static bool[,] Printed(Form preview)
+        {
+            var paper = new Paper();
+            PrintDocument doc = F<PrintDocument>(preview, "doc");
+            doc.PrintController = paper;
+            doc.Print();
+            using (paper.Page)
+                return Ink(paper.Page);
+        }
+
+        /// <summary>A printer whose pages are bitmaps; it keeps the first.</summary>
+        sealed class Paper : PrintController
+        {
+            public Bitmap Page;
+
+            public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                var page = new Bitmap(e.PageBounds.Width, e.PageBounds.Height);
+                page.SetResolution(100, 100);
+                Page = Page ?? page;
+                Graphics g = Graphics.FromImage(page);
+                g.Clear(Color.White);
+                return g;
+            }
+
+            public override void OnEndPage(PrintDocument document, PrintPageEventArgs e)
+            {
+                e.Graphics.Dispose();
+            }
+        }
+
+        static bool[,] Ink(Bitmap b)
+        {
+            var ink = new bool[b.Width, b.Height];
+            for (int x = 0; x < b.Width; x++)
+                for (int y = 0; y < b.Height; y++)
+                {
+                    Color c = b.GetPixel(x, y);
+                    ink[x, y] = c.R + c.G + c.B < 384;
+                }
+            return ink;
+        }
+
+        /// <summary>
+        /// Whether the page shows the text: drawn alone in the print's font, its box is found on the
+        /// page pixel for pixel.
+        /// </summary>
+        static bool Shows(bool[,] page, string text, float size)
+        {
+            bool[,] t;
+            using (var probe = new Bitmap(800, 40))
+            using (var font = new Font(FontFamily.GenericSansSerif, size))
+            {
+                probe.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(probe))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(text, font, Brushes.Black, 0, 0);
+                }
+                t = Ink(probe);
+            }
+            var ink = new List<Point>();
+            for (int x = 0; x < t.GetLength(0); x++)
+                for (int y = 0; y < t.GetLength(1); y++)
+                    if (t[x, y]) ink.Add(new Point(x, y));
+            int left = ink.Min(q => q.X), top = ink.Min(q => q.Y), w = ink.Max(q => q.X) - left + 1, h = ink.Max(q => q.Y) - top + 1;
+            // Ink pixels first, so that most places fail at once.
+            var box = ink.Select(q => new Point(q.X - left, q.Y - top)).ToList();
+            for (int x = 0; x < w; x++)
+                for (int y = 0; y < h; y++)
+                    if (!t[left + x, top + y]) box.Add(new Point(x, y));
+            for (int y = 0; y + h <= page.GetLength(1); y++)
+                for (int x = 0; x + w <= page.GetLength(0); x++)
+                    if (box.All(q => page[x + q.X, y + q.Y] == t[left + q.X, top + q.Y]))
+                        return true;
+            return false;
         }
 
         [Fact]
@@ -96,6 +193,32 @@ namespace selvalin.Tests
             F<BarItem>(list, "barButtonrtaxAdd").PerformClick();   // 추가 ▸ 세금계산서
             string month = DateTime.Now.ToString("yyyy-MM-");
             Assert.Equal(month + "0001|" + month + "0002", Text("select group_concat(tax_number order by num separator '|') from New_tax"));
+        }
+
+        [Fact]
+        public void PrintedStatementShowsItsDateAndSupplier()
+        {
+            MAIN main = NewCompany();
+            main.Menu_click("거래명세서관리");
+            REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Last();
+            bool[,] page = null;
+            Timer boxes = AnswerBoxes();
+            try
+            {
+                Fixture.OnDialog<INPUTTAX>(f =>
+                {
+                    F<DateEdit>(f, "dateTimePicker1").DateTime = new DateTime(2026, 3, 5);
+                    F<TextEdit>(f, "Textbox_office").Text = "Buyer Co";
+                    f.List_add("Widget", "S", "3", "5000", "EA", "", "");
+                    Fixture.OnDialog<Print_tran>(p => { page = Printed(p); p.Close(); });
+                    F<SimpleButton>(f, "Link_print1").PerformClick();   // 출력하기: saved, then previewed
+                    Fixture.Call(f, "Button_save_Click", f, EventArgs.Empty);
+                });
+                Fixture.Call(list, "item_insert_Click", null, null);
+            }
+            finally { boxes.Stop(); }
+            foreach (string shown in new[] { "Buyer Co", "2026-03-05", "Seller Co", "(123-45-67891)", "Kim", "Seoul" })
+                Assert.True(Shows(page, shown, 9), shown);
         }
     }
 }
