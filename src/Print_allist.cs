@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -9,8 +10,8 @@ namespace selvalin
 {
     /// <summary>
     /// The list print of the opening-balance and stock-adjustment screens: a preview of table
-    /// final2 (first: title, seven: date), the rows of table final and the notes of users, and its
-    /// print.
+    /// final2 (first: title, seven: date), the list's columns of table final under their captions
+    /// and the notes of users, and its print.
     /// </summary>
     public class Print_allist : XtraForm
     {
@@ -69,6 +70,17 @@ namespace selvalin
             return true;
         }
 
+        /// <summary>
+        /// The captions of the columns each list shows, in the order in which its print table
+        /// (final) holds them as header1, header2 ...; the columns after those hold ids or nothing.
+        /// </summary>
+        private static readonly Dictionary<string, string[]> captions = new Dictionary<string, string[]>
+        {
+            { "어음이월", new[] { "어음번호", "어음구분", "액면가", "어음만기일", "수취/지급처", "수취일" } },
+            { "채권채무이월", new[] { "구분", "관련항목코드", "관련항목명", "이월금액", "이월일자" } },
+            { "재고조정", new[] { "날짜", "적요(조정사유)", "요약", "금액" } },
+        };
+
         private DataTable table(string name)
         {
             return printData != null && printData.Tables.Contains(name) ? printData.Tables[name] : new DataTable();
@@ -87,15 +99,21 @@ namespace selvalin
                 if (head.Rows.Count > 0 && head.Columns.Contains("seven"))
                     g.DrawString(head.Rows[0]["seven"].ToString(), ft, Brushes.Black, m.Right, m.Top + 30, new StringFormat { Alignment = StringAlignment.Far });
                 int y = m.Top + 50;
-                int columns = Math.Max(1, rows.Columns.Count);
-                float width = (float)m.Width / columns;
+                string[] heads = captions.ContainsKey(layout) ? captions[layout] : new string[0];
+                float width = (float)m.Width / Math.Max(1, heads.Length);
+                for (int c = 0; c < heads.Length; c++)
+                {
+                    g.DrawRectangle(Pens.Black, m.Left + c * width, y, width, 18);
+                    g.DrawString(heads[c], ft, Brushes.Black, new RectangleF(m.Left + c * width, y + 3, width, 14), new StringFormat { Alignment = StringAlignment.Center });
+                }
+                y += 18;
                 for (; row_index < rows.Rows.Count && y + 18 < m.Bottom - 40; row_index++)
                 {
-                    for (int c = 0; c < rows.Columns.Count; c++)
+                    for (int c = 0; c < heads.Length; c++)
                     {
                         RectangleF cell = new RectangleF(m.Left + c * width, y, width, 18);
                         g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                        g.DrawString(rows.Rows[row_index][c].ToString(), ft, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 3, cell.Width - 4, 14));
+                        g.DrawString(rows.Rows[row_index]["header" + (c + 1)].ToString(), ft, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 3, cell.Width - 4, 14));
                     }
                     y += 18;
                 }

@@ -220,5 +220,19 @@ namespace selvalin.Tests
             foreach (string shown in new[] { "Buyer Co", "2026-03-05", "Seller Co", "(123-45-67891)", "Kim", "Seoul" })
                 Assert.True(Shows(page, shown, 9), shown);
         }
+
+        [Fact]
+        public void PrintedOpeningListShowsItsColumnsUnderTheirCaptions()
+        {
+            MAIN main = NewCompany();
+            Scalar("insert into Calls(keyindex,atype,call_type,call_price,cdate,o_num,out_num,call_option) values(-1,99,21,150000,'2026-01-02',1,'A-12345678','2026-06-30')");
+            main.Menu_click("어음이월");
+            INPUTMOVE move = main.MdiChildren.OfType<INPUTMOVE>().Last();
+            bool[,] page = null;
+            Fixture.OnDialog<Print_allist>(p => { page = Printed(p); p.Close(); });
+            Fixture.Call(move, "INPUTMOVE_KeyUp", move, new KeyEventArgs(Keys.Control | Keys.P));
+            foreach (string shown in new[] { "어음번호", "어음구분", "액면가", "어음만기일", "수취/지급처", "수취일", "A-12345678", "받을어음", "150,000", "2026-06-30", "Buyer Co", "2026-01-02" })
+                Assert.True(Shows(page, shown, 8), shown);
+        }
     }
 }
