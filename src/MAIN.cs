@@ -61,7 +61,7 @@ namespace selvalin
             new string[] { "세금계산서", "매출세금계산서", "매입세금계산서", "거래명세서관리", "미발행 매출리스트", "문자발송" },
             new string[] { "급여", "급여대장", "급여관리", "급여지급현황", "급여항목별지급현황" },
             new string[] { "환경설정", "환경설정", "자사정보등록", "자동문자설정", "급여설정", "사업장변경" },
-            new string[] { "이월/마감", "어음이월", "채권채무이월", "상품재고이월", "미수미지급금이월", "은행잔고이월", "현금잔고이월", "재고조정", "원가재계산", "사업장마감", "사업장관리" },
+            new string[] { "이월/마감", "어음이월", "채권채무이월", "상품재고이월", "미수미지급금이월", "은행잔고이월", "현금잔고이월", "재고조정", "원가재계산", "사업장마감" },
         };
 
         public static MAIN GetInstance()
@@ -252,10 +252,6 @@ namespace selvalin
                 case "사업장마감":
                     ENDING ending = new ENDING(name, this, id, Dbconn);
                     if (ending.can_open()) show_child(ending, name);
-                    break;
-                case "사업장관리":
-                    MOVEOFFICE office = new MOVEOFFICE(name, this, id, Dbconn);
-                    if (office.can_open()) show_child(office, name);
                     break;
                 default:
                     if (Array.IndexOf(diagram_names, name) >= 0)
