@@ -133,7 +133,6 @@ namespace selvalin.Tests
             using (new MessageBoxes(DialogResult.Yes))
             {
                 var frm = OpenLedger(out MAIN main);
-                Scalar("INSERT INTO Item (icode, igname, iuname, itype, iuact, irelative) VALUES ('', '급여', '급여지급', 1, 1, 3)");
                 Check(frm, "A01");
                 Fixture.Call(frm, "Add_Payment");
                 var bank = Fixture.Field<TextEdit>(frm, "txt_pay_bank");
@@ -149,6 +148,8 @@ namespace selvalin.Tests
                 Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Calls")));
                 Assert.Equal(net, Convert.ToInt64(Scalar("SELECT call_price FROM Calls WHERE call_type = 14 AND atype = 5 AND in_number = '111-222'")));
                 Assert.Equal(net, Convert.ToInt64(Scalar("SELECT total_price FROM Inouts WHERE itype = 1 AND iuact = 1 AND relation = 3 AND adate = '2024-10-25' AND ref_num = (SELECT num FROM Users WHERE ucode = 'A01')")));
+                // Under the item that the company's schema seeds for it.
+                Assert.Equal("급여지급", Scalar("SELECT Item.iuname FROM Inouts JOIN Item ON Item.num = Inouts.i_num WHERE Inouts.atype = 5"));
             }
         }
 

@@ -37,22 +37,10 @@ namespace selvalin.Tests
         /// <summary>A sales or purchase slip of one pen line, for customer 1, saved.</summary>
         static void SaveSlip(MAIN main, string name, string unit, string price = null)
         {
-            main.Menu_click(name);
-            Form slip = main.MdiChildren.Last(f => f.GetType().Name == "INPUTTRADE");
-            F<TextEdit>(slip, "Textbox_office").Text = "Buyer";
-            Fixture.Call(slip, "Textbox_office_KeyUp", slip, new KeyEventArgs(Keys.A));
-            F<ListBox>(slip, "Listbox_office").SelectedIndex = 0;
-            Fixture.Call(slip, "Listbox_office_KeyUp", slip, new KeyEventArgs(Keys.Return));
-            Fixture.OnDialog<ADDPRODUCT>(d =>
-            {
-                F<TextEdit>(d, "Textbox_pname").Text = "Pen";
-                Fixture.Call(d, "Textbox_pname_KeyUp", d, new KeyEventArgs(Keys.Return));
-                F<TextEdit>(d, "Textbox_unit").Text = unit;
-                if (price != null) F<TextEdit>(d, "Textbox_price").Text = price;
-                F<SimpleButton>(d, "Button_ok").PerformClick();
-            });
-            F<SimpleButton>(slip, "Link_add").PerformClick();
-            F<SimpleButton>(slip, "Button_savego").PerformClick();
+            Form slip = TradeTests.Slip(main, name);
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Pen", unit, price);
+            TradeTests.Save(slip);
         }
 
         /// <summary>Answers Yes to every WinForms message box while it runs.</summary>

@@ -12,7 +12,7 @@ namespace selvalin.Tests
     /// <summary>
     /// The start's login after a settings save (the administrator's login of 환경설정), and the
     /// payroll jobs of issue 16: a salary plan's work days and payslip, the ledger's points
-    /// refresh button and the item of the ledger's cash-out slips.
+    /// refresh button.
     /// </summary>
     public class StartPayJobTests
     {
@@ -85,12 +85,6 @@ namespace selvalin.Tests
             return frm;
         }
 
-        static void CheckA01(frmSalary frm)
-        {
-            foreach (DataRow r in ((DataTable)Fixture.Field<DevExpress.XtraGrid.GridControl>(frm, "gridMain").DataSource).Rows)
-                r["CHECK"] = r["UCODE"].ToString() == "A01";
-        }
-
         [Fact]
         public void LedgerPointsButtonReloadsTheBalance()
         {
@@ -104,25 +98,6 @@ namespace selvalin.Tests
                 Fixture.Call(frm, "btn_point_reflash_Click", frm, EventArgs.Empty);
 
                 Assert.Equal("300", Fixture.Field<LabelControl>(frm, "lbl_Point").Text);
-            }
-        }
-
-        [Fact]
-        public void LedgerCashOutSlipIsPostedUnderTheSalaryPaymentItem()
-        {
-            using (new MessageBoxes(DialogResult.Yes))
-            {
-                var frm = OpenLedger();
-                CheckA01(frm);
-                Fixture.Call(frm, "Add_Payment");
-                var bank = Fixture.Field<TextEdit>(frm, "txt_pay_bank");
-                bank.Text = "국민 123-456";
-                bank.Tag = "1";
-                CheckA01(frm);
-
-                Fixture.Call(frm, "btn_inouts_Click", frm, EventArgs.Empty);
-
-                Assert.Equal("급여지급", Scalar("SELECT Item.iuname FROM Inouts JOIN Item ON Item.num = Inouts.i_num WHERE Inouts.atype = 5"));
             }
         }
 
