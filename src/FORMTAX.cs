@@ -67,10 +67,6 @@ namespace selvalin {
             // prefix for this month's serials. Db_tax_serial gives "yyyy-MM-NNNN-01"; its first 12
             // characters, "yyyy-MM-NNNN", fit the MaxLength of 12 on Textbox_number.
             this.Textbox_number.Text = this.Dbconn.Db_tax_serial(this.Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
-            //일련번호 설정
-            if (this.Textbox_number.Text.Length != 12) {
-                this.Textbox_number.Text = this.Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
-            }
 
             this.Combo_detail_type.SelectedIndex = 0;
             this.Combo_search_option1.SelectedIndex = 0;
@@ -1257,10 +1253,6 @@ namespace selvalin {
                 Checklist.Items.Clear();
                 //다음번 일련번호 새로고침
                 Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
-                //예외처리 - 일련번호에 에러가 있을경우 자동으로 0001 처리.
-                if (Textbox_number.Text.Length != 12) {
-                    Textbox_number.Text = Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
-                }
             } catch (Exception e) { this.exception(e.ToString()); }
         }
 
@@ -1604,9 +1596,6 @@ namespace selvalin {
             // A new issue date draws the next serial for that month. This also replaces a number
             // typed by hand or loaded from a saved invoice.
             Textbox_number.Text = this.Dbconn.Db_tax_serial(Datetime_pdate.DateTime.ToString("u").Substring(0, 8), tax_type).Substring(0, 12);
-            if (Textbox_number.Text.Length != 12) {
-                Textbox_number.Text = Datetime_pdate.DateTime.ToString("u").Substring(0, 8) + "0001";
-            }
             this.form_exit = false;
         }
 

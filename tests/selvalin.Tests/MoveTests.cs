@@ -45,7 +45,7 @@ namespace selvalin.Tests
         }
 
         /// <summary>Answers every WinForms message box the code shows while it runs.</summary>
-        static IDisposable AnswerBoxes()
+        internal static IDisposable AnswerBoxes()
         {
             var timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>

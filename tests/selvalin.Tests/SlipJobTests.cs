@@ -43,20 +43,6 @@ namespace selvalin.Tests
             TradeTests.Save(slip);
         }
 
-        /// <summary>Answers Yes to every WinForms message box while it runs.</summary>
-        static Timer AnswerBoxes()
-        {
-            var timer = new Timer { Interval = 30 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
-                        f.DialogResult = DialogResult.Yes;
-            };
-            timer.Start();
-            return timer;
-        }
-
         /// <summary>Where the first page that the preview's document prints has ink, on paper of 100 dpi.</summary>
         static bool[,] Printed(Form preview)
         {
@@ -190,8 +176,7 @@ namespace selvalin.Tests
             main.Menu_click("거래명세서관리");
             REGISTER_TAX list = main.MdiChildren.OfType<REGISTER_TAX>().Last();
             bool[,] page = null;
-            Timer boxes = AnswerBoxes();
-            try
+            using (MoveTests.AnswerBoxes())
             {
                 Fixture.OnDialog<INPUTTAX>(f =>
                 {
@@ -204,7 +189,6 @@ namespace selvalin.Tests
                 });
                 Fixture.Call(list, "item_insert_Click", null, null);
             }
-            finally { boxes.Stop(); }
             foreach (string shown in new[] { "Buyer Co", "2026-03-05", "Seller Co", "(123-45-67891)", "Kim", "Seoul" })
                 Assert.True(Shows(page, shown, 9), shown);
         }
