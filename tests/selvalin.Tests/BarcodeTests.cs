@@ -39,7 +39,6 @@ namespace selvalin.Tests
         public void LabelsOfTwoPickedProductsDecodeBackToTheirCodes()
         {
             MAIN main = Fixture.NewMain();
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
             main.Dbconn.ExcuteNonQuery("insert into Products(pcode,pname,pstandard,pretail_price,pbacode) values('P001','볼펜','0.5mm',1200,'8801234567893'),('P002','공책','A5',3000,'ITEM2002')");
             var form = new frmBarcode("바코드출력");
 

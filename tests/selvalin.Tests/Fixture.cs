@@ -51,6 +51,9 @@ namespace selvalin.Tests
                 last.Dbconn.Odbcconn.Close();
             ResetDatabase(CompanyDb);
             File.Delete(Path.Combine(Application.StartupPath, "probe.xml"));
+            // The screen layouts, beside the program as the build puts them beside selvalin.exe.
+            foreach (string file in new[] { "config.xml", "config_sum.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
             return last = new MAIN(WebId);
         }
 

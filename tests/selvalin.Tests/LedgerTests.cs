@@ -30,7 +30,7 @@ namespace selvalin.Tests
         [Fact]
         public void PurchaseDetailTakesReturnsAndTheDiscountOnceIntoEachTotal()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             Sql(main, "insert into Office (num, ocode, onames, oname, otype) values (1, 'S01', '나라상사', '나라', 1)");
@@ -53,7 +53,7 @@ namespace selvalin.Tests
         [Fact]
         public void ReceivablesSummaryNetsEachCustomersSalesAgainstItsReceipts()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             Sql(main, "insert into Office (num, ocode, onames, oname, otype) values (1, 'C01', '가나상사', '가나', 2), (2, 'C02', '다라상사', '다라', 2), (3, 'S01', '마바상사', '마바', 1)");
             // 가나: 100,000 sold with 30,000 paid at once, then 20,000 received with 1,000 let off.
@@ -89,7 +89,7 @@ namespace selvalin.Tests
         [Fact]
         public void BillReceivedOnAReceiptSlipIsListedWithItsAmountAndDueDate()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             Sql(main, "insert into Office (num, ocode, onames, oname, otype) values (1, 'C01', '가나상사', '가나', 2)");
             main.Menu_click("수금전표");

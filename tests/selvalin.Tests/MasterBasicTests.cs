@@ -11,10 +11,9 @@ namespace selvalin.Tests
     /// <summary>Master data lists (INPUTBASIC) opened from MAIN's menu, with the entry dialogs they open.</summary>
     public class MasterBasicTests
     {
-        /// <summary>The main window, with the list layouts (config.xml) beside the program.</summary>
+        /// <summary>The main window, shown.</summary>
         static MAIN NewMain()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
             MAIN main = Fixture.NewMain();
             main.Show();
             return main;

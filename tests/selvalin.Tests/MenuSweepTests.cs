@@ -11,7 +11,7 @@ namespace selvalin.Tests
     {
         static MAIN NewMain()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             return main;
         }

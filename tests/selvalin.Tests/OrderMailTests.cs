@@ -21,7 +21,7 @@ namespace selvalin.Tests
         /// <summary>A saved estimate for a customer with the given e-mail, previewed and its mail button pressed.</summary>
         static long MailEstimate(string customerMail)
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             clsEasyFax.WebID = Fixture.WebId;
             Scalar("update Admin set company_name='우리상사', email='office@example.com'");

@@ -20,7 +20,7 @@ namespace selvalin.Tests
         /// <summary>A customer (1) owed 100,000 on a sale, a supplier (2) owed 80,000 on a purchase, an account and two items.</summary>
         static MAIN NewCompany()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             Scalar("insert into Office(num,ocode,onames,oname,otype) values(1,'C01','Buyer Co','Lee',2),(2,'S01','Maker Co','Kim',1)");
             Scalar("insert into Appear(keyindex,adate,atype) values(1,'2024-01-02',2),(2,'2024-01-02',1)");

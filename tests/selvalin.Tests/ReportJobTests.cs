@@ -113,7 +113,7 @@ namespace selvalin.Tests
         [Fact]
         public void BillReceivedOnAReceiptSlipAndDueYesterdayIsListedAtTheNextStart()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             main.Dbconn.ExcuteNonQuery("insert into Office (num, ocode, onames, oname, otype) values (1, 'C01', '가나상사', '가나', 2)");
             main.Menu_click("수금전표");

@@ -61,7 +61,7 @@ namespace selvalin.Tests
         [Fact]
         public void TaxSumCountsEachCustomersIssuedSalesInvoices()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             long a = Office(main, "C01", "가나상사"), b = Office(main, "C02", "다라상사"), c = Office(main, "C03", "마바상사");
             // Each slip (key, customer, supply, tax, amount option) with the invoice issued for it, or none (0).
             var slips = new[] { new { key = 1, office = a, supply = 10000, tax = 1000, option = 1, issued = true }, new { key = 2, office = a, supply = 20000, tax = 2000, option = 1, issued = true },
@@ -91,7 +91,7 @@ namespace selvalin.Tests
         [Fact]
         public void ProductRangeLimitsTheSalesByProductToItsProducts()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C01", "가나상사");
             long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크"), pad = Product(main, "P3", "노트");
             // (product, units, supply, tax): 2 pens for 10,000, 1 ink for 3,000 and 4 pads, outside the range, for 4,000.
@@ -110,7 +110,7 @@ namespace selvalin.Tests
         [Fact]
         public void OfficeRangeLimitsTheBuySaleStatementToItsCustomers()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             long a = Office(main, "C01", "가나상사"), b = Office(main, "C02", "다라상사"), c = Office(main, "C03", "마바상사");
             // A sale of 11,000 to 가나상사, a purchase of 5,500 from and a collection of 3,000 at 다라상사,
             // and a sale of 7,700 to 마바상사, outside the range.

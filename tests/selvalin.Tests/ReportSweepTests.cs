@@ -29,7 +29,7 @@ namespace selvalin.Tests
 
         static MAIN NewCompany()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             Sql("insert into Products(num,pcode,pname,pstandard,punit) values(1,'P1','Pen','black','ea')");
             Sql("insert into Users(num,ucode,uname) values(1,'U01','Park')");

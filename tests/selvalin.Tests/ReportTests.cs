@@ -9,14 +9,6 @@ namespace selvalin.Tests
 {
     public class ReportTests
     {
-        /// <summary>The main window, with the report layouts (config.xml, config_sum.xml) beside the program.</summary>
-        public static MAIN NewMain()
-        {
-            foreach (string file in new[] { "config.xml", "config_sum.xml" })
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(Application.StartupPath, file), true);
-            return Fixture.NewMain();
-        }
-
         static long Office(MAIN main, string code, string name)
         {
             main.Dbconn.ExcuteNonQuery("insert into Office (ocode, onames, oname, otype) values ('" + code + "', '" + name + "', '" + name + "', 2)");
@@ -26,7 +18,7 @@ namespace selvalin.Tests
         [Fact]
         public void CustomerLedgerOpensFromALinkWithTheSaleSlip()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C01", "가나상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7001, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
@@ -48,7 +40,7 @@ namespace selvalin.Tests
         [Fact]
         public void BillAlertListsABillDueTodayAndOpensItsExpiryStatement()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C02", "다라상사");
             main.Dbconn.ExcuteNonQuery("insert into Calls (call_type, call_price, cdate, out_num, o_num, keyindex, call_option) values (21, 50000, '2020-01-01', 'B-1', " + office + ", 7002, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
 
@@ -74,7 +66,7 @@ namespace selvalin.Tests
         [Fact]
         public void DailySummaryCountsTheDaysSales()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C03", "마바상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7003, 2, '" + today + "', " + office + ", 20000, 22000, 0, 12000, 10000)");
@@ -90,7 +82,7 @@ namespace selvalin.Tests
         [Fact]
         public void DailyDetailListsTheDaysSaleAndPurchase()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C04", "사아상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7004, 2, '" + today + "', " + office + ", 30000, 33000, 0, 33000, 0)");
@@ -125,7 +117,7 @@ namespace selvalin.Tests
         [Fact]
         public void CustomerLedgerRowOpensItsSlip()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C05", "자차상사");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7006, 2, '" + today + "', " + office + ", 10000, 11000, 0, 11000, 0)");
@@ -147,7 +139,7 @@ namespace selvalin.Tests
         [Fact]
         public void SaleDetailListsEachLineWithTaxAndTheRunningTotal()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C06", "카타상사");
             long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크");
             string today = DateTime.Today.ToString("yyyy-MM-dd");
@@ -174,7 +166,7 @@ namespace selvalin.Tests
         [Fact]
         public void PeriodTakesASlipOnItsEndDayAndNotTheNextDay()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long office = Office(main, "C07", "파하상사");
             long pen = Product(main, "P1", "펜");
             main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price) values (7008, 2, '2020-03-31', " + office + ", 1000, 1100), (7009, 2, '2020-04-01', " + office + ", 2000, 2200)");
@@ -195,7 +187,7 @@ namespace selvalin.Tests
         [Fact]
         public void StockStatusCarriesTheOpeningStockAndTotalsTheRemainder()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크");
             DateTime today = DateTime.Today;
             string before = new DateTime(today.Year, today.Month, 1).AddDays(-1).ToString("yyyy-MM-dd"), now = today.ToString("yyyy-MM-dd");
@@ -216,7 +208,7 @@ namespace selvalin.Tests
         [Fact]
         public void BankBookRunsTheBalanceOnFromTheCarriedOverAmount()
         {
-            MAIN main = NewMain();
+            MAIN main = Fixture.NewMain();
             main.Dbconn.ExcuteNonQuery("insert into Bank (bacode, baname, banumber) values ('B1', '국민', '123')");
             string bank = main.Dbconn.ExcuteScalar("select num from Bank").ToString();
             string today = DateTime.Today.ToString("yyyy-MM-dd");

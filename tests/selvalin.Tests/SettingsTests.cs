@@ -197,7 +197,6 @@ namespace selvalin.Tests
         [Fact]
         public void ListGridIsExportedToAWorkbookFromThePreview()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
             MAIN main = Fixture.NewMain();
             main.Show();
             main.Menu_click("자사은행계좌등록");

@@ -24,7 +24,7 @@ namespace selvalin.Tests
         /// <summary>A company (Seller Co) with one customer (num 1) and one product (1 pen at 1,000).</summary>
         static MAIN NewCompany()
         {
-            MAIN main = ReportTests.NewMain();
+            MAIN main = Fixture.NewMain();
             main.Show();
             Scalar("update Admin set serial='123-45-67891', web_id='slipjob', company_name='Seller Co', president='Kim', address1='Seoul'");
             Scalar("insert into Office(num,ocode,onames,onamed,oname,otype,oserial) values(1,'B01','Buyer Co','Buyer Co','Lee','3','220-81-62517')");

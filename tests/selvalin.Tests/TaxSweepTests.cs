@@ -17,7 +17,6 @@ namespace selvalin.Tests
         static MAIN Company()
         {
             MAIN main = Fixture.NewMain();
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.xml"), Path.Combine(Application.StartupPath, "config.xml"), true);
             Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891', web_id='taxsweep', company_name='Seller', president='Kim', zipcode='04524'");
             clsEasyFax.WebID = "taxsweep";
             CallApiService.LoadUserPoint("taxsweep");
