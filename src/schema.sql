@@ -285,7 +285,7 @@ CREATE TABLE IF NOT EXISTS `EmpSalary` (
   `price_recv` decimal(19,4) DEFAULT 0,
   `price_deduct` decimal(19,4) DEFAULT 0,
   `price_benefit` decimal(19,4) DEFAULT 0,
-  `amount_max` decimal(19,4) DEFAULT 0,
+  `amount_max` int(11) DEFAULT 0,
   `memo_admin` varchar(200) DEFAULT '',
   `complete_recv` varchar(10) DEFAULT '',
   PRIMARY KEY (`num`)

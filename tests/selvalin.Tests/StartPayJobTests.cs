@@ -101,6 +101,20 @@ namespace selvalin.Tests
             }
         }
 
+        /// <summary>The 근무일수 of the payslip the batch's preview shows.</summary>
+        static object WorkingDay(INPUTEmpSalaryStatusBatch batch)
+        {
+            object workingday = null;
+            Fixture.OnDialog<Print_diagram>(preview =>
+            {
+                var slip = (DataSet)Fixture.Field<DevExpress.XtraReports.UI.XtraReport>(preview, "report").DataSource;
+                workingday = slip.Tables["Info"].Rows[0]["workingday"];
+                preview.Close();
+            });
+            Fixture.Call(batch, "btn_show_description_Click", batch, EventArgs.Empty);
+            return workingday;
+        }
+
         [Fact]
         public void SalaryPlanKeepsTheMonthsWorkDaysOnItsPayslip()
         {
@@ -120,26 +134,24 @@ namespace selvalin.Tests
                     add.Close();
                 });
                 Fixture.Call(plans, "btn_confirm_Click", plans, EventArgs.Empty);
-                object workingday = null;
+                object workingday = null, empty = null;
                 Fixture.OnDialog<INPUTEmpSalaryStatusBatch>(batch =>
                 {
                     Fixture.Field<DateEdit>(batch, "findStartDT").DateTime = new DateTime(2024, 10, 1);
                     Fixture.Field<DateEdit>(batch, "findEndDT").DateTime = new DateTime(2024, 10, 1);
                     Fixture.Call(batch, "btn_find_Click", batch, EventArgs.Empty);
                     foreach (DataRow r in Fixture.Field<DataTable>(batch, "SalaryStatusByEmp").Rows) r["Checked"] = true;
-                    Fixture.OnDialog<Print_diagram>(preview =>
-                    {
-                        var slip = (DataSet)Fixture.Field<DevExpress.XtraReports.UI.XtraReport>(preview, "report").DataSource;
-                        workingday = slip.Tables["Info"].Rows[0]["workingday"];
-                        preview.Close();
-                    });
-                    Fixture.Call(batch, "btn_show_description_Click", batch, EventArgs.Empty);
+                    workingday = WorkingDay(batch);
+                    // A plan without a day count.
+                    Scalar("UPDATE EmpSalary SET amount_max = 0");
+                    empty = WorkingDay(batch);
                     batch.Close();
                 });
                 Fixture.Call(plans, "showPrintDialog", plans, null);
 
-                Assert.Equal("31|31", Scalar("SELECT concat(round(amount), '|', round(amount_max)) FROM EmpSalary"));
-                Assert.StartsWith("31", workingday.ToString());
+                Assert.Equal("31", Scalar("SELECT concat(round(amount)) FROM EmpSalary"));
+                Assert.Equal("31 일", workingday);
+                Assert.Equal("미입력", empty);
             }
         }
     }
