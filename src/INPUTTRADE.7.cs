@@ -134,8 +134,8 @@ namespace selvalin
         /// <summary>
         /// Fills Ds_data for the tax invoice ("세금") or the statement ("거래"). The invoice gets
         /// the two parties (users), its date and number (other) and its row as tax_save files it
-        /// (datas1, built in dt_tax); the statement gets the customer (users), the lines (datas),
-        /// the totals (tran_sub) and the balances (other).
+        /// (datas1, built in dt_tax); the statement gets the two parties with its date and user
+        /// (users), the lines (datas), the totals (tran_sub) and the balances (other).
         /// </summary>
         private void DataSet_input(string kind)
         {
@@ -164,12 +164,12 @@ namespace selvalin
                     Ds_data.Tables.Add(datas1);
                     return;
                 }
-                Dt_users = Ds_data.Tables.Add("users");
-                foreach (string c in new string[] { "cnumber", "cnames", "cname", "caddress", "coption1", "coption2", "cphone", "cfax", "cemail", "date", "user" })
-                    Dt_users.Columns.Add(c);
-                string[] o = Dbconn.Db_office_load(Convert.ToInt32(office_num));
-                Dt_users.Rows.Add(o[6], o[1], o[4], o[11] + " " + o[12], o[14], o[15], o[5], o[8], o[9],
-                    dateTimePicker1.DateTime.ToString("yyyy-MM-dd"), Textbox_user.Text);
+                Ds_data.Tables.Add(Dbconn.Crystal_member(office_num, 0, true).Copy());
+                Dt_users = Ds_data.Tables["users"];
+                Dt_users.Columns.Add("date");
+                Dt_users.Columns.Add("user");
+                Dt_users.Rows[0]["date"] = dateTimePicker1.DateTime.ToString("yyyy-MM-dd");
+                Dt_users.Rows[0]["user"] = Textbox_user.Text;
 
                 Dt_datas = Ds_data.Tables.Add("datas");
                 foreach (string c in new string[] { "월", "일", "상품명", "규격", "수량", "단가", "공급가액", "세액", "단위", "제품코드", "메모" })

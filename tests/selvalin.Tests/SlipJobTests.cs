@@ -194,6 +194,20 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void SalesSlipStatementNamesTheSupplier()
+        {
+            MAIN main = NewCompany();
+            Form slip = TradeTests.Slip(main, "매출전표");
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Pen", "4", null);
+            bool[,] page = null;
+            Fixture.OnDialog<Print_tran>(p => { page = Printed(p); p.Close(); });
+            F<SimpleButton>(slip, "Link_tran1").PerformClick();   // 거래명세서: saved, then previewed
+            foreach (string shown in new[] { "Seller Co", "(123-45-67891)", "Kim", "Seoul", "Buyer Co", "4,000", "400" })
+                Assert.True(Shows(page, shown, 9), shown);
+        }
+
+        [Fact]
         public void PrintedOpeningListShowsItsColumnsUnderTheirCaptions()
         {
             MAIN main = NewCompany();

@@ -23,7 +23,7 @@ namespace selvalin.Tests
         {
             MAIN main = Fixture.NewMain();
             main.Show();
-            Scalar("insert into Office(num,ocode,onames,oname,otype,oserial) values(1,'B01','Buyer Co','Lee','3','220-81-62517')");
+            Scalar("insert into Office(num,ocode,onames,onamed,oname,otype,oserial) values(1,'B01','Buyer Co','Buyer Co','Lee','3','220-81-62517')");
             Scalar("insert into Products(num,pcode,pname,pstandard,punit,pstock_price,psale_price) values(1,'P1','Pen','black','ea',600,1000),(2,'P2','Ink','blue','ea',300,500)");
             return main;
         }
