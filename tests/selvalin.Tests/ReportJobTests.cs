@@ -72,6 +72,35 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void TradeReportsHeadTheTaxOfTheLinesAndTheAmountsByWhatTheyHold()
+        {
+            MAIN main = SaleOf5000(null);
+            // Caption and shown text of the given fields on the first row whose key field holds the value.
+            Func<string, string, string, string[], string> heads = (report, key, value, fields) =>
+            {
+                DIAGRAM diagram = LedgerTests.Report(main, report);
+                int row = Array.FindIndex(LedgerTests.Search(diagram), r => r[key].ToString() == value);
+                GridView view = Fixture.Field<GridView>(diagram, "gviewMain");
+                string shown = string.Join(" ", fields.Select(f =>
+                {
+                    GridColumn column = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == f);
+                    return column.Caption + "|" + view.GetRowCellDisplayText(row, column);
+                }));
+                diagram.Close();
+                return shown;
+            };
+            Assert.Equal("공급가액|5,000 세액|500", heads("매출명세서", "pname", "Pen", new[] { "supply_price", "amount" }));
+            Assert.Equal("공급가액|5,000 세액|500", heads("거래처별매출현황", "onames", "Buyer Co", new[] { "supply", "amount" }));
+            Assert.Equal("매출|5,500 수금|", heads("매입매출명세서", "atype", "매출", new[] { "p1", "p2" }));
+            Form slip = TradeTests.Slip(main, "매입전표");
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Ink", "1", "120");
+            TradeTests.Save(slip);
+            Assert.Equal("이월미지급|0 매입|132 미지급금|132", heads("지급현황", "onames", "Buyer Co", new[] { "pre_nright", "sale", "nright" }));
+            main.Dispose();
+        }
+
+        [Fact]
         public void SalesLedgerAShowsTheAmountReceivedUnderItsCaption()
         {
             MAIN main = SaleOf5000("2000");
