@@ -34,6 +34,11 @@ namespace selvalin.Tests
                 "(2, '2026-11-20', '2026-11-0001-01', 1, 2, 1, '10', 200000, 20000, 220000, '2026-11-20', '2026-11-20', '1', '1', 'Buyer', 'Lee', '220-81-62517', 'Seller', 'Kim', '123-45-67891', " +
                 "'11', '20', 'Widget', '10', '10000', '100000', '10000', '11', '20', 'Gadget', '5', '20000', '100000', '10000', '202611200001', 'ISSU-1', '00')");
             var shown = new List<long>();
+            // Each invoice window is held until the job ends and disposed then: one left to the
+            // finalizer would shut Mono's web browser engine down (WebBrowser.Dispose) on the
+            // finalizer thread, and the next NewTax2 built meanwhile throws from its designer's
+            // webBrowser.Visible = false, so it never opens.
+            var windows = new List<Form>();
             var timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>
             {
@@ -42,6 +47,7 @@ namespace selvalin.Tests
                     if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
                     if (!(f is NewTax2) || shown.Contains(Fixture.Field<long>(f, "keys"))) continue;
                     shown.Add(Fixture.Field<long>(f, "keys"));
+                    windows.Add(f);
                     review?.Invoke((NewTax2)f);
                     if (f.Visible) f.Close();
                 }
@@ -57,7 +63,7 @@ namespace selvalin.Tests
                 Fixture.Call(f, "Button_save_Click", null, EventArgs.Empty);
             });
             try { Fixture.Field<BarButtonItem>(list, menuItem).PerformClick(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); windows.ForEach(w => w.Dispose()); }
             return shown;
         }
 
