@@ -1191,6 +1191,7 @@ namespace selvalin
                 {
                     this.Button_search_Click(new object(), new EventArgs());
                 }
+                nputoffice.Dispose();
             }
             catch (Exception exception)
             {

@@ -351,6 +351,7 @@ namespace selvalin
 				{
 					frm.ShowDialog(this);
 				}
+				frm.Dispose();
 			}
 			catch (Exception f)
 			{

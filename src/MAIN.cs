@@ -191,11 +191,11 @@ namespace selvalin
                     break;
                 case "일계표":
                     DAILY2 daily = new DAILY2(name, this, id, Dbconn);
-                    if (daily.can_open()) show_child(daily, name);
+                    if (daily.can_open()) show_child(daily, name); else daily.Dispose();
                     break;
                 case "일계표(상세포함)":
                     DAILYDETAIL_NEW detail = new DAILYDETAIL_NEW(name, this, id, Dbconn);
-                    if (detail.can_oepn()) show_child(detail, name);
+                    if (detail.can_oepn()) show_child(detail, name); else detail.Dispose();
                     break;
                 case "급여대장":
                     frmSalary salary = new frmSalary(name, this);

@@ -1695,6 +1695,7 @@ namespace selvalin
                     }
                     else
                         ch.ShowDialog(this);
+                    ch.Dispose();
                     // Re-runs the current search once the child form closes, so added or edited
                     // rows show up in the list.
                     Textbox_search_KeyUp(new object(), new KeyEventArgs(Keys.Return));

@@ -32,6 +32,7 @@ namespace selvalin
                         {
                             NewTax2 newTax = new NewTax2(Dbconn, this, "매출", NewTaxMode, 0);
                             newTax.ShowDialog();
+                            newTax.Dispose();
                         }
                         else
                         {
@@ -44,6 +45,7 @@ namespace selvalin
                             // below reports it.
                             NewTax2 newTax = new NewTax2(Dbconn, this, "매출", NewTaxMode, Convert.ToInt64(gviewMain.GetFocusedDataRow()["num"].ToString()));
                             newTax.ShowDialog();
+                            newTax.Dispose();
                         }
                     }
                 }
@@ -55,6 +57,7 @@ namespace selvalin
                         {
                             NewTax2 newTax = new NewTax2(Dbconn, this, "매입", NewTaxMode, 0);
                             newTax.ShowDialog();
+                            newTax.Dispose();
                         }
                         else
                         {
@@ -65,6 +68,7 @@ namespace selvalin
                             }
                             NewTax2 newTax = new NewTax2(Dbconn, this, "매입", NewTaxMode, Convert.ToInt64(gviewMain.GetFocusedDataRow()["num"].ToString()));
                             newTax.ShowDialog();
+                            newTax.Dispose();
                         }
                     }
                 }
@@ -76,6 +80,7 @@ namespace selvalin
                     {
                         NewTax2 newTax = new NewTax2(Dbconn, this, "매출", NewTaxMode, keys);
                         newTax.ShowDialog();
+                        newTax.Dispose();
                     }
                     else
                     {
@@ -88,6 +93,7 @@ namespace selvalin
                         // than a fixed value.
                         NewTax2 newTax = new NewTax2(Dbconn, this, type, NewTaxMode, Convert.ToInt64(gviewMain.GetFocusedDataRow()["num"].ToString()));
                         newTax.ShowDialog();
+                        newTax.Dispose();
                     }
                 }
 

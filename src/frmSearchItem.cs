@@ -795,6 +795,7 @@ namespace selvalin
                 {
                     inputoffice.ShowDialog(this);
                 }
+                inputoffice.Dispose();
                 txt_search_KeyUp(new object(), new KeyEventArgs(Keys.Return));
             }
             catch (Exception ex)

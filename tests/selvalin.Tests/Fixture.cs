@@ -45,10 +45,6 @@ namespace selvalin.Tests
             Program.SetCulture();
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
                 open.Dispose();
-            // Windows an earlier test closed but did not dispose are finalized now, not while this
-            // test builds a window with a WebBrowser (see TaxModifyTests.Amend).
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             // The program keeps its connection open until it ends; one test run starts many, and
             // the driver's pool holds at most 100.
             if (last != null)

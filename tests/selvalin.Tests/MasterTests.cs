@@ -66,7 +66,7 @@ namespace selvalin.Tests
         {
             MAIN main = Fixture.NewMain();
             main.Dbconn.ExcuteNonQuery("insert into Office(ocode,onames) values('C009','한빛상사')");
-            var form = new INPUTOFFICE(main.Dbconn);
+            using var form = new INPUTOFFICE(main.Dbconn);
             var code = Fixture.Field<TextEdit>(form, "Textbox_o_num");
             var hints = Fixture.Field<ListBox>(form, "Listbox__num");
 

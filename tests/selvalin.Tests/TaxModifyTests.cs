@@ -19,11 +19,11 @@ namespace selvalin.Tests
         /// Issues (as sending records it) an invoice of 2026-11-20 with two lines, 10 x 10,000 and 5 x 20,000:
         /// supply 200,000, tax 20,000, total 220,000; then clicks the list's amendment menu item, lets
         /// fill set the amendment form's entries and saves. Returns the keys of the invoices NewTax2 then showed
-        /// (each closed after review, if given, has run on it).
+        /// (each closed after review, if given, has run on it), in main if given, else in a new one.
         /// </summary>
-        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill, Action<NewTax2> review = null)
+        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill, Action<NewTax2> review = null, MAIN main = null)
         {
-            MAIN main = Fixture.NewMain();
+            main = main ?? Fixture.NewMain();
             Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891', web_id='taxmodify', company_name='Seller', president='Kim'");
             clsEasyFax.WebID = "taxmodify";
             CallApiService.LoadUserPoint("taxmodify");
@@ -34,11 +34,6 @@ namespace selvalin.Tests
                 "(2, '2026-11-20', '2026-11-0001-01', 1, 2, 1, '10', 200000, 20000, 220000, '2026-11-20', '2026-11-20', '1', '1', 'Buyer', 'Lee', '220-81-62517', 'Seller', 'Kim', '123-45-67891', " +
                 "'11', '20', 'Widget', '10', '10000', '100000', '10000', '11', '20', 'Gadget', '5', '20000', '100000', '10000', '202611200001', 'ISSU-1', '00')");
             var shown = new List<long>();
-            // Each invoice window is held until the job ends and disposed then: one left to the
-            // finalizer would shut Mono's web browser engine down (WebBrowser.Dispose) on the
-            // finalizer thread, and the next NewTax2 built meanwhile throws from its designer's
-            // webBrowser.Visible = false, so it never opens.
-            var windows = new List<Form>();
             var timer = new Timer { Interval = 30 };
             timer.Tick += (s, e) =>
             {
@@ -47,7 +42,6 @@ namespace selvalin.Tests
                     if (f.GetType().Name == "MessageBoxForm") f.DialogResult = DialogResult.OK;
                     if (!(f is NewTax2) || shown.Contains(Fixture.Field<long>(f, "keys"))) continue;
                     shown.Add(Fixture.Field<long>(f, "keys"));
-                    windows.Add(f);
                     review?.Invoke((NewTax2)f);
                     if (f.Visible) f.Close();
                 }
@@ -63,7 +57,7 @@ namespace selvalin.Tests
                 Fixture.Call(f, "Button_save_Click", null, EventArgs.Empty);
             });
             try { Fixture.Field<BarButtonItem>(list, menuItem).PerformClick(); }
-            finally { timer.Stop(); timer.Dispose(); windows.ForEach(w => w.Dispose()); }
+            finally { timer.Stop(); timer.Dispose(); }
             return shown;
         }
 
@@ -178,6 +172,31 @@ namespace selvalin.Tests
             Assert.Equal(new long[] { 2 }, shown);
             Assert.Equal("-200000.0000|-20000.0000|-220000.0000|-10|-100000|-10000|-5|-100000|-10000|0|0", Row(2, Lines));
             Assert.Equal("2026-11-20|2026-11-0001-02|2026-11-20|06|1|202611200001|ISSU-1", Link(2));
+        }
+
+        /// <summary>
+        /// A window holding a web browser that is closed but left to the finalizer shuts the runtime's
+        /// browser engine down from the finalizer thread, and the next such window built meanwhile
+        /// never opens; so the invoice NewTax2 reopens through 수정 and a customer opened from
+        /// 거래처등록 are disposed once they close.
+        /// </summary>
+        [Fact]
+        public void InvoiceAndCustomerWindowsAreDisposedOnceClosed()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Show();
+            Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO Office (ocode, onames) VALUES ('C001', 'Buyer')");
+            main.Menu_click("거래처등록");
+            INPUTBASIC customers = main.MdiChildren.OfType<INPUTBASIC>().Last();
+            INPUTOFFICE customer = null;
+            Fixture.OnDialog<INPUTOFFICE>(f => { customer = f; f.Close(); });
+            Fixture.Call(customers, "Menuitem_fix_Click", customers, EventArgs.Empty);
+            var invoices = new List<NewTax2>();
+            Amend("barButtonrtaxM6", f => { }, invoices.Add, main);
+
+            Assert.True(customer.IsDisposed);
+            Assert.Single(invoices);
+            Assert.True(invoices[0].IsDisposed);
         }
     }
 }
