@@ -747,8 +747,11 @@ namespace selvalin
                 if (Listbox_product.SelectedIndex != -1)
                 {
                     // Fills data and the boxes from the selected dtss row. The name box was
-                    // already filled by SelectedValueChanged.
-                    data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    // already filled by SelectedValueChanged. In edit mode data[0] keeps the row key.
+                    if (!check)
+                    {
+                        data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    }
                     data[8] = dtss.Rows[Listbox_product.SelectedIndex][1].ToString();
                     data[1] = dtss.Rows[Listbox_product.SelectedIndex][2].ToString();
                     data[2] = dtss.Rows[Listbox_product.SelectedIndex][3].ToString();
@@ -791,7 +794,10 @@ namespace selvalin
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    if (!check)
+                    {
+                        data[0] = dtss.Rows[Listbox_product.SelectedIndex][0].ToString();
+                    }
                     data[8] = dtss.Rows[Listbox_product.SelectedIndex][1].ToString();
                     data[1] = dtss.Rows[Listbox_product.SelectedIndex][2].ToString();
                     data[2] = dtss.Rows[Listbox_product.SelectedIndex][3].ToString();
