@@ -149,7 +149,7 @@ namespace selvalin
             dataset_run();
             // Order matters. dataset_run must come first because business_suats1 writes into the
             // placeholder row it adds to dt_today. dataset_fill must come last because dt_bank is
-            // only assigned inside bank_fill_run.
+            // only filled inside bank_fill_run.
             daily_run();
             dataset_fill();
         }
@@ -1100,6 +1100,7 @@ namespace selvalin
                 // initial
                 ds_daily = new DataSet();
                 ds_daily.Clear();
+                dt_bank = new DataTable("bank");
 
                 dt_property = new DataTable("property");
                 dt_property.Clear();
@@ -1340,7 +1341,7 @@ namespace selvalin
 
         #region dataset 세팅
         /// <summary>
-        /// Must run after daily_run, since dt_bank is only assigned in bank_fill_run. It must also
+        /// Must run after daily_run, since dt_bank is only filled in bank_fill_run. It must also
         /// run only once per dataset_run, since adding a table already in the set throws. print_out
         /// finds its row through the table name "etc".
         /// </summary>
