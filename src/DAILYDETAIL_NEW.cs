@@ -607,7 +607,7 @@ namespace selvalin
             try
             {
                 // can_open returning true means access is refused. If the check itself throws, the
-                // error is logged and the method still returns true.
+                // error is logged and the method returns false.
                 if (Dbconn.can_open(id, group, type))
                 {
                     MessageBox.Show("사용 권한이 없습니다. \n관리자에게 문의해주십시요.", "사용권한 제한", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -617,6 +617,7 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                return false;
             }
             return true;
         }
@@ -720,9 +721,9 @@ namespace selvalin
                     row["td_cbresult"] = com_clong((Dbconn.ConvertInt64(st[0]) + Dbconn.ConvertInt64(st[1])).ToString(), true);
                     row["td_nright"] = com_clong(st[3], true);
                     row["td_ngive"] = com_clong(st[2], true);
-                    // This is st[2] minus st[3]. For example, "500000" and "120000" give
+                    // This is st[3] minus st[2]. For example, "500000" and "120000" give
                     // "380,000", and "0" and "120000" give "-120,000".
-                    row["td_nresult"] = com_clong((Dbconn.ConvertInt64(st[2]) - Dbconn.ConvertInt64(st[3])).ToString(), true);
+                    row["td_nresult"] = com_clong((Dbconn.ConvertInt64(st[3]) - Dbconn.ConvertInt64(st[2])).ToString(), true);
                     row["td_bond"] = com_clong(st[4], true);
                     row["td_debt"] = com_clong(st[5], true);
                     // This is other receivables minus other payables: st[4] "90000" and st[5]
