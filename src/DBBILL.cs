@@ -12,6 +12,7 @@ namespace selvalin
         SqlConnection conn;
         SqlCommand com;
         DBCONN dbconn;
+        SqlTransaction tran;
         public String SBILL_SEQ;
     	public DBBILL(DBCONN db)
         {
@@ -103,6 +104,9 @@ namespace selvalin
 
             try
             {
+                rollback();
+                tran = conn.BeginTransaction();
+                com.Transaction = tran;
                 com.CommandText = "insert into BILL_MASTER(BILL_NO,BILL_DT,BILL_TYPE,BILL_GUBUN,SCOMP_VENDERNO,SCOMP_NAME,SCOMP_CEO,RCOMP_VENDERNO,RCOMP_NAME,RCOMP_CEO,PAY_SUM_AMOUNT,PAY_SUM_TAX,PAY_TAX_RATE,REVERSE_YN,ITEM_NAME,REG_DATE,SCOMP_EMP_ID,RCOMP_EMP_ID,DEL_YN,NOW_STAT,COMP_VENDERNO) values(";
                 com.CommandText += "@BILL_NO,@BILL_DT,@BILL_TYPE,@BILL_GUBUN,@SCOMP_VENDERNO,@SCOMP_NAME,@SCOMP_CEO,@RCOMP_VENDERNO,@RCOMP_NAME,@RCOMP_CEO,@PAY_SUM_AMOUNT,@PAY_SUM_TAX,@PAY_TAX_RATE,'F',@ITEM_NAME,@REG_DATE,@SCOMP_EMP_ID,@RCOMP_EMP_ID,'N','5',@COMP_VENDERNO)";
                 com.ExecuteNonQuery();
@@ -110,17 +114,19 @@ namespace selvalin
             catch (Exception e)
             {
                 exception("bill_master 전송 error\n" + e.ToString());
+                rollback();
                 dr.RowError = "세금계산서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
                 return dr.RowError;
             }
 
             
             //방금전 insert한 계산서번호 읽어오기
-            com.CommandText = "select last_insert_id()";
+            com.CommandText = "select @@IDENTITY";
             SBILL_SEQ = com.ExecuteScalar().ToString();
             
             if(SBILL_SEQ == "")
             {
+                rollback();
                 dr.RowError = "세금계산서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
                 return dr.RowError;
             }
@@ -151,6 +157,7 @@ namespace selvalin
             catch (Exception e)
             {
                 exception("bill_DETAIL 전송 error\n" + e.ToString());
+                rollback();
                 dr.RowError = "세금계산서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
                 return dr.RowError;
             }
@@ -188,6 +195,7 @@ namespace selvalin
                     catch (Exception e)
                     {
                         exception("bill_ITEM" + i + " 전송 error\n" + e.ToString());
+                        rollback();
                         dr.RowError = "세금계산서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
                         return dr.RowError;
                     }
@@ -205,10 +213,12 @@ namespace selvalin
                 com.CommandText = "insert into BILL_STAT_HISTORY(STAT_SEQ,SBILL_SEQ,EDIT_DATE,SEND_STAT,EDITOR,COMP_VENDERNO) ";
                 com.CommandText += "select ISNULL(MAX(STAT_SEQ),0)+1," + SBILL_SEQ + ",@EDIT_DATE,@SEND_STAT,@EDITOR,@COMP_VENDERNO FROM BILL_STAT_HISTORY WHERE SBILL_SEQ=" + SBILL_SEQ;
                 com.ExecuteNonQuery();
+                tran.Commit();
             }
             catch (Exception e)
             {
                 exception("bill_STAT_HISTORY 전송 error\n" + e.ToString());
+                rollback();
                 dr.RowError = "세금계산서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.";
                 return dr.RowError;
             }
@@ -219,6 +229,18 @@ namespace selvalin
             }
 
             return dr.RowError;
+        }
+
+        private void rollback()
+        {
+            try
+            {
+                if (tran != null && tran.Connection != null)
+                {
+                    tran.Rollback();
+                }
+            }
+            catch { }
         }
 
         private void exception(String ee)
