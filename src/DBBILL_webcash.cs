@@ -438,6 +438,8 @@ namespace selvalin
             //
             SqlTransaction trans = conn.BeginTransaction(IsolationLevel.ReadCommitted);
             com.Transaction = trans;
+            try
+            {
             //
             string sys_type = "a26";
             //
@@ -731,6 +733,15 @@ namespace selvalin
                 row.RowError += "\nissu_seqno중 에러";
             }
             return row.RowError;
+            }
+            catch
+            {
+                if (trans.Connection != null)
+                {
+                    trans.Rollback();
+                }
+                throw;
+            }
         }
         private string strCutPont3(string strValue)
         {
@@ -1379,6 +1390,8 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception("ITIS_STS_MSTR 전송 error\n" + ee.ToString());
+                row.RowError = "거래명세서 전송에 실패하였습니다. 잠시후 다시 시도해 주십시요.\n";
+                return row.RowError;
             }
             //#endregion
             //#region detail
