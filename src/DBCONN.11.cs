@@ -727,6 +727,8 @@ namespace selvalin
                     Odbccomm.CommandText = "select onames,oname,oserial,oaddress1,oaddress2,ooption1,ooption2 from Office where num=" + o;
                 else if (t == 2 || t == 6)
                     Odbccomm.CommandText = "select c_name,p_name,serial,address1,address2,cate1,cate2 from Tax_office where t_num=" + num;
+                else
+                    return spec;
 
                 Odbcreader = Odbccomm.ExecuteReader();
                 while (Odbcreader.Read())
