@@ -491,8 +491,8 @@ namespace selvalin
         Odbccomm.Parameters.AddWithValue("@amount", amount);
         Odbccomm.Parameters.AddWithValue("@t_date", t_date);
         cnt = "update Tax set ";
-        // Only d_type 1 rewrites the counterpart number on update.
-        if (d_type == 1) cnt += "o_num=@o_num, ";
+        // The d_type values that store a counterpart number in tax_add rewrite it on update.
+        if (d_type == 1 || d_type == 3 || d_type == 5 || d_type == 7) cnt += "o_num=@o_num, ";
         cnt += "total_price=@total_price";
         cnt += ", amount_option=" + amount_option;
         cnt += ", amount=@amount";
