@@ -104,7 +104,9 @@ namespace selvalin
                     Odbccomm.ExecuteNonQuery();
 
                     Odbccomm.CommandText = string.Format("DELETE FROM EmpRecv where list_num={0}", emp_salary_num);
+                    Odbccomm.ExecuteNonQuery();
                     Odbccomm.CommandText = string.Format("DELETE FROM EmpDeduct where list_num={0}", emp_salary_num);
+                    Odbccomm.ExecuteNonQuery();
                 }
                 return 1;
             }
@@ -143,8 +145,8 @@ namespace selvalin
             {
                 // An empty string lists everyone by num. Otherwise only partial name matches are
                 // returned, in no set order. A null string also matches every non-null name.
-                if (str == "") { Odbccomm.CommandText = "select Users.num,ucode,uname,uresno,zipcode,uaddress1,uaddress2,uphone,ucellphone, cstr(udate) as u_date ,part_name, ustatus,umemo from Users LEFT OUTER JOIN Part ON Part.num=Users.part_num order by Users.num"; }
-                else { Odbccomm.CommandText = "select Users.num,ucode,uname,uresno,zipcode,uaddress1,uaddress2,uphone,ucellphone, cstr(udate) as u_date ,part_name, ustatus,umemo from Users LEFT OUTER JOIN Part ON Part.num=Users.part_num where uname like '%" + MySqlHelper.EscapeString(str ?? "") + "%'"; }
+                if (str == "") { Odbccomm.CommandText = "select Users.num,ucode,uname,uresno,zipcode,uaddress1,uaddress2,uphone,ucellphone, cast(udate as char) as u_date ,part_name, ustatus,umemo from Users LEFT OUTER JOIN Part ON Part.num=Users.part_num order by Users.num"; }
+                else { Odbccomm.CommandText = "select Users.num,ucode,uname,uresno,zipcode,uaddress1,uaddress2,uphone,ucellphone, cast(udate as char) as u_date ,part_name, ustatus,umemo from Users LEFT OUTER JOIN Part ON Part.num=Users.part_num where uname like '%" + MySqlHelper.EscapeString(str ?? "") + "%'"; }
                 Odbcadapter.SelectCommand = Odbccomm;
                 Odbcadapter.Fill(dt);
                 for (int i = 0; i < dt.Rows.Count; i++)
