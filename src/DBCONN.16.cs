@@ -93,7 +93,7 @@ WHERE EmpDeduct.list_num = {0}", salary_num);
             try
             {
                 Odbccomm.CommandText = string.Format(@"INSERT into EmpRecv(list_num, yy, mm, attr_num, price, apply_amount, apply)  
-VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, {6})", list_num, yy, mm,attr_num, price, apply_amount, apply);
+VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, '{6}')", list_num, yy, mm,attr_num, price, apply_amount, apply);
                 // Returns the affected row count, not the new id.
                 return Odbccomm.ExecuteNonQuery();
             }
