@@ -88,7 +88,7 @@ namespace selvalin
                                 // of 7, and a new adjustment of 3 stores 10. A product with no row
                                 // that day has a base of 0, so the stored value equals the
                                 // adjustment.
-                                command3.Parameters.AddWithValue("@remain_unit", (Convert.ToDouble(dataTable.Rows[j]["remain"].ToString()) + Convert.ToDouble(dt_product.Rows[i]["조정수량"].ToString())));
+                                command3.Parameters.AddWithValue("@remain_unit", (Convert.ToDouble(dataTable.Rows[j]["remain"].ToString()) + Convert.ToDouble(this.null_to_zero(dt_product.Rows[i]["조정수량"].ToString()))));
                             }
                         }
                         odbccomm2 = this.Odbccomm;
