@@ -240,7 +240,7 @@ namespace selvalin
             dt = new System.Data.DataTable("bank");
             try
             {
-                Odbccomm.CommandText = "select baname+' : '+banumber, bacode from Bank";
+                Odbccomm.CommandText = "select concat(baname,' : ',banumber), bacode from Bank";
                 Odbcadapter.SelectCommand = Odbccomm;
                 Odbcadapter.Fill(dt);
             }
@@ -772,7 +772,7 @@ namespace selvalin
                     // summing 50000 give gprice 250000, so total is 550000.
                     total = ret1 - gprice;
                 }
-                else
+                else if (str != "1")
                 {
                     total = 0;
                 }
