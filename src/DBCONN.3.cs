@@ -602,25 +602,25 @@ namespace selvalin
                     if (search_type.Substring(1, 1) == "1")
                     {
                         Odbccomm.Parameters.Add("@like_value2", "%" + str + "%");
-                        search_option += " OR pname like @like_value2";
+                        search_option += (search_option == "" ? " AND" : " OR") + " pname like @like_value2";
                     }
 
                     if (search_type.Substring(2, 1) == "1")
                     {
                         Odbccomm.Parameters.Add("@like_value3", "%" + str + "%");
-                        search_option += " OR pbacode like @like_value3";
+                        search_option += (search_option == "" ? " AND" : " OR") + " pbacode like @like_value3";
                     }
 
                     if (search_type.Substring(3, 1) == "1")
                     {
                         Odbccomm.Parameters.Add("@like_value4", "%" + str + "%");
-                        search_option += " OR pstandard like @like_value4";
+                        search_option += (search_option == "" ? " AND" : " OR") + " pstandard like @like_value4";
                     }
 
                     if (search_type.Substring(4, 1) == "1")
                     {
                         Odbccomm.Parameters.Add("@like_value5", "%" + str + "%");
-                        search_option += " OR pdstandard like @like_value5";
+                        search_option += (search_option == "" ? " AND" : " OR") + " pdstandard like @like_value5";
                     }
 
                     if (search_type == "000")
