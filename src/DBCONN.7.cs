@@ -187,7 +187,7 @@ namespace selvalin
                 Odbccomm.CommandText = "SELECT B.num,cdate,bacode,baname,banumber,IF(IsNull(call_price),0,call_price) AS price ";
                 // This join takes every type 99 Calls row, whatever its call_type, so an account
                 // can appear more than once.
-                Odbccomm.CommandText += " FROM Bank AS B LEFT OUTER JOIN  ( SELECT IF(IsNull(in_num),0,in_num) AS innum,call_price,cdate FROM Calls AS C WHERE atype=99)  AS C ON(B.num = cint(C.innum)) ";
+                Odbccomm.CommandText += " FROM Bank AS B LEFT OUTER JOIN  ( SELECT IF(IsNull(in_num),0,in_num) AS innum,call_price,cdate FROM Calls AS C WHERE atype=99)  AS C ON(B.num = C.innum) ";
                 if (str != "")
                 {
                     Odbccomm.CommandText += "where baname like @like_value";
