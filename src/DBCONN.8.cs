@@ -346,7 +346,7 @@ namespace selvalin
             dt.Columns.Add("keyindex");
 
             try { Odbcreader = Odbccomm.ExecuteReader(); }
-            catch (Exception ee) { exception(ee.ToString()); }
+            catch (Exception ee) { exception(ee.ToString()); return dt; }
             while (Odbcreader.Read())
             {
                 #region == || 데이터 로딩 || ==
@@ -411,10 +411,10 @@ namespace selvalin
                 }
                 else
                 {
-                    // The update finds its rows by product and day range, and data[4] only decides
-                    // between insert and update.
+                    // The update finds the correction rows (atype 93) by product and day range, and
+                    // data[4] only decides between insert and update.
                     myQuery = "update BuySell_products set bsdate=@bsdate,p_num=@p_num,unit=@unit,unit_price=@unit_price,stock_price=@unit_price" + 
-                        " where (bsdate between ('" + fr_date + "') and ('" + en_date + "')) and p_num=@p_num";
+                        " where (bsdate between ('" + fr_date + "') and ('" + en_date + "')) and p_num=@p_num and atype=93";
                 }
                 Odbccomm.CommandText = myQuery;
                 Odbccomm.ExecuteNonQuery();
@@ -587,8 +587,8 @@ namespace selvalin
 
         #region== ||관리자정보 시리얼 불러오기 || ==
         /// <summary>
-        /// Returns serial, web_id and phone in select order. Read's result is not checked, so with
-        /// no row the indexer throws, and slots not yet filled stay "".
+        /// Returns serial, web_id and phone in select order. With no row, or when a read fails,
+        /// slots not yet filled stay "".
         /// </summary>
         public string[] Db_load_admin_serial()
         {
@@ -597,8 +597,8 @@ namespace selvalin
             {
                 Odbccomm.CommandText = "select serial,web_id,phone from Admin";
                 Odbcreader = Odbccomm.ExecuteReader();
-                Odbcreader.Read();
-                for (int i = 0; i < my_string.Length; i++) my_string[i] = Odbcreader[i].ToString();
+                if (Odbcreader.Read())
+                    for (int i = 0; i < my_string.Length; i++) my_string[i] = Odbcreader[i].ToString();
                 Odbcreader.Close();
             }
             catch (Exception ignored) { exception(ignored.ToString()); }
@@ -630,7 +630,7 @@ namespace selvalin
         #region == ||관리자정보 온라인전송 || ==
         /// <summary>
         /// Returns company_name, president, serial, phone, email and regdate in select order.
-        /// Failures are dropped without logging and leave "" in the unfilled slots.
+        /// Failures are logged and leave "" in the unfilled slots.
         /// </summary>
         public string[] Db_send_admin()
         {
@@ -639,11 +639,11 @@ namespace selvalin
             {
                 Odbccomm.CommandText = "select company_name,president,serial,phone,email,regdate from Admin";
                 Odbcreader = Odbccomm.ExecuteReader();
-                Odbcreader.Read();
-                for (int i = 0; i < 6; i++) my_string[i] = Odbcreader[i].ToString();
+                if (Odbcreader.Read())
+                    for (int i = 0; i < 6; i++) my_string[i] = Odbcreader[i].ToString();
                 Odbcreader.Close();
             }
-            catch { }
+            catch (Exception ee) { exception(ee.ToString()); }
             return my_string;
         }
         #endregion
