@@ -771,7 +771,7 @@ namespace selvalin
             {
                 exception(e.ToString());
             }
-            return true;
+            return false;
         }
 
         public bool Db_ppart_input(string code, string name, long number )
