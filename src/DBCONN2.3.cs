@@ -46,12 +46,13 @@ namespace selvalin
                 // Resolves the "ocode,onames" text to Office.num. The purchase side (type 1)
                 // accepts office types 1 and 3, and the sales side accepts 2, 3 and 4. If nothing
                 // matches, ExecuteScalar gives null and ToString throws. The catch then returns
-                // the dt field as an earlier call left it.
+                // a new empty table in the dt field.
                 Odbccomm.CommandText = string.Format("select num from Office where concat(ocode,',',onames)=@o1 AND otype in {0}", type == 1 ? "(1,3)" : "(2,3,4)"); 
                 office = Odbccomm.ExecuteScalar().ToString();
             }
             catch 
             { 
+                dt = new DataTable("diagram");
                 return dt; 
             }
 
@@ -143,16 +144,17 @@ namespace selvalin
 
                     dt.Rows.Add(new_dt);
 
-                    // Only the first directly entered unpaid/uncollected row in the period is
-                    // read. Its amount goes to t_price and its day to dd, and it is shown later as
-                    // the carry-over row.
-                    q = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + f[1] + date[1];
+                    // All directly entered unpaid/uncollected rows in the period are read. Their
+                    // amounts are summed into t_price and the earliest day goes to dd, and they are
+                    // shown later as the carry-over row.
+                    q = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + f[1] + date[1] + " order by A.adate";
                     Odbccomm.CommandText = q;
                     Odbcreader = Odbccomm.ExecuteReader();
-                    if (Odbcreader.Read())
+                    while (Odbcreader.Read())
                     {
-                        t_price = ConvertInt64(Odbcreader["total_price"].ToString());
-                        dd = Odbcreader.GetDateTime(1).ToString("u").Substring(0, 10);
+                        t_price += ConvertInt64(Odbcreader["total_price"].ToString());
+                        if (dd == "")
+                            dd = Odbcreader.GetDateTime(1).ToString("u").Substring(0, 10);
                     }
 
                     Odbcreader.Close();
@@ -508,12 +510,27 @@ namespace selvalin
                         dt.Rows.Add(new_dt);
                     }
 
-                    // A count of 1 means only the opening-balance row exists: no documents in the
-                    // period. The carry-over row is then added on its own.
-                    if (dt.Rows.Count == 1)
+                    // A carry-over row not yet placed, because no document in the period is dated
+                    // after it, is added here after the earlier day and month are closed.
+                    if (dd.Length == 10)
                     {
                         if (dd != "")
                         {
+                            if (dd2 != "" && dd != dd2)
+                            {
+                                diagram_office_statement(dd2, d_total_price, d_total_right, "일계");
+                                dd_total_price += d_total_price;
+                                dd_total_right += d_total_right;
+                                d_total_price = d_total_right = 0;
+                            }
+                            if (dd2 != "" && dd.Substring(0, 7) != dd2.Substring(0, 7))
+                            {
+                                diagram_office_statement(dd2.Substring(0, 7), dd_total_price, dd_total_right, "월계");
+                                dd_dd_total_price += dd_total_price;
+                                dd_dd_total_right += dd_total_right;
+                                dd_total_price = dd_total_right = 0;
+                            }
+
                             new_dt = dt.NewRow();
 
                             new_dt["bsdate"] = dd;
