@@ -492,7 +492,7 @@ namespace selvalin
                         {
                             RowInsert["note"] = Odbcreader["cd_baname"];
                         }
-                        if (call_type == "2")
+                        if (call_type == "1")
                         {
                             RowInsert["memo"] = Odbcreader["bs_addinfo"].ToString().Replace('\n', ' ').Replace('\r', ' ');
                         }
