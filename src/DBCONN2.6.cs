@@ -35,7 +35,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(total_price) as price from BuySell " +
-                        "where atype=92 and adate between ('" + strDate1 + "') and ('" + strDate2 + "') and o_num=@o_num";
+                        "where atype=92 and adate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59') and o_num=@o_num";
                     }
                     else
                     {
@@ -50,7 +50,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(total_price) as price from BuySell " +
-                        "where atype=91 and adate between ('" + strDate1 + "') and ('" + strDate2 + "') and o_num=@o_num";
+                        "where atype=91 and adate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59') and o_num=@o_num";
                     }
                     else
                     {
@@ -112,7 +112,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(total_price) as total_nright from BuySell where (atype=1) and o_num=@o_num" +
-                        " and adate between ('" + strDate1 + "') and ('" + strDate2 + "')";
+                        " and adate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')";
                     }
                     else
                     {
@@ -127,7 +127,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(total_price) as total_nright from BuySell where (atype=2) and o_num=@o_num" +
-                        " and adate between ('" + strDate1 + "') and ('" + strDate2 + "')";
+                        " and adate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')";
                     }
                     else
                     {
@@ -166,7 +166,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as total_nright from Calls where atype=1" +
-                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + "')" +
+                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')" +
                         " and (call_type=2 or call_type=13 or call_type=22 or call_type=23 or call_type=31)";
                     }
                     else
@@ -183,7 +183,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as total_nright from Calls where atype=2" +
-                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + "')" +
+                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')" +
                         " and (call_type=1 or call_type=13 or call_type=21 or call_type=31)";
                     }
                     else
@@ -222,7 +222,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as total_nright from Calls where atype=1" +
-                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + "')" +
+                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')" +
                         " and (call_type=1 or call_type=13 or call_type=21 or call_type=31)";
                     }
                     else
@@ -239,7 +239,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as total_nright from Calls where atype=2" +
-                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + "')" +
+                        " and o_num=@o_num and cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')" +
                         " and (call_type=2 or call_type=13 or call_type=22 or call_type=23 or call_type=31)";
                     }
                     else
@@ -300,7 +300,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as rights from Calls where atype=4 and o_num=@o_num" +
-                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + "')) and ";
+                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')) and ";
                         sSql +=
                         "(call_type=2 or call_type=14 or call_type=22 or call_type=23 or call_type=32)";
                     }
@@ -319,7 +319,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as rights from Calls where atype=3 and o_num=@o_num" + 
-                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + "')) and ";
+                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')) and ";
                         sSql +=
                         "(call_type=1 or call_type=13 or call_type=21 or call_type=31)";
                     }
@@ -362,7 +362,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as nright from Calls where atype=4 and o_num=@o_num" + 
-                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + "')) and ";
+                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')) and ";
                         sSql += 
                         "(call_type=1 or call_type=13 or call_type=21 or call_type=31)";
                     }
@@ -381,7 +381,7 @@ namespace selvalin
                     {
                         sSql =
                         "select sum(call_price) as nright from Calls where atype=3 and o_num=@o_num" + 
-                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + "')) and ";
+                        " and (cdate between ('" + strDate1 + "') and ('" + strDate2 + " 23:59:59')) and ";
                         sSql +=
                         "(call_type=2 or call_type=14 or call_type=22 or call_type=23 or call_type=32)";
                     }
