@@ -156,7 +156,7 @@ namespace selvalin
                 try
                 {
                     Odbccomm.Parameters.Clear();
-                    Odbccomm.Parameters.AddWithValue("@date_start", date_start);
+                    Odbccomm.Parameters.AddWithValue("@date_start", make_start(startDate, "day"));
                     Odbccomm.CommandText = "select "
                        + "SUM(IF((in_num='" + ac_num + "'),call_price,0))-SUM(IF((out_num='" + ac_num + "'),call_price+charge,0)) "
                        + "from Calls where (in_num='" + ac_num + "' or out_num='" + ac_num + "') AND call_type in (11,12,13,14,15) AND cdate < (@date_start)";
@@ -613,7 +613,7 @@ namespace selvalin
                     out_price = 0;
 
                     //입금
-                    Odbccomm.CommandText = "select sum(call_price+charge) from Calls where ";
+                    Odbccomm.CommandText = "select sum(call_price) from Calls where ";
                     Odbccomm.CommandText += "call_type>10 and call_type<20 and ";
                     if (date_start == "")
                     {
