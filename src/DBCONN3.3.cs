@@ -118,7 +118,7 @@ namespace selvalin
                             }
                             else
                             {
-                                total_ratio = 0;
+                                total_ratio = total_ratio;
                             }
                         }
                         catch (Exception e)
@@ -313,6 +313,7 @@ namespace selvalin
                             if (!st)
                             {
                                 row = dt.NewRow();
+                                ratio = "0";
                                 if (ct.Rows[z]["baname"].ToString() != "0")
                                 {
                                     row["baname"] = ct.Rows[z]["baname"];
