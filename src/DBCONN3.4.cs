@@ -204,11 +204,12 @@ namespace selvalin
             // Lists iuact 2 to 5 rows per igname. price1 holds iuact 2 and 5, price2 holds 3 and
             // 4, and total is a running balance. Each group opens with a (전일이월) carry row and
             // closes with (합계), and (누계) ends the table.
+            MySqlConnection myconn = null;
             try
             {
                 xml_load();
                 Application.DoEvents();
-                MySqlConnection myconn = new MySqlConnection(strConn);
+                myconn = new MySqlConnection(strConn);
                 MySqlCommand com = new MySqlCommand();
                 com.Connection = myconn;
                 myconn.Open();
@@ -415,6 +416,7 @@ namespace selvalin
                         if (process == 2 && Odbcreader["igname"].ToString() == "카드채권")
                         {
                             //통합출력(수가계산)
+                            i_debt = 0;
                             com.CommandText = "select baamount from Card where num=" + Odbcreader["ref_num"].ToString();
                             dr = com.ExecuteReader();
                             while (dr.Read())
@@ -555,6 +557,13 @@ namespace selvalin
             {
                 exception(err.ToString());
             }
+            finally
+            {
+                if (myconn != null)
+                {
+                    myconn.Close();
+                }
+            }
             return dt;
         }
 
@@ -611,7 +620,7 @@ namespace selvalin
                 // time igname differs from the previous row, so rows of one igname must arrive
                 // consecutively.
                 sqltxt = "select igname,ref_num from Inouts where iuact in (2,3,4,5) and adate between ('" + make_start(d_start, "day") +
-                    "') and ('" + make_start(d_end, "day") + "')";
+                    "') and ('" + make_end(d_end, "day") + "')";
                 if (group1 != "")
                 {
                     Odbccomm.Parameters.Clear();
@@ -655,7 +664,7 @@ namespace selvalin
                             "select sum(total_price),iuact from Inouts where igname=@igname and ref_num=" +
                             middle.Rows[i]["ref_num"].ToString() +
                             " and adate between ('" + make_start(d_start, "day") +
-                            "') and ('" + make_start(d_end, "day") + "') group by iuact";
+                            "') and ('" + make_end(d_end, "day") + "') group by iuact";
                     Odbcreader = Odbccomm.ExecuteReader();
                     while (Odbcreader.Read())
                     {
@@ -723,7 +732,7 @@ namespace selvalin
                         Odbcreader.Close();
                         if (card1 != 0)
                         {
-                            card2 = card2 / card1;
+                            card2 = ConvertInt64(iloo * (card1 * 0.01));
                         }
                     }
 
@@ -743,7 +752,7 @@ namespace selvalin
                     }
                     // bond0 holds the balance of the group's earlier rows. remain therefore runs
                     // within the group and restarts after each (합계).
-                    drow["remain"] = bond0 + (iloo + erbo) - (irbo + eloo);
+                    drow["remain"] = bond0 + (iloo + erbo) - (irbo + eloo + card2);
                     dt.Rows.Add(drow);
                     sub_bond = sub_bond + iloo + erbo;
                     // card2 is 0 outside 카드채권, so sub_debt matches debt_up for other groups.
