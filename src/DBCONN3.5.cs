@@ -165,7 +165,7 @@ namespace selvalin
 
                     // The day check runs before the month check so that, at a month boundary, the
                     // last day's total row lands above that month's total row.
-                    if (daysum != Convert.ToDateTime(finalrow["date"].ToString()).Day.ToString())
+                    if (monsum != Convert.ToDateTime(finalrow["date"].ToString()).ToString("u").Substring(0, 10))
                     {
                         //일이 바뀐 경우
                         dr = dt.NewRow();
@@ -422,7 +422,7 @@ namespace selvalin
                     bank_out = 0;
                     Odbccomm.CommandText = "select sum(call_price) from Calls where ";
                     Odbccomm.CommandText += "call_type>10 and call_type<20 and ";
-                    Odbccomm.CommandText += " cdate <= ('" + make_start(Convert.ToDateTime(date), "day") + "')";
+                    Odbccomm.CommandText += " cdate <= ('" + make_end(Convert.ToDateTime(date), "day") + "')";
                     Odbccomm.CommandText += "and in_num='" + bank_num.Rows[i]["ba_num"].ToString() + "'";
                     Odbcreader = Odbccomm.ExecuteReader();
                     while (Odbcreader.Read())
@@ -445,7 +445,7 @@ namespace selvalin
                     // charge of 500 lowers the source bank by 100500.
                     Odbccomm.CommandText = "select sum(call_price+charge) from Calls where ";
                     Odbccomm.CommandText += "call_type>10 and call_type<20 and ";
-                    Odbccomm.CommandText += " cdate <= ('" + make_start(Convert.ToDateTime(date), "day") + "')";
+                    Odbccomm.CommandText += " cdate <= ('" + make_end(Convert.ToDateTime(date), "day") + "')";
                     Odbccomm.CommandText += "and out_num='" + bank_num.Rows[i]["ba_num"].ToString() + "'";
                     Odbcreader = Odbccomm.ExecuteReader();
                     while (Odbcreader.Read())
