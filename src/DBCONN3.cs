@@ -317,7 +317,7 @@ namespace selvalin
                         Odbccomm.Parameters.Clear();
                         Odbccomm.Parameters.AddWithValue("@off1", office1);
                         Odbccomm.Parameters.AddWithValue("@off2", office2);
-                        Odbccomm.CommandText += "where CONCAT(os.code,',',onames) between @off1 and @off2";
+                        strWhere1 += "where CONCAT(os.ocode,',',onames) between @off1 and @off2";
                     }
 
                     try
