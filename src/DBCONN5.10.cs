@@ -313,12 +313,12 @@ namespace selvalin
                     office = "0";
                 }
 
-                // The inner query lists this partner's rows newest first, by bsdate and then
-                // keyindex. GROUP BY p_num keeps one row per product from that list, and the unit
-                // price and date shown come from that row. Only sub_type 1 and 7 are considered.
+                // The inner query keeps, for each product, this partner's newest row by bsdate and
+                // then keyindex, and the unit price and date shown come from that row. Only
+                // sub_type 1 and 7 are considered.
                 Odbccomm.CommandText = "SELECT pcode, pname, pstandard, pdstandard, unit_price, bsdate FROM Products AS p INNER JOIN("
-                    + "SELECT * FROM (SELECT * FROM BuySell_products WHERE o_num="
-                    + "@office_num AND sub_type in (1,7) ORDER BY bsdate DESC, keyindex DESC) AS aaa GROUP BY p_num) AS lp ON lp.p_num=p.num ";
+                    + "SELECT * FROM BuySell_products AS aaa WHERE o_num="
+                    + "@office_num AND sub_type in (1,7) AND num=(SELECT b2.num FROM BuySell_products AS b2 WHERE b2.o_num=aaa.o_num AND b2.p_num=aaa.p_num AND b2.sub_type in (1,7) ORDER BY b2.bsdate DESC, b2.keyindex DESC LIMIT 1)) AS lp ON lp.p_num=p.num ";
 
                 if (product1 != "")
                 {
@@ -404,8 +404,8 @@ namespace selvalin
                 }
 
                 Odbccomm.CommandText = "SELECT o_num,ocode,onames,unit_price,bsdate FROM Office AS oo INNER JOIN("
-                    + "SELECT * FROM (SELECT * FROM BuySell_products WHERE p_num="
-                    + "@product_num AND sub_type in (1,7) ORDER BY bsdate DESC, keyindex DESC) AS aaa GROUP BY o_num) AS lp ON lp.o_num=oo.num ";
+                    + "SELECT * FROM BuySell_products AS aaa WHERE p_num="
+                    + "@product_num AND sub_type in (1,7) AND num=(SELECT b2.num FROM BuySell_products AS b2 WHERE b2.p_num=aaa.p_num AND b2.o_num=aaa.o_num AND b2.sub_type in (1,7) ORDER BY b2.bsdate DESC, b2.keyindex DESC LIMIT 1)) AS lp ON lp.o_num=oo.num ";
 
                 if (office1 != "")
                 {
