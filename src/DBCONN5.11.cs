@@ -189,9 +189,9 @@ namespace selvalin
                     try
                     {
                         // The carry-over row is placed once, just before the first entry dated on
-                        // its day or later. This happens only when its date is after the start of
-                        // the range, and first_total stops it from repeating.
-                        if (first_total_price[0] != "" && Convert.ToDateTime(first_total_price[0]) > make_start(date_s, "day"))
+                        // its day or later. This happens only when its date is on or after the start
+                        // of the range, and first_total stops it from repeating.
+                        if (first_total_price[0] != "" && Convert.ToDateTime(first_total_price[0]) >= make_start(date_s, "day"))
                         {
                             // Comparing the day string as well as the time puts the carry-over row
                             // ahead of every entry of its own day, even entries with an earlier
@@ -455,6 +455,50 @@ namespace selvalin
                 }
                 else if (myds.Rows.Count > 1)
                 {
+                    if (!first_total && first_total_price[0] != "" && Convert.ToDateTime(first_total_price[0]) >= make_start(date_s, "day") && Convert.ToDateTime(first_total_price[0]) <= make_end(date_e, "day"))
+                    {
+                        if (date_keep != "" && date_keep != first_total_price[0])
+                        {
+                            dr1 = myds.NewRow();
+                            dr1["types"] = "(일계:" + date_keep + ")";
+                            dr1["sale"] = com_clong(sub_day_s.ToString(), true);
+                            dr1["right"] = com_clong(sub_day_r.ToString(), true);
+                            dr1["buy"] = com_clong(sub_day_b.ToString(), true);
+                            dr1["give"] = com_clong(sub_day_g.ToString(), true);
+                            dr1.RowError = "일계";
+                            myds.Rows.Add(dr1);
+                            sub_day_s = 0; sub_day_r = 0;
+                            sub_day_b = 0; sub_day_g = 0;
+                        }
+                        if (month_keep != "" && month_keep != first_total_price[0].Substring(0, 7))
+                        {
+                            dr1 = myds.NewRow();
+                            dr1["types"] = "(월계:" + month_keep.Substring(0, 7) + ")";
+                            dr1["sale"] = com_clong(sub_month_s.ToString(), true);
+                            dr1["right"] = com_clong(sub_month_r.ToString(), true);
+                            dr1["buy"] = com_clong(sub_month_b.ToString(), true);
+                            dr1["give"] = com_clong(sub_month_g.ToString(), true);
+                            dr1.RowError = "월계";
+                            myds.Rows.Add(dr1);
+                            sub_month_s = 0; sub_month_r = 0;
+                            sub_month_b = 0; sub_month_g = 0;
+                        }
+                        s_start = Convert.ToDouble(first_total_price[3]) + s_start; b_start = Convert.ToDouble(first_total_price[4]) + b_start;
+                        dr = myds.NewRow();
+                        dr["date"] = first_total_price[0];
+                        dr["types"] = "(이월처리)"; dr["sale"] = com_clong(first_total_price[1], true);
+                        dr["right"] = "0"; dr["buy"] = com_clong(first_total_price[2], true);
+                        dr["give"] = "0";
+                        dr["nright"] = com_clong(s_start.ToString(), true);
+                        dr["ngive"] = com_clong(b_start.ToString(), true);
+                        dr["result"] = com_clong((s_start - b_start).ToString(), true);
+                        myds.Rows.Add(dr); date_keep = first_total_price[0].Substring(0, 10);
+                        month_keep = first_total_price[0].Substring(0, 7);
+                        first_total = true;
+                        sub_day_s += Convert.ToDouble(first_total_price[1]); sub_day_b += Convert.ToDouble(first_total_price[2]);
+                        sub_month_s += Convert.ToDouble(first_total_price[1]); sub_month_b += Convert.ToDouble(first_total_price[2]);
+                        sub_s += Convert.ToDouble(first_total_price[1]); sub_b += Convert.ToDouble(first_total_price[2]);
+                    }
                     // This closes the last day and month, which the loop never closes itself, and
                     // then adds the cumulative total for the range.
                     dr1 = myds.NewRow();
