@@ -28,6 +28,8 @@ namespace selvalin
             DateTime dt1 = Convert.ToDateTime(date_start);
             DateTime dt2 = Convert.ToDateTime(date_end);
 
+            string office_in = office1;
+
             // Reversed dates are swapped, so the range runs from the earlier to the later date.
             if (Convert.ToDateTime(date_start) > Convert.ToDateTime(date_end))
             {
@@ -92,7 +94,7 @@ namespace selvalin
             p1 += "LEFT JOIN (SELECT S4.o_num, SUM(S4.total_price) AS s_total, SUM(S4.sale_price) AS s_sale FROM  Supply AS S4 ";
             p1 = p1 + "WHERE atype=3 " + p2[1] + " GROUP BY o_num) AS S4 ON os.num = S4.o_num ";
 
-            if (office1 != "")
+            if (office_in != "")
             {
                 p1 = p1 + "where os.num=" + office1;
             }
@@ -333,7 +335,7 @@ namespace selvalin
                         // The spec break is tested before the product break so that, when a
                         // product ends, its last spec subtotal is written before the product
                         // subtotal.
-                        if (p_name != "" && p_standard != Odbcreader["pstandard"].ToString())
+                        if (p_name != "" && (p_standard != Odbcreader["pstandard"].ToString() || p_name != Odbcreader["pname"].ToString()))
                         {
                             dr = dt.NewRow();
                             dr.RowError = "규격별합계";
