@@ -289,9 +289,9 @@ order by {1}.yy desc, {1}.mm desc, EmpAttr.attr_name asc
             {
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    // "and " is added only when the current lower bound is non-empty and an
-                    // earlier column has been processed.
-                    if (apn != 0 && where[i * 2] != "") { com_where += "and "; }
+                    // "and " is added only when the current column adds a condition and an
+                    // earlier condition has been written.
+                    if (apn != 0 && com_where != "" && (where[i * 2] != "" || where[(i * 2) + 1] != "")) { com_where += "and "; }
                     if (where[i * 2] == where[(i * 2) + 1] && where[i * 2] != "")
                     {
                         // For the first column with day_check set, the dates go in as text. The
@@ -351,7 +351,7 @@ order by {1}.yy desc, {1}.mm desc, EmpAttr.attr_name asc
                 Odbccomm.Parameters.Clear();
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    if (apn != 0 && where[i * 2] != "") { com_where += "and "; }
+                    if (apn != 0 && com_where != "" && (where[i * 2] != "" || where[(i * 2) + 1] != "")) { com_where += "and "; }
                     if (where[i * 2] == where[(i * 2) + 1] && where[i * 2] != "")
                     {
                         if (i == 0 & day_check)
@@ -527,13 +527,13 @@ order by {1}.yy desc, {1}.mm desc, EmpAttr.attr_name asc
                         }
                         if (str.Split('.').Length != 1 || digi != 0)
                         {
-                            if (digi > 0)
+                            if (str.Split('.').Length == 1)
                             {
                                 str += ".".PadRight(digi + 1, '0');
                             }
                             else
                             {
-                                str = str.Split('.')[0] + "." + str.Split('.')[1].PadRight(digi - str.Split('.')[1].Length, '0');
+                                str = str.Split('.')[0] + "." + str.Split('.')[1].PadRight(digi, '0');
 
                             }
                         }
