@@ -206,6 +206,7 @@ namespace selvalin
             double num8 = 0.0;
             try
             {
+                this.dt = new DataTable("out_product");
                 str = "SELECT bsdate, pcode, pname, atype, pstandard, pdstandard, punit, unit, stock_price, ";
                 str = str + "(stock_price*unit) AS price, onames, uname, sub_type, keyindex ";
                 str = str + "FROM ((BuySell_products AS B ";
