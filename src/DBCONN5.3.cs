@@ -112,6 +112,7 @@ namespace selvalin
 					}
 					catch (System.Exception ex)
 					{
+						i++;
 						this.exception(ex.ToString());
 					}
 				}
