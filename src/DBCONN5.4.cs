@@ -805,6 +805,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 exception(ex.ToString());
+                return dt;
             }
             double inputPS = 0, outputPS = 0, receivePS = 0, deliverPS = 0, totalPS = 0;
             double temp1, temp2, temp3, temp4, temp5, temp6;
