@@ -586,7 +586,7 @@ namespace selvalin
                         // sold gives 28.
                         row["final_unit"] = com((unit + pre_unit).ToString(), true, "unit");
                         row["final_price"] = com_clong((total + pre_price).ToString(), true);
-                        final_merit = price + amount - stock;
+                        final_merit = tax_add ? price + amount - stock : price - stock;
                         row["final_merit"] = com((final_merit + pre_merit).ToString(), true, "price");
                         row["pre_merit"] = com(pre_merit.ToString(), true, "price");
 
