@@ -109,12 +109,12 @@ namespace selvalin
                     // record. Sums already added for that record are kept.
                     try
                     {
-                        // The breaks rely on the ORDER BY: a row whose pstandard differs from the
-                        // previous row closes the specification group. This check runs before the
+                        // The breaks rely on the ORDER BY: a row whose pstandard or pname differs from
+                        // the previous row closes the specification group. This check runs before the
                         // product check, so when both change at once the specification subtotal
                         // comes first. stemp2 is only set once the first row has been read, so the
                         // check is skipped on that row.
-                        if ((stemp2 != "") && (stemp1 != Odbcreader["pstandard"].ToString()))
+                        if ((stemp2 != "") && ((stemp1 != Odbcreader["pstandard"].ToString()) || (stemp2 != Odbcreader["pname"].ToString())))
                         {//규격 변경시 합계발생
                             dr = dt.NewRow();
                             // RowError carries the kind of summary row. Only summary rows get one,
