@@ -410,10 +410,13 @@ namespace selvalin
             string[] inouts;
             string ref_num = "", ref_name = "", itype = "";
             bool ck = false;
+            MySqlTransaction tx = null;
             try
             {
-                // The Appear update, the Inouts insert and the Supply insert run without a
-                // transaction. Any statement that succeeded stays applied if a later one throws.
+                // The Appear update, the Inouts insert and the Supply insert run in one
+                // transaction. If any statement throws, the earlier ones are rolled back.
+                tx = Odbccomm.Connection.BeginTransaction();
+                Odbccomm.Transaction = tx;
                 Odbccomm.Parameters.Clear();
                 Odbccomm.Parameters.AddWithValue("@adate", stand_call[1]);
                 Odbccomm.CommandText = "update Appear set adate=@adate where keyindex=" + keyindex;
@@ -518,14 +521,34 @@ namespace selvalin
 
                 Odbccomm.CommandText = ref_num;
                 Odbccomm.ExecuteNonQuery();
+                tx.Commit();
                 return true;
             }
             catch (Exception ex)
             {
                 exception(ex.ToString());
+                if (tx != null)
+                {
+                    try
+                    {
+                        if (Odbcreader != null && !Odbcreader.IsClosed)
+                        {
+                            Odbcreader.Close();
+                        }
+                        tx.Rollback();
+                    }
+                    catch (Exception rex)
+                    {
+                        exception(rex.ToString());
+                    }
+                }
+                ck = false;
             }
-            // Reached only after an exception. The result is true if the Inouts insert already
-            // ran, even though the Supply insert did not.
+            finally
+            {
+                Odbccomm.Transaction = null;
+            }
+            // Reached only after an exception. The result is false because nothing was saved.
             return ck;
         }
         /// <summary>
