@@ -67,7 +67,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Office ADD zipcode string(8)";
+                    Odbccomm.CommandText = "ALTER TABLE Office ADD zipcode varchar(8)";
                     Odbccomm.ExecuteNonQuery();
                     version_up(10001);
                 }
@@ -80,7 +80,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Admin ADD zipcode string(8)";
+                    Odbccomm.CommandText = "ALTER TABLE Admin ADD zipcode varchar(8)";
                     Odbccomm.ExecuteNonQuery();
                     version_up(10002);
                 }
@@ -93,7 +93,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Users ADD zipcode string(8)";
+                    Odbccomm.CommandText = "ALTER TABLE Users ADD zipcode varchar(8)";
                     Odbccomm.ExecuteNonQuery();
                     version_up(10003);
                 }
