@@ -2,11 +2,19 @@ using System;
 using System.Linq;
 using MySql.Data.MySqlClient;
 using System.Data;
+using System.Globalization;
 
 namespace selvalin
 {
     public static class DB_Admin
     {
+        private static string Lit(object v)
+        {
+            if (v == null || v == DBNull.Value) return "NULL";
+            if (v is bool) return (bool)v ? "1" : "0";
+            if (v is IFormattable && !(v is DateTime)) return ((IFormattable)v).ToString(null, CultureInfo.InvariantCulture);
+            return "'" + MySqlHelper.EscapeString(Convert.ToString(v, CultureInfo.InvariantCulture)) + "'";
+        }
         public static bool Insert(DataRow dr)
         {
             string strQry = string.Format(@"
@@ -45,19 +53,19 @@ namespace selvalin
                     , {11}
                     , {12}
                 )
-                ",dr["salary_date"]
-                ,dr["rate_pension_A"]
-                ,dr["rate_pension_B"]
-                ,dr["rate_health_A"]
-                ,dr["rate_health_B"]
-                ,dr["rate_employ_A"]
-                ,dr["rate_employ_B"]
-                ,dr["rate_long_A"]
-                ,dr["rate_long_B"]
-                ,dr["rate_accident_A"]
-                ,dr["rate_accident_B"]
-                ,dr["salary_bank_num"]
-                ,dr["rate_employ2_A"]
+                ",Lit(dr["salary_date"])
+                ,Lit(dr["rate_pension_A"])
+                ,Lit(dr["rate_pension_B"])
+                ,Lit(dr["rate_health_A"])
+                ,Lit(dr["rate_health_B"])
+                ,Lit(dr["rate_employ_A"])
+                ,Lit(dr["rate_employ_B"])
+                ,Lit(dr["rate_long_A"])
+                ,Lit(dr["rate_long_B"])
+                ,Lit(dr["rate_accident_A"])
+                ,Lit(dr["rate_accident_B"])
+                ,Lit(dr["salary_bank_num"])
+                ,Lit(dr["rate_employ2_A"])
                 );
             return DBCONN_Helper.mdbconn.ExcuteNonQuery(strQry);
         }
@@ -79,19 +87,19 @@ namespace selvalin
                     , rate_accident_B = {10} 
                     , rate_employ2_A = {11}
                     , salary_bank_num = {12}
-            ", dr["salary_date"]
-           , dr["rate_pension_A"]
-            , dr["rate_pension_B"]
-            , dr["rate_health_A"]
-            , dr["rate_health_B"]
-            , dr["rate_employ_A"]
-            , dr["rate_employ_B"]
-            , dr["rate_long_A"]
-            , dr["rate_long_B"]
-            , dr["rate_accident_A"]
-            , dr["rate_accident_B"]
-           , dr["rate_employ2_A"]
-           , dr["salary_bank_num"]
+            ", Lit(dr["salary_date"])
+           , Lit(dr["rate_pension_A"])
+            , Lit(dr["rate_pension_B"])
+            , Lit(dr["rate_health_A"])
+            , Lit(dr["rate_health_B"])
+            , Lit(dr["rate_employ_A"])
+            , Lit(dr["rate_employ_B"])
+            , Lit(dr["rate_long_A"])
+            , Lit(dr["rate_long_B"])
+            , Lit(dr["rate_accident_A"])
+            , Lit(dr["rate_accident_B"])
+           , Lit(dr["rate_employ2_A"])
+           , Lit(dr["salary_bank_num"])
                 );
             return DBCONN_Helper.mdbconn.ExcuteNonQuery(strQry);
         }
