@@ -52,7 +52,7 @@ namespace selvalin {
                 comm.Parameters.AddWithValue("@DbPattern", strDbName + "%");
 
                 //스키마 확인.
-                comm.CommandText = "show databases like @DbPattern;";
+                comm.CommandText = "select schema_name from information_schema.schemata where schema_name = @DbName;";
                 // ExecuteScalar gives the first matching name, or null when none matches.
                 rows = comm.ExecuteScalar();
                 if (rows == null) {
@@ -252,7 +252,10 @@ namespace selvalin {
                         // column's name, type and value.
                         this.exception("dt라인넘버:" + i + "?\n" + s + "\n" + strTableName + "|" + dt.Columns[0].ColumnName + "(" + dt.Columns[0].DataType.Name + ") " + dr[0].ToString() + "    " + e.Message + "(" + i + ")\n" + e.ToString());
 
-                        comm.ExecuteNonQuery();
+                        try {
+                            comm.ExecuteNonQuery();
+                        }
+                        catch { }
                     }
                 }
             }
