@@ -42,14 +42,14 @@ namespace selvalin {
 
         /// <summary>
         /// Runs in order: schema, grant row, account, USE, then tables. The first failure is logged
-        /// and skips all later steps. The method always returns true, so a caller cannot tell
-        /// success from failure.
+        /// and skips all later steps. The method returns true on success and false after a
+        /// failure.
         /// </summary>
         public bool MakeDatabase() {
             try {
                 comm.Parameters.Clear();
                 comm.Parameters.AddWithValue("@DbName", strDbName);
-                comm.Parameters.AddWithValue("@DbPattern", strDbName + "%");
+                comm.Parameters.AddWithValue("@DbPattern", strDbName.Replace("\\", "\\\\").Replace("_", "\\_").Replace("%", "\\%"));
 
                 //스키마 확인.
                 comm.CommandText = "show databases like @DbPattern;";
@@ -97,12 +97,12 @@ namespace selvalin {
                                                       max_connections, max_user_connections, plugin, authentication_string, password_expired)
                                                     VALUES
                                                       ('%', @DbName, password('<USER_PASSWORD>'), 
-                                                      'Y', 'Y', 'Y', 'Y', 'Y',
-                                                      'Y', 'Y', 'N', 'Y', 'N',
-                                                      'Y', 'Y', 'Y', 'Y', 'Y', 
-                                                      'N', 'Y', 'Y', 'Y', 'N', 
-                                                      'N', 'Y', 'Y', 'Y', 'Y', 
-                                                      'Y', 'Y', 'Y', 'N', '', 
+                                                      'N', 'N', 'N', 'N', 'N',
+                                                      'N', 'N', 'N', 'N', 'N',
+                                                      'N', 'N', 'N', 'N', 'N', 
+                                                      'N', 'N', 'N', 'N', 'N', 
+                                                      'N', 'N', 'N', 'N', 'N', 
+                                                      'N', 'N', 'Y', 'N', '', 
                                                       '', '', '', 0, 0,
                                                       0, 0, 'mysql_native_password', '', 'N');";
                     comm.ExecuteNonQuery();
@@ -133,6 +133,7 @@ namespace selvalin {
             }
             catch (System.Exception ee) {
                 this.exception(ee.ToString());
+                return false;
             }
 
             return true;
@@ -278,8 +279,6 @@ namespace selvalin {
                         // Logs the row index, each parameter name and value, and the first
                         // column's name, type and value.
                         this.exception("dt라인넘버:" + i + "?\n" + s + "\n" + strTableName + "|" + dt.Columns[0].ColumnName + "(" + dt.Columns[0].DataType.Name + ") " + dr[0].ToString() + "    " + e.Message + "(" + i + ")\n" + e.ToString());
-
-                        comm.ExecuteNonQuery();
                     }
                 }
             }
