@@ -36,7 +36,7 @@ namespace selvalin
             {
                 comm.Parameters.Clear();
                 comm.Parameters.AddWithValue("@dbName", strDbName);
-                comm.Parameters.AddWithValue("@dbPattern", strDbName + "%");
+                comm.Parameters.AddWithValue("@dbPattern", strDbName.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_"));
                 comm.CommandText = "show databases like @dbPattern;";
                 if (comm.ExecuteScalar() == null)
                 {
@@ -59,7 +59,7 @@ namespace selvalin
                     comm.CommandText = @"REPLACE INTO mysql.user
                 (Host, User, Password, Select_priv, Insert_priv, Update_priv, Delete_priv, Create_priv, Drop_priv, Reload_priv, Shutdown_priv, Process_priv, File_priv, Grant_priv, References_priv, Index_priv, Alter_priv, Show_db_priv, Super_priv, Create_tmp_table_priv, Lock_tables_priv, Execute_priv, Repl_slave_priv, Repl_client_priv, Create_view_priv, Show_view_priv, Create_routine_priv, Alter_routine_priv, Create_user_priv, Event_priv, Trigger_priv, Create_tablespace_priv, ssl_type, ssl_cipher, x509_issuer, x509_subject, max_questions, max_updates, max_connections, max_user_connections, plugin, authentication_string, password_expired)
                 VALUES
-                ('%', @dbName, password('<db-user-password>'), 'Y', 'Y', 'Y', 'Y', 'Y', 'Y', 'N', 'N', 'Y', 'N', 'Y', 'Y', 'Y', 'Y', 'Y', 'N', 'Y', 'Y', 'Y', 'N', 'Y', 'Y', 'Y', 'Y', 'Y', 'Y', 'Y', 'Y', 'N', '', '', '', '', 0, 0, 0, 0, 'mysql_native_password', '', 'N');
+                ('%', @dbName, password('<db-user-password>'), 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', 'N', '', '', '', '', 0, 0, 0, 0, 'mysql_native_password', '', 'N');
                 ";
                     comm.ExecuteNonQuery();
                     comm.CommandText = "flush privileges;";
@@ -76,6 +76,7 @@ namespace selvalin
             catch (Exception e)
             {
                 exception(e.ToString());
+                return false;
             }
             return true;
         }
@@ -187,7 +188,7 @@ namespace selvalin
                             strError += "\n" + comm.Parameters.Count + "|" + pm.ParameterName + " = " + pm.Value;
                         }
                         exception("dt라인넘버:" + i + "?\n" + strError + "\n" + strTableName + "|" + dt.Columns[0].ColumnName + "(" + dt.Columns[0].DataType.Name + ") " + thisdr[0].ToString() + "    " + ee.Message + "(" + i + ")\n" + ee.ToString());
-                        comm.ExecuteNonQuery();
+                        try { comm.ExecuteNonQuery(); } catch (Exception) { }
                     }
                 }
             }
