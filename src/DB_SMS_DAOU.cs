@@ -82,13 +82,17 @@ namespace selvalin
         /// <param name="contents">문자내용</param>
         public string[] send_sms(string strWebid, string recive_number, string sms_contents, string sms_contents2, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            connect();
+            bool connected = connect();
             string[] result = { "", "", "", "", "" };
 
             var count = 0;
 
             try
             {
+                if (!connected)
+                {
+                    throw new InvalidOperationException("connect failed");
+                }
                 var change_name = false;
                 {
                     if (tb_sms_sender_name.Count == tb_sms_sender.Count)
