@@ -72,11 +72,14 @@ namespace selvalin
 
         public string[] send_sms(string strWebid, string recive_number, string sms_contents, string sms_contents2, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            // The result of connect is ignored; if it fails, the error is shown and logged there,
-            // and the insert below fails in turn and is reported through the inner catch.
-            connect();
-
+            // If connect fails, the error is shown and logged there, and the network failure
+            // text is returned at once without trying any insert.
             string[] result = new string[5] { "", "", "", "", "" };
+            if (!connect())
+            {
+                result[4] = "네트워크접속 실패\n\n잠시후 다시 실행시켜주십시요.\n\n계속 실패하는 경우 홈페이지의 고객센터로 문의 주십시요.\n";
+                return result;
+            }
             try          
             {
 
