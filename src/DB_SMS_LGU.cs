@@ -139,6 +139,7 @@ namespace selvalin
                 com.Parameters.AddWithValue("@TR_ID", strWebId);
                 com.Parameters.AddWithValue("@TR_ETC1", "Sollerex");
                 com.ExecuteNonQuery();
+                success_count++; //성공건수
             }
             catch (Exception e)
             {
