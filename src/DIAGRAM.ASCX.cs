@@ -393,11 +393,11 @@ namespace selvalin
                     if (rt[0] != "" || rt[2] != "")
                     {
                         Textbox_22.Text = rt[2];
-                        data1[5] = rt[1] + "," + rt[2];
+                        data1[5] = rt[2];
                         if (data1[4] == "")
                         {
                             Textbox_21.Text = rt[2];
-                            data1[4] = rt[1] + "," + rt[2];
+                            data1[4] = rt[2];
                         }
                     }
                 }
