@@ -556,7 +556,7 @@ namespace selvalin
         public bool can_open()
         {
             // A true result from Dbconn.can_open is treated as no permission: the message is shown
-            // and false is returned. If the check throws, the error is reported and true is
+            // and false is returned. If the check throws, the error is reported and false is
             // returned.
             string temp_str = "";
             try
@@ -574,6 +574,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 exception(ex.ToString());
+                return false;
             }
             return true;
         }
