@@ -113,7 +113,7 @@ namespace selvalin
 			try
 			{
 				// A true result from Dbconn.can_open denies access here. An exception in the check
-				// is logged, and the dialog still opens.
+				// is logged, and access is denied.
 				if (Dbconn.can_open(id, group, type) == true)
 				{
 					MessageBox.Show("사용 권한이 없습니다. \n관리자에게 문의해주십시요.", "사용권한 제한", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);			
@@ -123,6 +123,7 @@ namespace selvalin
 			catch(Exception e)
 			{
 				exception(e.ToString());
+				return false;
 			}
 			return true;
 		}
@@ -526,7 +527,11 @@ namespace selvalin
 			{
 				string bfp = Dbconn.mdbpoint.Substring(0, Dbconn.mdbpoint.Length - 10);
 
-				string filename = Combobox_year.Text + "-" + Combobox_month.Text;
+				string filename = null;
+				this.Invoke((MethodInvoker)delegate
+				{
+					filename = Combobox_year.Text + "-" + Combobox_month.Text;
+				});
 
 				DataSet datasetProbe = new DataSet("probe");
                 String xmlPath = Application.StartupPath.ToString() + @"\probe.xml";
@@ -545,7 +550,10 @@ namespace selvalin
 				{
 					if (Usefilename == Dbconn.names[ii].ToString())
 					{
-						dd = 1;
+						if (dd < 1)
+						{
+							dd = 1;
+						}
 					}
 					if (Usefilename.Length < Dbconn.names[ii].ToString().Length && Usefilename == Dbconn.names[ii].ToString().Substring(0,Usefilename.Length))
 					{
@@ -611,16 +619,26 @@ namespace selvalin
 				// delch is the last day of the chosen month. For "2012-2", 2012-02-01 plus one
 				// month minus one day is 2012-02-29, and the "u" format cut to 10 characters
 				// yields "2012-02-29".
-				string a = Combobox_year.Text + "-" + Combobox_month.Text;
-				string delch = Combobox_year.Text + "-" + Combobox_month.Text + "-01";
+				string a = null;
+				string delch = null;
+				bool afterdata = false;
+				this.Invoke((MethodInvoker)delegate
+				{
+					a = Combobox_year.Text + "-" + Combobox_month.Text;
+					delch = Combobox_year.Text + "-" + Combobox_month.Text + "-01";
+					afterdata = Checkbox_afterdata.Checked;
+				});
 				DateTime ddd = Convert.ToDateTime(delch);
 				ddd = ddd.AddMonths(1);
 				ddd = ddd.AddDays(-1);
 				delch = ddd.ToString("u").Substring(0,10);
 
-				button1.Enabled = false;
-				Gbox_2.Enabled = false;
-				button1.Text = "진행중...";
+				this.Invoke((MethodInvoker)delegate
+				{
+					button1.Enabled = false;
+					Gbox_2.Enabled = false;
+					button1.Text = "진행중...";
+				});
 
 				string bfp = Dbconn.mdbpoint.Substring(0, Dbconn.mdbpoint.Length - 10);
 
@@ -631,7 +649,7 @@ namespace selvalin
 					Dbconn.Al_delete(clear_list());
 					Dbconn.AI_clear(clear_list());
 					
-					Dbconn.Db_ending(delch, Checkbox_afterdata.Checked);
+					Dbconn.Db_ending(delch, afterdata);
 				}
 				else
 				{
@@ -640,7 +658,12 @@ namespace selvalin
 						Dbconn.Al_delete(clear_list());
 						Dbconn.AI_clear(clear_list());
 					
-						Dbconn.Db_ending(delch,  Checkbox_afterdata.Checked);
+						Dbconn.Db_ending(delch,  afterdata);
+					}
+					else
+					{
+						reset_buttons();
+						return;
 					}
 
 				}
@@ -648,7 +671,11 @@ namespace selvalin
 
 				Dbconn.Al_clear2(clear_list());
 
-				this.Close();
+				this.BeginInvoke((MethodInvoker)delegate
+				{
+					th.Join();
+					this.Close();
+				});
 
 				
 
@@ -657,7 +684,18 @@ namespace selvalin
 			catch(Exception e)
 			{
 				exception(e.ToString());
+				MessageBox.Show("마감 작업 중 오류가 발생하였습니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				reset_buttons();
 			}
+		}
+		private void reset_buttons()
+		{
+			this.BeginInvoke((MethodInvoker)delegate
+			{
+				button1.Enabled = true;
+				Gbox_2.Enabled = true;
+				button1.Text = "마감작업 시작(&S)";
+			});
 		}
 		/// <summary>
 		/// Empty unless Ch_3 is checked, in which case the order and quote tables are added.
@@ -678,6 +716,10 @@ namespace selvalin
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
+			if (th != null && th.IsAlive)
+			{
+				return;
+			}
 			this.Close();
 		}
 
@@ -703,7 +745,7 @@ namespace selvalin
 		{
 			if (e.KeyCode == Keys.Escape)
 			{
-				this.Close();
+				button2_Click(sender, e);
 			}		
 			else if ( e.KeyCode == Keys.F1 )
 			{
@@ -718,6 +760,10 @@ namespace selvalin
 
 		private void button1_Click(object sender, System.EventArgs e)
 		{
+			if (th != null && th.IsAlive)
+			{
+				return;
+			}
 			Dbconn.dbConnectionCheck(false);
 			
 			th = new System.Threading.Thread(new ThreadStart(run_ending));
