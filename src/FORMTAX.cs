@@ -318,7 +318,7 @@ namespace selvalin {
                     Button_save_Click(sender, e);
                 }
 
-                if (e.KeyCode == Keys.N) {
+                if (e.KeyCode == Keys.N && Button_savego.Enabled) {
                     Button_savego_Click(sender, e);
                 }
             }
@@ -399,9 +399,16 @@ namespace selvalin {
             // In transaction mode the grid is rebuilt from dt_search's check column before saving,
             // so the saved lines match the selection.
             if (Radio_write_type_2.Checked) {
+                this.clear_datagrid();
+                this.check_list();
                 this.fill_detail_search();
             }
-            this.Db_insert();
+            try {
+                this.Db_insert();
+            } catch {
+                MessageBox.Show("저장하지 못했습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             this.form_exit = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
@@ -412,7 +419,12 @@ namespace selvalin {
         }
 
         private void Button_savego_Click(object sender, EventArgs e) {
-            this.Db_insert();
+            try {
+                this.Db_insert();
+            } catch {
+                MessageBox.Show("저장하지 못했습니다.", "정보", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             this.Clear_tax();
             // Set after Clear_tax because the resets inside it raise change handlers that clear
             // this flag.
@@ -844,11 +856,10 @@ namespace selvalin {
                     value[0] = str;
                     value[1] = Dbconn.ConvertInt64((Convert.ToDouble(str) * baamount / 100).ToString()).ToString();
                 } else if (Combo_tax_option.SelectedIndex == 1) {
-                    // Convert.ToInt32 on a double rounds to the nearest integer, with halves going
-                    // to even. The next line converts the amount text itself, so it needs a
-                    // whole-number string.
-                    value[0] = this.Dbconn.ConvertInt64((Convert.ToInt32(Convert.ToDouble(str) / (baamount / 100 + 1))).ToString()).ToString();
-                    value[1] = this.Dbconn.ConvertInt64((Convert.ToInt32(str) - Convert.ToInt32(Convert.ToDouble(value[0]))).ToString()).ToString();
+                    // Convert.ToInt64 on a double rounds to the nearest integer, with halves going
+                    // to even. The next line rounds the amount the same way before subtracting.
+                    value[0] = this.Dbconn.ConvertInt64((Convert.ToInt64(Convert.ToDouble(str) / (baamount / 100 + 1))).ToString()).ToString();
+                    value[1] = this.Dbconn.ConvertInt64((Convert.ToInt64(Convert.ToDouble(str)) - Convert.ToInt64(Convert.ToDouble(value[0]))).ToString()).ToString();
                 } else if (Textbox_tax.Text == "0" || Combo_tax_option.SelectedIndex == 2) {
                     value[0] = Dbconn.ConvertInt64(Convert.ToDouble(str).ToString()).ToString();
                     value[1] = "0";
@@ -922,7 +933,7 @@ namespace selvalin {
         private void fill_detail_search() {
             long sprice = 0, aprice = 0, sprice2 = 0, aprice2 = 0;
             bool first = true;
-            int count = 0;
+            int count = 0, ticked = 0;
             
             if (this.ds.Tables[0].Rows.Count == 0) { return; }//grid 행이 없으면 리턴.
 
@@ -931,6 +942,7 @@ namespace selvalin {
             if (Combo_detail_type.SelectedIndex == 0) {
                 for (int i = 0; i < this.dt_search.Rows.Count; i++) {
                     if (this.dt_search.Rows[i]["check"].ToString() == keys.ToString()) {
+                        ticked++;
                         try {
                             if (first) {
                                 this.ds.Tables[0].Rows[0]["월"] = Datetime_pdate.DateTime.ToString("MM");
@@ -957,7 +969,7 @@ namespace selvalin {
                         this.ds.Tables[0].Rows[0]["월"] = Datetime_pdate.DateTime.ToString("MM");
                         this.ds.Tables[0].Rows[0]["일"] = Datetime_pdate.DateTime.ToString("dd");
 
-                        if (this.dt_search.Rows.Count > 1 || count > 1)
+                        if (ticked > 1 || count > 1)
                             this.ds.Tables[0].Rows[0]["품목규격"] = this.ds.Tables[0].Rows[0]["품목규격"].ToString() + " 외";
                     
                         this.ds.Tables[0].Rows[0]["공급가액"] = sprice;
@@ -1211,7 +1223,7 @@ namespace selvalin {
                         this.Dbconn.Db_tax_buysell(dt_search.Rows[i]["num"].ToString(), this.keys);
                 }
 
-            } catch (Exception e) { this.exception(e.ToString()); }
+            } catch (Exception e) { this.exception(e.ToString()); throw; }
         }
 
         //Clear
