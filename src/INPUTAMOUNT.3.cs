@@ -436,7 +436,7 @@ namespace selvalin
                 }
                 else if (Combobox_bank_type.SelectedIndex == 1 || Combobox_bank_type.SelectedIndex == 3)
                 {
-                    if (i_num != "" && i_num != "0")
+                    if (o_num != "" && o_num != "0")
                     {
                         string[] iarray2 = Dbconn.get_bank(o_num);
                         diagram_show("은행계좌명세서", "", iarray2[0], iarray2[0] + "," + iarray2[2]);
@@ -492,7 +492,7 @@ namespace selvalin
                     }
                     else if (Combobox_bank_type.SelectedIndex == 1 || Combobox_bank_type.SelectedIndex == 3)
                     {
-                        if (i_num != "" && i_num != "0")
+                        if (o_num != "" && o_num != "0")
                         {
                             string[] iarray2 = Dbconn.get_bank(o_num);
                             diagram_show("은행계좌명세서", "", iarray2[0], iarray2[0] + "," + iarray2[2]);
