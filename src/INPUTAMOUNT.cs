@@ -287,7 +287,7 @@ namespace selvalin
                 {
                     if (!char.IsNumber(str, i))
                     {
-                        if (!str.Substring(0, 1).Equals("-"))
+                        if (!(i == 0 && str.Substring(0, 1).Equals("-")))
                         {
                             if (str.Substring(i, 1).Equals("."))
                             {
