@@ -746,7 +746,7 @@ namespace selvalin
                 Textbox_ba_num.Text = text[0];
                 _num = text[0];
                 Textbox_baname.Text = text[1];
-                number = text[1];
+                number = text[2];
                 Textbox_banumber.Text = text[2];
                 Textbox_baurl.Text = text[3];
                 // Only "1" checks the box. Any other value leaves it as it already is.
