@@ -435,6 +435,7 @@ namespace selvalin
             catch (Exception exception)
             {
                 this.exception(exception.ToString());
+                return false;
             }
             return true;
         }
