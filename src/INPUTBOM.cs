@@ -97,7 +97,7 @@ namespace selvalin
             try
             {
                 // A true result from Dbconn.can_open means this user lacks permission for the
-                // slip. If the check throws, the error is logged and the form still opens.
+                // slip. If the check throws, the error is logged and the form does not open.
                 if (Dbconn.can_open(id, group, "조립전표"))
                 {
                     MessageBox.Show("사용 권한이 없습니다. \n관리자에게 문의해주십시요.", "사용권한 제한", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -107,6 +107,7 @@ namespace selvalin
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                return false;
             }
             return true;
         }
@@ -541,6 +542,7 @@ namespace selvalin
                 if (MessageBox.Show("입력하신 정보는 저장되지 않습니다.\n\n 그래도 닫으시겠습니까?", "정보", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
                 {
                     e.Cancel = true;
+                    return;
                 }
             }
             Main.form_close(this.Handle);
