@@ -48,6 +48,8 @@ namespace selvalin
         /// list index i.
         /// </summary>
         private int[] quick_num;
+        // List index selected before the list handled the current key.
+        private int keydown_index = -1;
         //커서위치 
         [DllImport("user32.dll")]
         private static extern int SendMessage(IntPtr handle, uint message, int wParam, int lParam);
@@ -228,6 +230,7 @@ namespace selvalin
             this.Listbox_office.Size = new System.Drawing.Size(216, 62);
             this.Listbox_office.TabIndex = 142;
             this.Listbox_office.SelectedValueChanged += new System.EventHandler(this.Listbox_office_SelectedValueChanged);
+            this.Listbox_office.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Listbox_office_KeyDown);
             this.Listbox_office.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Listbox_office_KeyUp);
             this.Listbox_office.Leave += new System.EventHandler(this.Listbox_office_Leave);
             this.Listbox_office.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Listbox_office_MouseUp);
@@ -495,6 +498,11 @@ namespace selvalin
         /*리스트박스에서 거래처 선택하면 거래처 텍스트박스 입력*/
 
         /* 거래처 검색 */
+        private void Listbox_office_KeyDown(object sender, KeyEventArgs e)
+        {
+            keydown_index = Listbox_office.SelectedIndex;
+        }
+
         private void Listbox_office_KeyUp(object sender, KeyEventArgs e)
         {
             if (Listbox_office.SelectedIndex != -1)
@@ -507,7 +515,7 @@ namespace selvalin
                     Listbox_office.Visible = false;
                    DateTime1.Focus();
                 }
-                else if (e.KeyCode == Keys.Up && Listbox_office.SelectedItem == Listbox_office.Items[0])
+                else if (e.KeyCode == Keys.Up && keydown_index == 0)
                 {
                     // Up on the first item hands focus back to the text box, mirroring Down from
                     // the text box.
