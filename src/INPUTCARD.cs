@@ -423,7 +423,7 @@ namespace selvalin
                     {
                         if (str.Substring(i, 1) == ".")
                         {
-                            if (index > 1)
+                            if (index >= 1)
                             {
                                 return false;
                             }
