@@ -405,7 +405,7 @@ namespace selvalin
                     tw.WriteElementString("p_gong", ds.Tables["tran"].Rows[0]["p_gong"].ToString());
                     tw.WriteElementString("p_tax", ds.Tables["tran"].Rows[0]["p_tax"].ToString());
                     tw.WriteElementString("p_memo", ds.Tables["tran"].Rows[0]["p_memo"].ToString());
-                    tw.WriteElementString("tranfont", ds.Tables["tran"].Rows[0]["tranfont"].ToString());             //폰트지정여부
+                    tw.WriteElementString("tranfont", ds.Tables["tran"].Columns.Contains("tranfont") ? ds.Tables["tran"].Rows[0]["tranfont"].ToString() : "굴림");             //폰트지정여부
                 }
                 catch
                 {
