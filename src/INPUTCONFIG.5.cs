@@ -51,10 +51,9 @@ namespace selvalin
             Checkbox_stack_price.Checked = true;
 
             string chars1 = "";
-            // Everything below, including the database load, sits in this one try. A missing or
-            // unreadable probe.xml throws from the first tr.Read() into the outer catch, skipping
-            // Close, the admin row and ShowImage, so none of the company, SMS, login or stamp
-            // fields are filled.
+            // The file read sits in its own try. A missing or unreadable probe.xml throws from
+            // tr.Read() into that try's catch, which closes the file; the database load below runs
+            // in a separate try, so the company, SMS, login and stamp fields are still filled.
             try
             {
                 // XML 파일을 로드합니다.
@@ -643,7 +642,14 @@ namespace selvalin
 
 
                 tr.Close();
-
+            }
+            catch (Exception error)
+            {
+                exception(error.ToString());
+                if (tr != null) tr.Close();
+            }
+            try
+            {
                 dt = Dbconn.Db_load_admin();
                 // Only the first row is used. With no rows, the file values stay in the office
                 // fields, the SMS, login and memo fields are not filled, and ShowImage is not
