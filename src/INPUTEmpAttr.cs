@@ -326,7 +326,7 @@ namespace selvalin
                         {
                             // Update modes take the flag from the statement row, not the list row,
                             // so re-selecting an item keeps the row's current state.
-                            apply_recv.Checked = (currentData["apply_s"].ToString() == "0" ? false : true);
+                            apply_recv.Checked = (currentData["apply_values"].ToString() == "0" ? false : true);
                         }
                         attr_name.Properties.Columns["apply_s"].Visible = true;
                         attr_name.Properties.Columns["apply_amount"].Visible = false;
@@ -369,7 +369,7 @@ namespace selvalin
                 switch (group.Substring(0, 3))
                 {
                     case "rec":
-                        apply_recv.Checked = (currentData["apply"].ToString() == "0" ? false : true);
+                        apply_recv.Checked = (currentData["apply_values"].ToString() == "0" ? false : true);
                         attr_name.Properties.Columns["apply_amount"].Visible = false;
                         price.EditValue = Convert.ToInt64(currentData["price"]);
                         break;
@@ -682,7 +682,7 @@ namespace selvalin
                 row["list_num"] = list_num;
                 row["yy"] = string.Format("{0:d4}", this.yy);                 // yy : 연도
                 row["mm"] = string.Format("{0:d2}", this.mm);                  // mm : 월
-                row["attr_num"] = attr_num;
+                row["attr_num"] = Convert.ToInt32(attr_name.EditValue);
                 row["attr_name"] = attr_name.Text;
                 row["price"] = Convert.ToInt64(price.EditValue);
 
