@@ -318,6 +318,7 @@ namespace selvalin
                 catch
                 {
                     Close();
+                    return;
                 }
             }
 
@@ -336,6 +337,7 @@ namespace selvalin
             catch
             {
                 Close();
+                return;
             }
 
 
