@@ -943,8 +943,8 @@ namespace selvalin
         /// <param name="status"></param>
         private void insertMemo(string status)
         {
-            // "confirm" copies both memo boxes into the row and marks it unsaved. "cancel" leaves
-            // the row as it was. Both refresh the button and hide the panel.
+            // "confirm" copies both memo boxes into the row and marks it unsaved. "cancel" puts
+            // the row's memos back into the boxes. Both refresh the button and hide the panel.
             switch (status)
             {
                 case "confirm":
@@ -953,6 +953,8 @@ namespace selvalin
                     isSaveStatus = true;
                     break;
                 case "cancel":
+                    txt_memo.Text = dtNewSalary.Rows[0]["memo"].ToString();
+                    txt_memo_admin.Text = dtNewSalary.Rows[0]["memo_admin"].ToString();
                     break;
             }
             checkMemo();
