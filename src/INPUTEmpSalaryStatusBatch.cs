@@ -114,7 +114,7 @@ namespace selvalin
             }
             else
             {
-                this.SalaryStatusByEmp = dbcon.Db_EmpSalaryBatchList(findto, findfr, "");
+                this.SalaryStatusByEmp = dbcon.Db_EmpSalaryBatchList(findto.AddDays(1).AddMonths(-1), findfr.AddMonths(1).AddDays(-1), "");
             }
 
             // Each fetch returns a new table, so the Checked column must be added again after
