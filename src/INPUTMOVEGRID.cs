@@ -592,9 +592,9 @@ namespace selvalin
         {
             try
             {
-                // A balance of exactly "0" skips check_value_bank. A blank balance is not "0", so
-                // it goes through the check, which sets it to 0.
-                if(dt.Rows[save_num]["이월계좌잔고"].ToString() != "0" && !check_value_bank())
+                // Every balance goes through check_value_bank, which also sets a blank balance
+                // to 0.
+                if(!check_value_bank())
                 {
                     try
                     {
@@ -869,6 +869,7 @@ namespace selvalin
                     MessageBox.Show("'" + dt.Rows[save_num]["미수금"].ToString() + "' " + "값이 잘못 입력되었습니다");
 
                     dt.Rows[save_num]["미수금"] = save_price;
+                    result = false;
                 }
             }
 
@@ -909,7 +910,7 @@ namespace selvalin
                 {
                     Convert.ToDateTime(dt.Rows[save_num]["이월일자"].ToString());
                 }
-                return true;
+                return result;
             }
             catch
             {
