@@ -333,8 +333,12 @@ namespace selvalin
                 }
                 else
                 {
-                    if ((j - 1) % 4 == 0 && numString.Length <= 8)		// 천, 만, 억, 조, 경 단위에서 값이 '0'일 때 만 단위 표시
+                    if ((j - 1) % 4 == 0 && numString.Length <= 8 && flag)		// 천, 만, 억, 조, 경 단위에서 값이 '0'일 때 만 단위 표시
+                    {
                         result = result + thousand_unit[(j - 1) / 4];
+
+                        flag = false;
+                    }
 
                     if ((j % 4 == 0) & flag)	// 천, 만, 억, 조, 경 단위로 0 제외
                     {
