@@ -572,6 +572,7 @@ namespace selvalin
                         this._num = Textbox_c_num.Text;
                         this.name = Textbox_cname.Text;
                         this.result = true;
+                        this.form_exit = true;
                     }
                     else
                     {
