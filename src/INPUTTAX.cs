@@ -35,6 +35,8 @@ namespace selvalin
         /// </summary>
         long keyindex = -1;
 
+        bool save_ok = true;
+
         bool all_check = false;
 
         /// <summary>
@@ -732,9 +734,13 @@ namespace selvalin
         private void Button_save_Click(object sender, EventArgs e)
         {
             // form_exit is set before Close so that INPUTTAX_Closing does not ask about unsaved
-            // changes. db_save logs its errors and does not raise them, so the form closes either
-            // way.
+            // changes. db_save logs its errors and does not raise them; the form stays open when
+            // saving failed.
             db_save();
+            if (!save_ok)
+            {
+                return;
+            }
             keyindex = Dbconn.keyindex;
             form_exit = true;
             this.Close();
@@ -746,11 +752,16 @@ namespace selvalin
             // After saving, keyindex is refreshed from Dbconn.keyindex.
             try
             {
+                save_ok = true;
                 db_save_tran();
-                keyindex = Dbconn.keyindex;
+                if (save_ok)
+                {
+                    keyindex = Dbconn.keyindex;
+                }
             }
             catch (Exception ex)
             {
+                save_ok = false;
                 Dbconn.exception(ex.ToString());
             }
         }
@@ -791,6 +802,7 @@ namespace selvalin
             }
             catch (Exception ex)
             {
+                save_ok = false;
                 Dbconn.exception(ex.ToString());
             }
         }
@@ -1985,6 +1997,10 @@ namespace selvalin
             // Saves, then clears the form for another entry. keyindex goes back to -1 so the next
             // save inserts a new record.
             db_save();
+            if (!save_ok)
+            {
+                return;
+            }
             keyindex = Dbconn.keyindex;
 
             Textbox_office.Text = "";
@@ -2005,6 +2021,9 @@ namespace selvalin
             Link_print2.Enabled = false;
 
             Textbox_email.Text = "";
+            Textbox_fax.Text = "";
+            o_num = o_name = "";
+            one_memo = memo = "";
 
             // Index 0 resets the rate to 10 through the change handler. The lines are already
             // cleared at this point, so nothing is recomputed.
@@ -2086,6 +2105,10 @@ namespace selvalin
                 if (MessageBox.Show("거래명세서를 인쇄하기 전에 변경된 내용을 저장해야 합니다. 지금 저장하시겠습니까?", "정보", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     db_save();
+                    if (!save_ok)
+                    {
+                        return;
+                    }
                     ((REGISTER_TAX)Owner).fill_data();
                 }
                 else
@@ -2108,6 +2131,10 @@ namespace selvalin
                 if (MessageBox.Show("거래명세서를 인쇄하기 전에 변경된 내용을 저장해야 합니다. 지금 저장하시겠습니까?", "정보", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     db_save();
+                    if (!save_ok)
+                    {
+                        return;
+                    }
                     ((REGISTER_TAX)Owner).fill_data();
                 }
                 else
