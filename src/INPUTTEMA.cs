@@ -534,7 +534,7 @@ namespace selvalin {
 
         private void listb_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
             // Choosing the status line leaves the typed code as it is and only closes the list.
-            if (listb.SelectedIndex != 0) {
+            if (listb.SelectedIndex > 0) {
                 this.Textbox_t_num.Text = listb.SelectedItem.ToString();
                 listb.Visible = false;
                 this.Textbox_cname.Focus();
