@@ -534,10 +534,10 @@ namespace selvalin
                     //카드수수료 계산
                     if (callk_type == "카드입금" || callk_type == "카드출금")
                     {
-                        // Card fee taken as the share above the net amount: amount minus amount /
-                        // (1 + rate/100). For example, 11,000 at 10 gives 11,000 - 10,000 = 1,000.
+                        // Card fee worked out the same way as in fill_money, so the box matches
+                        // the fee added into the grand total.
                         // This relies on decide_datatable row i matching list item i.
-                        charge += Dbconn.ConvertInt64(decide_datatable.Rows[i][1]) - Dbconn.ConvertInt64((Dbconn.ConvertInt64(decide_datatable.Rows[i][1]) / (1 + Convert.ToSingle(decide_datatable.Rows[i][10]) / 100)));
+                        charge += card_fee(i);
                         // For sales vouchers with card rows, this overwrites the card fee box that
                         // fill_money filled just before calling here.
                         Textbox_card_price.Text = com_clong(charge.ToString(), true);
@@ -549,6 +549,18 @@ namespace selvalin
                 Dbconn.exception(ex.ToString());
             }
             return accounts_set;
+        }
+
+        private System.Int64 card_fee(int i)
+        {
+            System.Int64 amount = Dbconn.ConvertInt64(decide_datatable.Rows[i][1]);
+            string[] opt = decide_datatable.Rows[i]["call_option"].ToString().Split(',');
+            if (opt.Length > 5)
+            {
+                try { return amount - System.Convert.ToInt64(opt[4]); }
+                catch { }
+            }
+            return Dbconn.ConvertInt64(com_clong((amount * (Convert.ToSingle(decide_datatable.Rows[i][10]) / 100)).ToString(), false));
         }
 
         private System.Int64 accounts_set_buy()
@@ -778,7 +790,7 @@ namespace selvalin
                     // number, and the boxes after this point keep their old values.
                     if (Textbox_betc_price.Text != "" && num_check(Textbox_betc_price.Text))
                     {
-                        Textbox_bprice.Text = com_clong((Convert.ToInt32(decom(Textbox_bproduct_price.Text)) + card_price + Convert.ToInt32(Textbox_betc_price.Text)).ToString(), true);
+                        Textbox_bprice.Text = com_clong((Convert.ToInt32(decom(Textbox_bproduct_price.Text)) + card_price + Dbconn.ConvertInt64(Textbox_betc_price.Text)).ToString(), true);
                     }
                     else
                     {
