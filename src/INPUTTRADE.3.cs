@@ -556,14 +556,17 @@ namespace selvalin
 		
 		/// <summary>
 		/// Prompts only when Dbconn.message and form_exit are both false. The steps after the
-		/// prompt run whether or not the close was cancelled.
+		/// prompt run only when the close is not cancelled.
 		/// </summary>
 		private void INPUTTRADE_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			if (!Dbconn.message && !form_exit)
 			{
 				if (DevExpress.XtraEditors.XtraMessageBox.Show("입력하신 정보는 저장되지 않습니다.\n\n 그래도 닫으시겠습니까?", "정보", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+				{
 					e.Cancel = true;
+					return;
+				}
 			}
             
 			save_form();
