@@ -423,7 +423,7 @@ namespace selvalin
             try
             {
                 // A true result from Dbconn.can_open means access is refused, so this returns
-                // false. If the check throws, the error is logged and true is returned.
+                // false. If the check throws, the error is logged and false is returned.
                 if (Dbconn.can_open(id, group, type))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("사용 권한이 없습니다. \n관리자에게 문의해주십시요.", "사용권한 제한",
@@ -435,6 +435,7 @@ namespace selvalin
             catch (System.Exception ex)
             {
                 Dbconn.exception(ex.ToString());
+                return false;
             }
             return true;
         }
