@@ -46,6 +46,7 @@ namespace selvalin
             catch
             {
                 base.Close();
+                return;
             }
             base.DialogResult = DialogResult.OK;
             base.Close();
@@ -60,6 +61,7 @@ namespace selvalin
             catch
             {
                 base.Close();
+                return;
             }
             // Only this button sets all; the other OK path leaves it false.
             this.all = true;
@@ -105,7 +107,7 @@ namespace selvalin
                     {
                         return (Regex.Replace(strArray[0], @"(?<=\d)(?=(\d\d\d)+$)", ",") + "." + strArray[1].PadRight(u_num - strArray[1].Length, '0'));
                     }
-                    return strArray[0];
+                    return strArray[0] + "." + strArray[1];
                 }
                 if (u_pro == 0)
                 {
