@@ -265,6 +265,7 @@ namespace selvalin
             this.Textbox_content.Properties.Appearance.Options.UseForeColor = true;
             this.Textbox_content.Size = new System.Drawing.Size(208, 73);
             this.Textbox_content.TabIndex = 8;
+            this.Textbox_content.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_content_KeyPress);
             // 
             // Label_option
             // 
