@@ -598,9 +598,10 @@ namespace selvalin
                
                 if (Textbox_c_num.Text.Trim() != "" && Textbox_cname.Text.Trim() != "" && listb.Items.Count != 0)
                 {
-                    // The return value is ignored here, unlike Button_input_Click, which closes
-                    // only on true.
-                    Dbconn.Db_m_group_input(this.Textbox_c_num.Text, this.Textbox_cname.Text, number);
+                    // As in Button_input_Click, nothing further happens unless the insert
+                    // returns true.
+                    if (!Dbconn.Db_m_group_input(this.Textbox_c_num.Text, this.Textbox_cname.Text, number))
+                        return;
 
                     // When opened from INPUTBASIC, it refreshes that form's search and clears for
                     // the next entry instead of closing.
@@ -680,7 +681,7 @@ namespace selvalin
 		{
 			// Index 0 is the status row, so it only closes the list; other rows are copied into
 			// the code box before the list is hidden.
-			if (listb.SelectedIndex != 0)
+			if (listb.SelectedIndex > 0)
 			{
 				Textbox_c_num.Text = listb.SelectedItem.ToString();
 				listb.Visible = false;
