@@ -774,6 +774,7 @@ namespace selvalin
                     // edited.
                     this.dt_product.DefaultView.AllowDelete = false;
                     this.dt_product.DefaultView.AllowNew = false;
+                    this.point = -1;
                     this.Datagrid.DataSource = this.dt_product;
                 }
                 catch (System.Exception ee)
@@ -865,7 +866,7 @@ namespace selvalin
                 // Records the row that is current now. The next cell change recalculates that row,
                 // so an edited row's after-quantity is only updated once the current cell moves,
                 // even within the same row.
-                point = System.Convert.ToInt32(Datagrid.CurrentCell.RowNumber.ToString());
+                point = dt_product.Rows.IndexOf(dt_product.DefaultView[Datagrid.CurrentCell.RowNumber].Row);
             }
             catch (System.Exception ee)
             {
@@ -1020,9 +1021,15 @@ namespace selvalin
         {
             try
             {
-                // Cleared first so a date without a record doesn't keep the previous pc_num.
+                // Cleared first so a date without a record doesn't keep the previous pc_num, or
+                // the update flag and memo of a loaded record.
                 // update_set must run before fill_product, which passes pc_num on.
                 pc_num = 0;
+                if (update)
+                {
+                    update = false;
+                    this.Textbox_memo.Text = "";
+                }
                 this.update_set(Dbconn.Move_get_num(Date_input.DateTime));
                 this.fill_product();
             }
