@@ -179,6 +179,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 Dbconn.exception(ex.ToString());
+                throw;
             }
         }
 
@@ -233,8 +234,8 @@ namespace selvalin
         {
             try
             {
-                // save_product catches its own exceptions, so the dialog closes whether or not the
-                // save succeeded.
+                // save_product logs and rethrows its exceptions, so the dialog stays open when the
+                // save fails.
                 save_product();
                 this.Close();
             }
@@ -883,6 +884,11 @@ namespace selvalin
             try
             {
                 pc_num = 0;
+                if (update)
+                {
+                    update = false;
+                    Textbox_memo.Text = "";
+                }
                 update_set(Dbconn.Move_get_num(Date_input.DateTime));
                 fill_product();
             }
