@@ -421,8 +421,8 @@ namespace selvalin
             try
             {
                 // A true result from can_open means access is denied, so it produces the message
-                // and false. If the check throws, the error is logged and the method still returns
-                // true.
+                // and false. If the check throws, the error is logged and the method returns
+                // false.
                 bool open_group = Dbconn.can_open(id, "초기이월정보", "재고조정");
                 if (open_group)
                 {
@@ -434,6 +434,7 @@ namespace selvalin
             catch (Exception ex)
             {
                 this.exception(ex.ToString());
+                return false;
             }
             return true;
 
