@@ -487,6 +487,7 @@ namespace selvalin
                 if (f_multiserach.select_num != "")
                 {
                     data[1] = "";
+                    data[2] = "0";
                     data[3] = "";
 
                     Textbox_iname.Text = "";
@@ -620,7 +621,7 @@ namespace selvalin
 
                 // num_check returns true for an empty string, so the Trim test is what rejects a
                 // blank amount.
-                if (data[7] != "" && num_check(Textbox_price.Text) && Textbox_price.Text.Trim() != "")
+                if (data[7] != "" && data[7] != "0" && num_check(Textbox_price.Text) && Textbox_price.Text.Trim() != "")
                 {
 					data[1] = Textbox_gname.Text;
 
@@ -806,6 +807,7 @@ namespace selvalin
                     if (f_multiserach.select_num != "")
                     {
                         data[1] = "";
+                        data[2] = "0";
                         data[3] = "";
 
                         Textbox_iname.Text = "";
