@@ -1286,7 +1286,7 @@ namespace selvalin
 
                     Listview_result.Items.Clear();
 
-                    // Kinds 7 and 11 have no case here, so Enter clears their list without
+                    // Kind 11 has no case here, so Enter clears its list without
                     // reloading it.
                     switch (setting)
                     {
@@ -1304,13 +1304,19 @@ namespace selvalin
                             fill_bank(strt);
                             break;
                         case 4:
-                            fill_inout(strt, cause.Substring(2, 2));
+                            if (cause.Length == 2)
+                                fill_inout(strt, "");
+                            else
+                                fill_inout(strt, cause.Substring(2, 2));
                             break;
                         case 5:
                             fill_product(strt);
                             break;
                         case 6:
                             fill_bill(strt);
+                            break;
+                        case 7:
+                            fill_inout(strt, cause.Substring(2, 2));
                             break;
                         case 8:
                             fill_expense(strt, cause);
