@@ -717,7 +717,14 @@ namespace selvalin
             if (Db_insert())
             {
                 ClearComponents();
-                eTaxTxSetting();
+                if (type == "1")
+                {
+                    eTaxRxSetting();
+                }
+                else
+                {
+                    eTaxTxSetting();
+                }
             }
         }
 
@@ -733,7 +740,14 @@ namespace selvalin
                 }
             }
             ClearComponents();
-            eTaxTxSetting();
+            if (type == "1")
+            {
+                eTaxRxSetting();
+            }
+            else
+            {
+                eTaxTxSetting();
+            }
         }
 
         private void Button_cancel_Click(object sender, EventArgs e)
