@@ -115,7 +115,7 @@ namespace selvalin
 
                             origin_row["memos"] = dr["pdate"].ToString().Substring(0, 10);
 
-                            insertFlag2 = Db_insert(origin_row);
+                            insertFlag2 = insertFlag && Db_insert(origin_row);
 
                             break;
                         }
@@ -237,7 +237,8 @@ namespace selvalin
                             // This reset has to come after the negative copy's insert. Db_insert
                             // reads the taxRate field for @tax, so the negative copy keeps the
                             // original rate and only the exempt replacement gets 0. The field
-                            // stays 0 until TaxModifyDataBind loads it again.
+                            // is restored once the replacement's insert has run.
+                            var savedTaxRate = taxRate;
                             taxRate = 0; //초기화
                             // As an exempt invoice, the total equals the supply price and
                             // tax_price is 0.
@@ -271,7 +272,8 @@ namespace selvalin
                             if (origin_row["supply_3"].ToString() != "")
                                 origin_row["tax_3"] = Dbconn.ConvertInt64(0).ToString();
 
-                            insertFlag2 = Db_insert(origin_row);
+                            insertFlag2 = insertFlag && Db_insert(origin_row);
+                            taxRate = savedTaxRate;
 
                             break;
                         }
@@ -332,7 +334,7 @@ namespace selvalin
                     case "01":
                     case "05":
                         {
-                            // Both inserts always run, even if the first failed. If only one
+                            // The second insert runs only if the first succeeded. If only the first
                             // succeeds, that row stays saved and only the failure message below is
                             // shown.
                             if (insertFlag && insertFlag2) //저장버튼 클릭시
