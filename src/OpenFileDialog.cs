@@ -16,6 +16,19 @@ namespace selvalin
         /// the same sort is compared as text.
         /// </summary>
         private bool notint=false;
+        private bool scanned = false;
+        private void decide(ListViewItem item)
+        {
+            if (scanned) return;
+            scanned = true;
+            if (item.ListView == null) return;
+            foreach (ListViewItem it in item.ListView.Items)
+            {
+                if (it.BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) continue;
+                try { Convert.ToInt32(decom(it.SubItems[col].Text)); }
+                catch { notint = true; return; }
+            }
+        }
         public ListViewItemComparerASC()
         {
             col = 0;
@@ -33,10 +46,12 @@ namespace selvalin
             try
             {
           
+                decide((ListViewItem)x);
                 if (!notint)
                 {
-                    // Only x's colour is checked here.
+                    // Both x's and y's colours are checked here.
                     if (((ListViewItem)x).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return 1; }//自定义行上的'当计' 必须排在最下方
+                    if (((ListViewItem)y).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return -1; }
                     // Convert.ToInt32 throws on anything that is not a whole number or is outside
                     // the Int32 range, which sends the pair to the text fallback; "1,234" is read
                     // as 1234.
@@ -47,6 +62,7 @@ namespace selvalin
                 else
                 {
                     if (((ListViewItem)x).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return 1; }
+                    if (((ListViewItem)y).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return -1; }
                     return string.Compare(((ListViewItem)x).SubItems[col].Text, ((ListViewItem)y).SubItems[col].Text);
                 }
             }
@@ -67,6 +83,19 @@ namespace selvalin
     {
         private int col;
         private bool notint = false;
+        private bool scanned = false;
+        private void decide(ListViewItem item)
+        {
+            if (scanned) return;
+            scanned = true;
+            if (item.ListView == null) return;
+            foreach (ListViewItem it in item.ListView.Items)
+            {
+                if (it.BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) continue;
+                try { Convert.ToInt32(decom(it.SubItems[col].Text)); }
+                catch { notint = true; return; }
+            }
+        }
         public ListViewItemComparerDESC()
         {
             col = 0;
@@ -83,9 +112,11 @@ namespace selvalin
         {
             try
             {
+                decide((ListViewItem)x);
                 if (!notint)
                 {
                     if (((ListViewItem)x).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return 1; }
+                    if (((ListViewItem)y).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return -1; }
                     // x goes after y when its number is smaller, so 900 sorts below 1,200.
                     if (Convert.ToInt32(decom(((ListViewItem)x).SubItems[col].Text)) < Convert.ToInt32(decom(((ListViewItem)y).SubItems[col].Text))) return 1;
                     else
@@ -94,6 +125,7 @@ namespace selvalin
                 else
                 {
                     if (((ListViewItem)x).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return 1; }//自定义行上的'当计' 必须排在最下方
+                    if (((ListViewItem)y).BackColor == System.Drawing.Color.FromArgb(247, 247, 247)) { return -1; }
                     // Only a result of exactly 1 puts x first.
                     if (string.Compare(((ListViewItem)x).SubItems[col].Text, ((ListViewItem)y).SubItems[col].Text) == 1)
                         return -1;
