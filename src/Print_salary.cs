@@ -75,7 +75,7 @@ namespace selvalin
             {
                 this.Close();
             }
-            for (int nu = 0; nu < ds.Tables["form"].Rows.Count; nu++)
+            for (int nu = 0; ds.Tables["form"] != null && nu < ds.Tables["form"].Rows.Count; nu++)
             {
                 if (ds.Tables["form"].Rows[nu]["name"].ToString() == this.type)
                 {
