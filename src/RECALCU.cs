@@ -517,9 +517,17 @@ namespace selvalin
                     timer1.Stop();
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 timer1.Stop();
+                exception(ex.ToString());
+                Button_go.Enabled = true;
+                Button_search1.Enabled = true;
+                Button_search2.Enabled = true;
+                Textbox_start.Enabled = true;
+                Textbox_end.Enabled = true;
+                Button_go.Text = "원가 재계산 시작(&S)";
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void RECALCU_KeyUp(object sender, KeyEventArgs e)
@@ -538,7 +546,7 @@ namespace selvalin
             // Ctrl+S runs the same handler as the start button.
             if (e.Control)
             {
-                if (e.KeyCode == Keys.S)
+                if (e.KeyCode == Keys.S && Button_go.Enabled)
                     this.Button_go_Click(sender, e);  //실행
             }
         }
