@@ -602,8 +602,10 @@ namespace selvalin
                     // for the whole batch.
                     strResult += strResult1;
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Dbconn.exception(ex.ToString());
+                    strResult += string.Format("발행번호 : {0}, {1}\n", data["tax_number"].ToString(), ex.Message);
                 }
             }
 
