@@ -523,7 +523,7 @@ namespace selvalin
             bool result = false;
             try
             {
-                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
+                RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(BrowserEmulationKey);
                 if (registryKey != null)
                 {
                     string programName = Path.GetFileName(Environment.GetCommandLineArgs()[0]);
