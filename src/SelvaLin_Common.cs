@@ -40,6 +40,7 @@ namespace selvalin
             
 
             // form 정보
+            if (!ds.Tables.Contains("form")) return;
             for (int i = 0; i < ds.Tables["form"].Rows.Count; i++)
             {
                 // Only the first row whose name matches is applied, because the loop breaks after
