@@ -31,6 +31,7 @@ namespace selvalin
 
                     Odbccomm.CommandText = "select last_insert_id()";
                     Int64 ii = ConvertInt64(Odbccomm.ExecuteScalar());
+                    dt = new DataTable();
                     Odbccomm.CommandText = "select num from Category";
                     Odbcadapter.SelectCommand = Odbccomm;
                     Odbcadapter.Fill(dt);
@@ -81,6 +82,7 @@ namespace selvalin
                 this.Odbccomm.Parameters.Add("@name", name);
                 if (number == 0)
                 {	// 신규
+                    dt = new DataTable();
                     Odbccomm.CommandText = "select num from Margin_group";
                     Odbcadapter.SelectCommand = Odbccomm;
                     Odbcadapter.Fill(dt);
@@ -614,7 +616,10 @@ namespace selvalin
                         if (Odbcreader[0].ToString() != "")
                         {
                             myrow["price_sell"] = Convert.ToDouble(Odbcreader["price_sell"].ToString());
-                            myrow["price_buy"] = Convert.ToDouble(Odbcreader["price_buy"].ToString());
+                            if (Odbcreader["price_buy"].ToString() != "")
+                            {
+                                myrow["price_buy"] = Convert.ToDouble(Odbcreader["price_buy"].ToString());
+                            }
                         }
                     }
                     Odbcreader.Close();
@@ -639,6 +644,10 @@ namespace selvalin
                         }
                         catch
                         {
+                            if (Odbcreader != null && !Odbcreader.IsClosed)
+                            {
+                                Odbcreader.Close();
+                            }
                         }
                     }
                     else if (type.Substring(0, 2) == "매입" || type.Substring(0, 2) == "발주")
