@@ -293,7 +293,7 @@ namespace selvalin
         {   
             // Clicking the status line only closes the list. Any other item replaces the typed
             // code.
-            if (listbox_code_id.SelectedIndex != 0)
+            if (listbox_code_id.SelectedIndex > 0)
             {
                 txt_code_id.Text = listbox_code_id.SelectedItem.ToString();
                 listbox_code_id.Visible = false;
@@ -308,7 +308,7 @@ namespace selvalin
         }
         private void listbox_code_id_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (listbox_code_id.SelectedIndex != 0)
+            if (listbox_code_id.SelectedIndex > 0)
             {
                 txt_code_id.Text = listbox_code_id.SelectedItem.ToString();
                 txt_code_id.Focus();
