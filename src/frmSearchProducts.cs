@@ -154,10 +154,11 @@ namespace selvalin
             DataTable dt2 = Dbconn.Db_list_product_bookmark("", strCategoryNum, strConcatString);
             gridSearchBookmark.DataSource = dt2;
 
-            // A non-empty strSearchText only triggers a search here; the query text is read from
-            // Textbox_search.
+            // A non-empty strSearchText is placed in Textbox_search and triggers a search; the
+            // query text is read from Textbox_search.
             if (strSearchText != "")
             {
+                Textbox_search.Text = strSearchText;
                 Button_submit_Click(null, null);
             }
         }
@@ -357,6 +358,8 @@ namespace selvalin
                 MessageBox.Show("환경설정 파일을 읽을수 없습니다.");
                 this.Close();
             }
+
+            if (ds.Tables["상품"] == null) return;
 
             // Widths are matched by column Caption against the "item" column. The same index i is
             // applied to the favourites view, which only works while both views keep the same
