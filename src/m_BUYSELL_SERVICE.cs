@@ -322,7 +322,7 @@ namespace selvalin
         public static bool Update(this BUYSELL buysell)
         {
             var result = Mobile_DbHelper.ExcuteNonQuery(
-                string.Format(
+                string.Format("{0}",
             @"
                 -- UPDATE buysell
                 -- SET        
