@@ -27,19 +27,20 @@ namespace selvalin
                     {
                         DevExpress.XtraReports.UI.XRTableRow row = ctl as DevExpress.XtraReports.UI.XRTableRow;
                         // The first code reuses the designer's existing cell. Each later code
-                        // appends a new cell to the totals row.
+                        // appends its own cell to the totals row once and reuses it afterwards.
                         if (i == 0)
                         {
-                            // Only the first data row is checked for null. A null there prints
-                            // "0"; otherwise the Int64 column is summed, and "#,###" turns 1234567
-                            // into "1,234,567" and zero into "".
-                            row.Cells[0].Text = (Convert.IsDBNull(dt.Rows[0]["COST" + (i + 1)]) ? "0" : Convert.ToDecimal(dt.AsEnumerable().Sum(x => x.Field<Int64>("COST" + (i + 1)))).ToString("#,###"));
+                            // The Int64 column is summed with nulls counted as zero, and "#,###"
+                            // turns 1234567 into "1,234,567" and zero into "".
+                            row.Cells[0].Text = Convert.ToDecimal(dt.AsEnumerable().Sum(x => x.Field<Int64?>("COST" + (i + 1)) ?? 0)).ToString("#,###");
 
                             row.Cells[0].Weight = 1.8400000000000003; //공금액 합계
                         }
                         else
                         {
-                            DevExpress.XtraReports.UI.XRTableCell cell = new DevExpress.XtraReports.UI.XRTableCell();
+                            DevExpress.XtraReports.UI.XRTableCell cell = row.Cells.OfType<DevExpress.XtraReports.UI.XRTableCell>().FirstOrDefault(c => c.Name == "cellCostSum" + (i + 1));
+                            bool isNewCell = cell == null;
+                            if (isNewCell) cell = new DevExpress.XtraReports.UI.XRTableCell();
                             cell.Borders = ((DevExpress.XtraPrinting.BorderSide)(DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom));
                             cell.Font = new System.Drawing.Font("굴림", 5.5F);
                             cell.Name = "cellCostSum" + (i + 1);
@@ -54,10 +55,10 @@ namespace selvalin
                             cell.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
                             cell.Weight = 1.8399999380216947;
                             cell.WordWrap = false;
-                            row.Cells.Add(cell);
+                            if (isNewCell) row.Cells.Add(cell);
 
 
-                            cell.Text = (Convert.IsDBNull(dt.Rows[0]["COST" + (i + 1)]) ? "0" : Convert.ToDecimal(dt.AsEnumerable().Sum(x => x.Field<Int64>("COST" + (i + 1)))).ToString("#,###"));
+                            cell.Text = Convert.ToDecimal(dt.AsEnumerable().Sum(x => x.Field<Int64?>("COST" + (i + 1)) ?? 0)).ToString("#,###");
                         }
                     }
                 }
@@ -69,7 +70,7 @@ namespace selvalin
         {
             DevExpress.XtraReports.UI.XRTableCell cell = (DevExpress.XtraReports.UI.XRTableCell)sender;
             if (cell == null) return;
-            // Only an exact "0" is blanked, which is what the null branch writes.
+            // Only an exact "0" is blanked.
             if (cell.Text == "0") cell.Text = "";
         }
 

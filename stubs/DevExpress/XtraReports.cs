@@ -246,7 +246,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public partial class XRTableCellCollection
+    public partial class XRTableCellCollection : IEnumerable
     {
         readonly XRTableRow row;
         internal XRTableCellCollection(XRTableRow row) { this.row = row; }
@@ -254,6 +254,7 @@ namespace DevExpress.XtraReports.UI
         public int Count => row.Controls.FindAll(c => c is XRTableCell).Count;
         public void Add(XRTableCell cell) { row.Controls.Add(cell); }
         public void AddRange(XRTableCell[] cells) { foreach (var c in cells) Add(c); }
+        public IEnumerator GetEnumerator() { return row.Controls.FindAll(c => c is XRTableCell).GetEnumerator(); }
     }
 
     public partial class XRTableCell : XRLabel
