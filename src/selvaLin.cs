@@ -427,8 +427,13 @@ namespace selvalin {
             //추가
             try
             {
-                // The set is reloaded from the file here. Renames still only in memory are dropped
-                // from the set, and after fill_list from the list too.
+                // Renames still only in memory are copied to the set and written first, so the
+                // reload from the file here keeps them.
+                for (int i = 0; i < Listview_list.Items.Count; i++)
+                {
+                    ds.Tables["office"].Rows[i]["name"] = Listview_list.Items[i].Text;
+                }
+                ds.WriteXml(Application.StartupPath.ToString() + "\\probe.xml");
                 ds = new DataSet("probe");
                 ds.ReadXml(Application.StartupPath.ToString() + "\\probe.xml");
 
