@@ -39,15 +39,15 @@ namespace selvalin
                     , '{7}'
                     , '{8}'
                     , '{9}'
-                    , {10}
+                    , '{10}'
                     , '{11}'
-                    , {12}
+                    , '{12}'
                     , {13}
                     , {14}
                 )
             ", calls.keyindex, calls.atype, calls.o_num, calls.u_num
                 , calls.call_type, calls.call_price, Mobile_DbHelper.Escape(calls.out_num), Mobile_DbHelper.Escape(calls.out_number)
-                , Mobile_DbHelper.Escape(calls.in_num), Mobile_DbHelper.Escape(calls.in_number), calls.call_option, calls.card_per
+                , Mobile_DbHelper.Escape(calls.in_num), Mobile_DbHelper.Escape(calls.in_number), Mobile_DbHelper.Escape(calls.call_option), calls.card_per
                 , calls.cdate, calls.charge, calls.ACC_NUM));
         }
 
@@ -916,13 +916,13 @@ namespace selvalin
                 VALUES
                 (
                     {0}
-                    , {1}
+                    , '{1}'
                     , '{2}'
                     , '{3}'
                     , '{4}'
                     , '{5}'
                 )
-            ", dr[0],dr[1],Mobile_DbHelper.Escape(dr[2]),Mobile_DbHelper.Escape(dr[3]),Mobile_DbHelper.Escape(dr[4]),Mobile_DbHelper.Escape(dr[5])));
+            ", dr[0],Mobile_DbHelper.Escape(dr[1]),Mobile_DbHelper.Escape(dr[2]),Mobile_DbHelper.Escape(dr[3]),Mobile_DbHelper.Escape(dr[4]),Mobile_DbHelper.Escape(dr[5])));
         }
 
         public static bool Update(this ACCOUNT_INFO acc_info)
