@@ -2172,9 +2172,9 @@ namespace selvalin {
 		}
 
 		private void Listbox__num_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
-			// Same rule as the key handler: index 0 is the status line and is never copied into
-			// the code box.
-			if (Listbox__num.SelectedIndex != 0) {
+			// Index 0 is the status line and -1 no line at all; neither is copied into the code
+			// box, and a click on either only closes the list.
+			if (Listbox__num.SelectedIndex > 0) {
                 Textbox_o_num.Text = Listbox__num.SelectedItem.ToString();
 				Listbox__num.Visible = false;
                 Textbox_onames.Focus();
