@@ -255,6 +255,39 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void UnappliedAllowanceStaysUnappliedWhenItsItemIsChanged()
+        {
+            using (new MessageBoxes(DialogResult.Yes))
+            {
+                var plans = PlanOctober(out MAIN main);
+                Scalar("UPDATE EmpRecv SET apply = '0'");
+                Scalar("INSERT INTO EmpAttr (`group`, attr_name, apply, apply_amount, price) VALUES ('rec', '교통비', '1', '0', 100000)");
+                int fare = Convert.ToInt32(Scalar("SELECT num FROM EmpAttr WHERE attr_name = '교통비'"));
+                bool? shownApplied = null;
+                // The month exists, so the plan opens for editing; its allowance is changed to 교통비.
+                Fixture.OnDialog<INPUTEmpSalaryAdd>(add =>
+                {
+                    Fixture.Call(add, "changed_user_select", 0);
+                    var benefits = Fixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(add, "gridBenefitList");
+                    benefits.FocusedRowHandle = 0;
+                    benefits.SelectRow(0);
+                    Fixture.OnDialog<INPUTEmpAttr>(attr =>
+                    {
+                        shownApplied = Fixture.Field<CheckEdit>(attr, "apply_recv").Checked;
+                        Choose(attr, fare, 100000);
+                    });
+                    Fixture.Call(add, "btn_benefitMod_Click", add, EventArgs.Empty);
+                    Fixture.Call(add, "save");
+                    add.Close();
+                });
+                Fixture.Call(plans, "btn_confirm_Click", plans, EventArgs.Empty);
+
+                Assert.False(shownApplied);
+                Assert.Equal(fare + "/0", Scalar("SELECT concat(attr_num, '/', apply) FROM EmpRecv"));
+            }
+        }
+
+        [Fact]
         public void BatchScreenPaysThePlansOfTheMonth()
         {
             using (new MessageBoxes(DialogResult.Yes))
