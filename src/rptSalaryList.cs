@@ -423,6 +423,9 @@ namespace selvalin
                             row.Cells[0].Weight = 1.8400000000000003;
                             continue;
                         }
+                        // A document made again keeps the cells appended the first time.
+                        if (row.Cells.OfType<XRTableCell>().Any(c => c.Name == "cellCost" + (i + 1)))
+                            continue;
                         XRTableCell cell = new XRTableCell
                         {
                             Borders = BorderSide.Top | BorderSide.Right | BorderSide.Bottom,
