@@ -932,6 +932,7 @@ namespace selvalin
             catch (System.Exception ee)
             {
                 this.exception(ee.ToString());
+                throw;
             }
         }
         /// <summary>
@@ -983,8 +984,8 @@ namespace selvalin
             try
             {
                 this.save_product();
-                // save_product catches and logs its own exceptions, so the form closes after every
-                // save attempt.
+                // save_product logs and rethrows its exceptions, so the form stays open when the
+                // save fails.
                 this.Close();
             }
             catch (System.Exception ee)
