@@ -462,6 +462,7 @@ using DevExpress.XtraEditors;
 					if(dr != DialogResult.Yes )
 					{
 						e.Cancel = true;
+						return;
 					}
 				}
 			}
