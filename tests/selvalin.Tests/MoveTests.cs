@@ -169,6 +169,28 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void StockAdjustmentPastAnEmptiedCellSavesTheRest()
+        {
+            MAIN main = NewMain();
+            Product(main, "P01", "볼펜");
+            Product(main, "P02", "공책");
+            main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=10,remain_unit=10,stock_price=500 where atype=99");
+            MOVECHANGE3 change = new MOVECHANGE3(main, main.Dbconn, DateTime.Now.ToString());
+            change.Show();
+            Application.DoEvents();
+            DataTable products = Field<DataTable>(change, "dt_product");
+            // The first product's adjustment cell is emptied; the last one is adjusted.
+            products.Rows[0]["조정수량"] = DBNull.Value;
+            DataRow last = products.Rows[products.Rows.Count - 1];
+            last["조정수량"] = "-3";
+            last["조정후수량"] = "7";
+            using (AnswerBoxes())
+                Call(change, "Button_save_Click", change, EventArgs.Empty);
+
+            Assert.Equal("7", Db("select cast(SUM(IF(atype in (1,7,93,99),unit,0))-SUM(IF(atype in (2,6),unit,0)) as signed) from BuySell_products where p_num=" + last["pnum"]));
+        }
+
+        [Fact]
         public void CostRecalculationIsFirstInFirstOut()
         {
             MAIN main = NewMain();
