@@ -291,7 +291,7 @@ namespace selvalin
                         {
                             if (str.Substring(i, 1).Equals("."))
                             {
-                                if (num > 1)
+                                if (num >= 1)
                                     return false;
                                 num++;
                             }
