@@ -846,7 +846,7 @@ namespace selvalin
                 // An empty string passes. fill_money tests for empty before calling this.
                 for (int i = 0; i < str.Length; i++)
                 {
-                    if (!char.IsNumber(str, i) && str.Substring(0, 1) != "-")
+                    if (!char.IsNumber(str, i) && (i != 0 || str.Substring(0, 1) != "-"))
                     {
                         if (str.Substring(i, 1) == ".")
                         {
