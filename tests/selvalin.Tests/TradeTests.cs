@@ -340,6 +340,25 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void SlipStaysUsableWhenItsCloseIsCancelled()
+        {
+            MAIN main = NewCompany();
+            Form slip = Slip(main, "매출전표");
+            PickCustomer(slip, "Buyer");
+            AddLine(slip, "Pen", "1", null);
+            PayCash(slip, "1100");
+            // No to "close without saving?": the slip stays with its line and payment.
+            string asked = null;
+            XtraMessageBox.Answer = (text, caption) => { asked = text; return DialogResult.No; };
+            try { slip.Close(); }
+            finally { XtraMessageBox.Answer = null; }
+            Assert.NotNull(asked);
+            Save(slip);
+            Assert.Equal("1100|1100|0", Text("select concat_ws('|',round(total_price),round(right_price),round(nright_price)) from BuySell"));
+            Assert.Equal("1|1100", Text("select concat_ws('|',call_type,round(call_price)) from Calls"));
+        }
+
+        [Fact]
         public void TaxIsWorkedOutForEachAmountOption()
         {
             MAIN main = NewCompany();
