@@ -377,6 +377,7 @@ VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, '{6}')", list_num, yy, mm,attr_num, pri
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                throw;
             }
         }
         public void Db_tax_buy_save(MySqlCommand comm2,long keys)
@@ -458,6 +459,7 @@ VALUES({0}, '{1}', '{2}', {3}, {4}, {5}, '{6}')", list_num, yy, mm,attr_num, pri
             catch (Exception ee)
             {
                 exception(ee.ToString());
+                throw;
             }
         }
 
