@@ -338,8 +338,8 @@ namespace selvalin
             {
                 // Statement serials restart each month. The next one is the largest numbers
                 // between make_start and make_end of t_date's month, plus 1. If the month has
-                // none, it starts at 1. t_date must parse as a date, or this throws and the method
-                // returns -1.
+                // none, it starts at 1. t_date must parse as a date, or this throws; like every
+                // failure here, it is logged and raised to the caller.
                 Odbccomm.CommandText = "select MAX(numbers) from Tran where t_date between ('" + this.make_start(Convert.ToDateTime(t_date), "month") + "') and ('" + this.make_end(Convert.ToDateTime(t_date), "month") + "')";
                 if (Odbccomm.ExecuteScalar().ToString() != "") { serial = ConvertInt64(Odbccomm.ExecuteScalar().ToString()) + 1; }
                 else { serial = 1; }
@@ -388,9 +388,7 @@ namespace selvalin
                 Odbccomm.CommandText = "select last_insert_id()";
                 return ConvertInt64(Odbccomm.ExecuteScalar());
             }
-            catch (Exception ex) { exception(ex.ToString()); }
-            // -1 means the insert or the serial lookup failed. 0 is never returned from here.
-            return -1;
+            catch (Exception ex) { exception(ex.ToString()); throw; }
         }
 
         public void tran_update(long num, int d_type, string o_num,
@@ -440,7 +438,7 @@ namespace selvalin
                 Odbccomm.CommandText = sql;
                 Odbccomm.ExecuteNonQuery();
             }
-            catch (Exception ex) { exception(ex.ToString()); }
+            catch (Exception ex) { exception(ex.ToString()); throw; }
 
         }
 
@@ -465,7 +463,7 @@ namespace selvalin
                     " values(@t_num,@serial,@c_name,@p_name,@address1,@address2,@cate1,@cate2,@phone,@email,@fax)";
                 Odbccomm.ExecuteNonQuery();
             }
-            catch (Exception ex) { exception(ex.ToString()); }
+            catch (Exception ex) { exception(ex.ToString()); throw; }
         }
 
         public void tran_office_update(string serial, string c_name, string p_name, string add1, string add2,
@@ -491,7 +489,7 @@ namespace selvalin
                                     + " where t_num=@t_num";
                 Odbccomm.ExecuteNonQuery();
             }
-            catch (Exception ex) { exception(ex.ToString()); }
+            catch (Exception ex) { exception(ex.ToString()); throw; }
         }
 
         public void tran_product_add(string p_name, string p_standard, string p_unit,
@@ -520,7 +518,7 @@ namespace selvalin
                 Odbccomm.CommandText += " values(@p_name,@p_standard,@p_unit,@p_stock,@p_price,@p_tax,@p_punit,@t_num,@p_code,@memos)";
                 Odbccomm.ExecuteNonQuery();
             }
-            catch (Exception ex) { exception(ex.ToString()); }
+            catch (Exception ex) { exception(ex.ToString()); throw; }
         }
 
         public void tran_product_del(long num)
@@ -532,7 +530,7 @@ namespace selvalin
                 if (num != 0) { Odbccomm.CommandText += " where t_num=" + num; }
                 Odbccomm.ExecuteNonQuery();
             }
-            catch (Exception ex) { exception(ex.ToString()); }
+            catch (Exception ex) { exception(ex.ToString()); throw; }
         }
 
         public void tran_office_del(long num)
