@@ -65,6 +65,28 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void AnInvoiceFromTransactionsTakesTheTickedOnesWithoutOpeningTheDetailPage()
+        {
+            MAIN main = Company();
+            Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO BuySell (keyindex, adate, o_num, atype, amount_option, supply_price, amount_price, total_price, tax_out) VALUES " +
+                "(7, CURDATE(), 1, 1, 1, 50000, 5000, 55000, 0), (8, CURDATE(), 1, 1, 1, 70000, 7000, 77000, 0)");
+            REGISTER_TAX list = List(main, "매입세금계산서");
+            Fixture.OnDialog<FORMTAX>(f =>
+            {
+                typeof(FORMTAX).GetField("office_num", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, "1");
+                Fixture.Field<RadioButton>(f, "Radio_write_type_2").Checked = true;
+                Fixture.Call(f, "Datetime_search_date1_ValueChanged", null, EventArgs.Empty);
+                Fixture.Field<CheckedListBox>(f, "Checklist").SetItemChecked(0, true);
+                Fixture.Call(f, "Button_save_Click", null, EventArgs.Empty);
+                if (f.Visible) f.Close();
+            });
+            Fixture.Field<BarItem>(list, "BarButtonAdd").PerformClick();
+            object num = Fixture.Scalar(Fixture.CompanyDb, "SELECT MAX(num) FROM New_tax WHERE atype=1");
+            Assert.Equal("50000|5000", Fixture.Scalar(Fixture.CompanyDb, "SELECT CONCAT_WS('|', ROUND(supply_price), ROUND(tax_price)) FROM New_tax WHERE num=" + num));
+            Assert.Equal(num + "|0", Fixture.Scalar(Fixture.CompanyDb, "SELECT GROUP_CONCAT(tax_out ORDER BY keyindex SEPARATOR '|') FROM BuySell"));
+        }
+
+        [Fact]
         public void PrintedInvoiceGivesTheSupplyWithSeparators()
         {
             MAIN main = Company();
