@@ -191,13 +191,17 @@ namespace selvalin
         /// </summary>
         public string[] send_sms_one(string strWebid, string recive_number, string sms_contents, string sms_contents2, string sms_sender, string sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            connect();
+            bool connected = connect();
             string[] result = { "", "", "", "", "" };
 
             var count = 0;
 
             try
             {
+                if (!connected)
+                {
+                    throw new InvalidOperationException("connect failed");
+                }
                 var change_name = false;
                 {
                     try
@@ -264,7 +268,7 @@ namespace selvalin
         /// <param name="schedule_type">예약인지 여부 즉시 : none reserv : 예약</param>
         public string[] send_lms(string strWebid, string recive_number, string sms_subject, string sms_contents, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            connect();
+            bool connected = connect();
 
             string[] result = { "", "", "", "", "" };
 
@@ -272,6 +276,10 @@ namespace selvalin
 
             try
             {
+                if (!connected)
+                {
+                    throw new InvalidOperationException("connect failed");
+                }
                 var change_name = false;
                 {
                     if (tb_sms_sender_name.Count == tb_sms_sender.Count)
