@@ -193,9 +193,12 @@ namespace selvalin
         /// </summary>
         public string[] send_sms_one(string strWebid, string recive_number, string sms_contents, string sms_contents2, string sms_sender, string sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            connect();
-
             string[] result = new string[5] { "", "", "", "", "" };
+            if (!connect())
+            {
+                result[4] = "네트워크접속 실패\n\n잠시후 다시 실행시켜주십시요.\n\n계속 실패하는 경우 홈페이지의 고객센터로 문의 주십시요.\n";
+                return result;
+            }
             try
             {
 
@@ -270,9 +273,12 @@ namespace selvalin
         /// </summary>
         public string[] send_lms(string strWebid, string recive_number, string sms_subject, string sms_contents, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name, string schedule_type, DateTime schedule_time)
         {
-            connect();
-
             string[] result = new string[5] { "", "", "", "", "" };
+            if (!connect())
+            {
+                result[4] = "네트워크접속 실패\n\n잠시후 다시 실행시켜주십시요.\n\n계속 실패하는 경우 홈페이지의 고객센터로 문의 주십시요.\n";
+                return result;
+            }
             try          
             {
 
