@@ -52,8 +52,6 @@ namespace selvalin
 
         public String[] send_ksyb_sms_all(String recive_number, String sms_contents, ListBox.ObjectCollection tb_sms_sender, ListBox.ObjectCollection tb_sms_sender_name)
         {
-            connect();
-
             string[] rtn = new string[5];
             rtn[0] = "";
             rtn[1] = "";
@@ -61,6 +59,11 @@ namespace selvalin
             rtn[3] = "";
             rtn[4] = "";
             int success_count = 0;
+            if (!connect())
+            {
+                rtn[4] = "네트워크접속 실패\n\n잠시후 다시 실행시켜주십시요.\n\n계속 실패하는 경우 홈페이지의 고객센터로 문의 주십시요.\n";
+                return rtn;
+            }
 
             try
             {
