@@ -328,7 +328,7 @@ namespace selvalin
         public static bool Update(this BUYSELL_PRODUCT bp)
         {
             var result = Mobile_DbHelper.ExcuteNonQuery(
-                string.Format(
+                string.Format("{0}",
             @"
                 UPDATE easyMobile.BUYSELL_PRODUCT
                 SET        

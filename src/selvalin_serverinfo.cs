@@ -927,7 +927,7 @@ namespace selvalin
 
         public static bool Update(this ACCOUNT_INFO acc_info)
         {
-            return Mobile_DbHelper.ExcuteNonQuery(string.Format(@"
+            return Mobile_DbHelper.ExcuteNonQuery(string.Format("{0}", @"
                 UPDATE account_info
                 SET        
                     bacode = '{1}'
