@@ -563,6 +563,7 @@ namespace selvalin
             catch (Exception e)
             {
                 exception(e.ToString());
+                return true;
             }
             return false;
         }
