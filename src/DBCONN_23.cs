@@ -141,7 +141,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Tran_office ADD zipcode string(8)";
+                    Odbccomm.CommandText = "ALTER TABLE Tran_office ADD zipcode varchar(8)";
                     Odbccomm.ExecuteNonQuery();
 
                     version_up(10006);
@@ -155,7 +155,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Tax_office ADD zipcode string(8)";
+                    Odbccomm.CommandText = "ALTER TABLE Tax_office ADD zipcode varchar(8)";
                     Odbccomm.ExecuteNonQuery();
 
                     version_up(10007);
@@ -374,7 +374,7 @@ namespace selvalin
             {
                 try
                 {
-                    Odbccomm.CommandText = "ALTER TABLE Office ADD onamed string(50)";
+                    Odbccomm.CommandText = "ALTER TABLE Office ADD onamed varchar(50)";
                     Odbccomm.ExecuteNonQuery();
 
                     // This copies onames only into rows that exist now. Rows inserted later get
