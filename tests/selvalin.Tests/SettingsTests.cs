@@ -123,6 +123,32 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CompanyInformationIsShownWhenProbeXmlIsMalformed()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Show();
+            Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET company_name = '셀바상사'");
+            string probe = Path.Combine(Application.StartupPath, "probe.xml");
+            string text = File.ReadAllText(probe);
+            File.WriteAllText(probe, text.Replace("</probe>", ""));
+            string shown = null;
+            try
+            {
+                Settings(main, "자사정보등록", cfg =>
+                {
+                    shown = cfg.Textbox_office_names.Text;
+                    cfg.Close();
+                });
+            }
+            finally
+            {
+                File.WriteAllText(probe, text);
+            }
+
+            Assert.Equal("셀바상사", shown);
+        }
+
+        [Fact]
         public void CompanyPageWithoutWebIdAsksOnceThenSaves()
         {
             MAIN main = Fixture.NewMain();
