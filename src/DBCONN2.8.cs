@@ -87,7 +87,7 @@ namespace selvalin
                 Odbccomm.Parameters.Clear();
                 for (int i = 0; i < column_name.Length; i++)
                 {
-                    if (apn != 0 && where[i * 2] != "") { com_where += "and "; }
+                    if (apn != 0 && com_where != "" && (where[i * 2] != "" || where[(i * 2) + 1] != "")) { com_where += "and "; }
                     if (i == 0 && day_check && where[0] != "")
                     {
                         com_where += "(" + column_name[i] + " between ('" + make_start(Convert.ToDateTime(where[0]), "day").ToString("u").Substring(0, 10) + "') and ('" + make_end(Convert.ToDateTime(where[1]), "day").ToString("u").Substring(0, 10) + "'))";
