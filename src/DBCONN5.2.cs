@@ -457,6 +457,7 @@ namespace selvalin
                     }
                     catch (Exception exception2)
                     {
+                        num++;
                         this.exception(exception2.ToString());
                     }
                 }
