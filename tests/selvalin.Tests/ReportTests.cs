@@ -137,6 +137,27 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CustomerLedgerTakesTheCarryOverDatedOnItsFirstDay()
+        {
+            MAIN main = Fixture.NewMain();
+            long office = Office(main, "C08", "거라상사");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, total_price, nright_price) values (-1, 92, '2020-03-01', " + office + ", 5000, 5000)");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, supply_price, total_price, sale_price, nright_price, right_price) values (7014, 2, '2020-03-01', " + office + ", 10000, 11000, 0, 11000, 0)");
+            main.Dbconn.ExcuteNonQuery("insert into Appear (keyindex, atype, adate) values (7014, 2, '2020-03-01')");
+            main.Show();
+            main.diagram_show_link("거래처원장", "", "거라상사", "C08,거라상사");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Field<DevExpress.XtraEditors.DateEdit>(diagram, "Datetime_start").DateTime = new DateTime(2020, 3, 1);
+            Fixture.Field<DevExpress.XtraEditors.DateEdit>(diagram, "Datetime_end").DateTime = new DateTime(2020, 3, 31);
+            Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
+
+            DataRow sale = Rows(diagram).Rows.Cast<DataRow>().Single(r => r["keyindex"].ToString() == "7014");
+            Assert.Equal("16,000", sale["result"].ToString());
+            Assert.Equal("16,000", Rows(diagram).Rows[Rows(diagram).Rows.Count - 1]["sale"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
         public void SaleDetailListsEachLineWithTaxAndTheRunningTotal()
         {
             MAIN main = Fixture.NewMain();
