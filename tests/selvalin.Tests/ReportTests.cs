@@ -158,6 +158,26 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void SalesByProductDetailClosesTheSpecOfEachProduct()
+        {
+            MAIN main = Fixture.NewMain();
+            long office = Office(main, "C09", "너더상사");
+            long pen = Product(main, "P1", "펜"), ink = Product(main, "P2", "잉크");
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            // Neither product has a spec: 2 pens for 10,000 + 1,000 tax and 1 ink for 3,000 + 300.
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products (keyindex, p_num, o_num, unit, supply_price, tax_price, sub_type, bsdate, atype) values "
+                + "(7015, " + pen + ", " + office + ", 2, 10000, 1000, 1, '" + today + "', 2), (7015, " + ink + ", " + office + ", 1, 3000, 300, 1, '" + today + "', 2)");
+
+            main.Show();
+            main.Menu_click("상품별매출집계표_상세");
+            DIAGRAM diagram = main.MdiChildren.OfType<DIAGRAM>().Single();
+            Fixture.Call(diagram, "Button_1_search_Click", diagram, EventArgs.Empty);
+
+            Assert.Equal(new[] { "11,000", "3,300" }, Rows(diagram).Rows.Cast<DataRow>().Where(r => r.RowError == "규격별합계").Select(r => r["total_price"].ToString()).ToArray());
+            main.Dispose();
+        }
+
+        [Fact]
         public void SaleDetailListsEachLineWithTaxAndTheRunningTotal()
         {
             MAIN main = Fixture.NewMain();
