@@ -65,7 +65,7 @@ namespace selvalin
                 Odbccomm.CommandText = string.Format("select num from Office where concat(ocode,',',onames)=@o1 AND otype in {0}", type == 1 ? "(1,3)" : "(2,3,4)");
                 office = Odbccomm.ExecuteScalar().ToString();
             }
-            catch { return this.dt; }
+            catch { this.dt = new System.Data.DataTable("diagram"); return this.dt; }
             // Only the yyyy-MM-dd part of the start is kept, so this filter covers everything
             // strictly before the start day.
             date_type[0] = "and (adate<('" + make_start(start_dt, "day").ToString("u").Substring(0, 10) + "'))";
@@ -142,16 +142,17 @@ namespace selvalin
                         row["contents"] = "(전일미수금액)";
                     row["nright_price"] = this.com_clong(remain.ToString(), true);
                     this.dt.Rows.Add(row);
-                    // Only the first carry-over record in the range is read. Its amount and day
-                    // stay in total_p and str1 until the carry-over row is written before the
-                    // first later document.
-                    sql = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + sales_type[1] + date_type[1];
+                    // Every carry-over record in the range is read. Their amounts are summed in
+                    // total_p and the earliest day stays in str1 until the carry-over row is
+                    // written before the first later document.
+                    sql = "select total_price,adate from BuySell AS A WHERE o_num=" + office + " and " + sales_type[1] + date_type[1] + " order by A.adate";
                     this.Odbccomm.CommandText = sql;
                     this.Odbcreader = this.Odbccomm.ExecuteReader();
-                    if (Odbcreader.Read())
+                    while (Odbcreader.Read())
                     {
-                        total_p = ConvertInt64(Odbcreader["total_price"].ToString());
-                        str1 = Odbcreader.GetDateTime(1).ToString("u").Substring(0, 10);
+                        total_p += ConvertInt64(Odbcreader["total_price"].ToString());
+                        if (str1 == "")
+                            str1 = Odbcreader.GetDateTime(1).ToString("u").Substring(0, 10);
                     }
                     Odbcreader.Close();
                     sql = "SELECT A.keyindex,A.adate,A.atype,";
@@ -455,12 +456,32 @@ namespace selvalin
                         this.dt.Rows.Add(rows);
                     }
 
-                    // Only the opening-balance row exists, so no document triggered the carry-over
-                    // row and it is written here. If no carry-over record was read, str1 is empty
-                    // and total_p is 0, so the row shows 0. The table then has two rows, so the
-                    // totals block below is skipped.
-                    if (this.dt.Rows.Count == 1)
+                    // A carry-over row that no later document placed is written here, after the
+                    // earlier day and month are closed. With only the opening-balance row and no
+                    // carry-over record, str1 is empty and total_p is 0, so the row shows 0. The
+                    // table then has two rows, so the totals block below is skipped.
+                    if (this.dt.Rows.Count == 1 || str1.Length == 10)
                     {
+                        if (str2 != "" && str1 != str2)
+                        {
+                            diagram_office_statement_b(str2, d_total_p, d_right, d_supply_p, d_tax_p, d_sale_p, "일계");
+                            m_total_p += d_total_p;
+                            m_right += d_right;
+                            m_supply_p += d_supply_p;
+                            m_tax_p += d_tax_p;
+                            m_sale_p += d_sale_p;
+                            d_sale_p = d_tax_p = d_supply_p = d_right = d_total_p = 0;
+                        }
+                        if (str2 != "" && str1.Substring(0, 7) != str2.Substring(0, 7))
+                        {
+                            diagram_office_statement_b(str2.Substring(0, 7), m_total_p, m_right, m_supply_p, m_tax_p, m_sale_p, "월계");
+                            y_total_p += m_total_p;
+                            y_right += m_right;
+                            y_supply_p += m_supply_p;
+                            y_tax_p += m_tax_p;
+                            y_sale_p += m_sale_p;
+                            m_sale_p = m_tax_p = m_supply_p = m_right = m_total_p = 0;
+                        }
                         rows = this.dt.NewRow();
                         rows["bsdate"] = str1;
                         if (type == 1)
