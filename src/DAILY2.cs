@@ -995,9 +995,9 @@ namespace selvalin
             dr["td_cbresult"] = com_clong((Dbconn.ConvertInt64(property_data[0]) + Dbconn.ConvertInt64(property_data[1])).ToString(), true);
             dr["td_nright"] = com_clong(property_data[3], true);
             dr["td_ngive"] = com_clong(property_data[2], true);
-            // Unpaid minus receivable (index 2 minus 3), for example 800,000 - 1,200,000 =
-            // -400,000.
-            dr["td_nresult"] = com_clong((Dbconn.ConvertInt64(property_data[2]) - Dbconn.ConvertInt64(property_data[3])).ToString(), true);
+            // Receivable minus unpaid (index 3 minus 2), for example 1,200,000 - 800,000 =
+            // 400,000.
+            dr["td_nresult"] = com_clong((Dbconn.ConvertInt64(property_data[3]) - Dbconn.ConvertInt64(property_data[2])).ToString(), true);
             dr["td_bond"] = com_clong(property_data[4], true);
             dr["td_debt"] = com_clong(property_data[5], true);
             // Other receivables minus other debts.
