@@ -700,9 +700,9 @@ namespace selvalin
                      dr["td_cbresult"] = com_clong((Dbconn.ConvertInt64(result[0]) + Dbconn.ConvertInt64(result[1])).ToString(), true);
                      dr["td_nright"] = com_clong(result[3], true);
                      dr["td_ngive"] = com_clong(result[2], true);
-                     // The order is slot 2 minus slot 3. Payables of 300000 and receivables of
-                     // 500000 give "-200,000".
-                     dr["td_nresult"] = com_clong((Dbconn.ConvertInt64(result[2]) - Dbconn.ConvertInt64(result[3])).ToString(), true);
+                     // The order is slot 3 minus slot 2. Receivables of 500000 and payables of
+                     // 300000 give "200,000".
+                     dr["td_nresult"] = com_clong((Dbconn.ConvertInt64(result[3]) - Dbconn.ConvertInt64(result[2])).ToString(), true);
                      dr["td_bond"] = com_clong(result[4], true);
                      dr["td_debt"] = com_clong(result[5], true);
                      dr["td_bdresult"] = com_clong((Dbconn.ConvertInt64(result[4]) - Dbconn.ConvertInt64(result[5])).ToString(), true);
