@@ -128,5 +128,21 @@ namespace selvalin.Tests
             Assert.Equal("(누계)||11,000|3,000|5,500|0", rows.Last());
             main.Dispose();
         }
+
+        [Fact]
+        public void OfficeRangeLimitsTheUserCustomerReportToItsCustomers()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Users (num, ucode, uname) values (1, 'U01', 'Park')");
+            long a = Office(main, "C01", "가나상사"), b = Office(main, "C02", "다라상사");
+            main.Dbconn.ExcuteNonQuery("insert into BuySell (keyindex, atype, adate, o_num, u_num, total_price) values (8301, 2, '" + Today + "', " + a + ", 1, 11000), (8302, 2, '" + Today + "', " + b + ", 1, 7700)");
+
+            DIAGRAM diagram = Open(main, "사원별거래처영업현황");
+            Pick(diagram, "Button_21_Click", a);
+            Pick(diagram, "Button_22_Click", a);
+
+            Assert.Equal(new[] { "가나상사" }, Search(diagram).Select(r => r["onames"].ToString()).Where(n => n != "" && !n.StartsWith("(")).ToArray());
+            main.Dispose();
+        }
     }
 }
