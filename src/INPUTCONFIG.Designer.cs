@@ -1,789 +1,754 @@
+using System;
 using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace selvalin
 {
-    partial class INPUTCONFIG
-    {
-        private void InitializeComponentPart2()
-        {
-            // 
-            // Combobox_basic_stock
-            // 
-            this.Combobox_basic_stock.Properties.Appearance.Options.UseForeColor = true;
-            this.Combobox_basic_stock.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combobox_basic_stock.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combobox_basic_stock.Properties.AppearanceDropDown.Options.UseFont = true;
-            this.Combobox_basic_stock.Properties.AppearanceDropDown.Options.UseForeColor = true;
-            this.Combobox_basic_stock.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combobox_basic_stock.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combobox_basic_stock.Properties.AppearanceFocused.Options.UseFont = true;
-            this.Combobox_basic_stock.Properties.AppearanceFocused.Options.UseForeColor = true;
-            this.Combobox_basic_stock.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-										new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.Combobox_basic_stock.Properties.Items.AddRange(new object[] {
-            "선입선출법",
-            "총평균법"});
-            this.Combobox_basic_stock.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combobox_basic_stock.Size = new System.Drawing.Size(208, 18);
-            this.Combobox_basic_stock.TabIndex = 1;
-            this.Combobox_basic_stock.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_basic_stock_KeyPress);
-            // 
-            // label2
-            // 
-            this.label2.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label2.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label2.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label2.Location = new System.Drawing.Point(54, 20);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(84, 12);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "원가 계산 방법:";
-            // 
-            // groupBox2
-            // 
-            this.groupBox2.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox2.Appearance.Options.UseForeColor = true;
-            this.groupBox2.Controls.Add(this.Button_backup);
-            this.groupBox2.Controls.Add(this.Button_file);
-            this.groupBox2.Controls.Add(this.label4);
-            this.groupBox2.Controls.Add(this.Textbox_basic_backup);
-            this.groupBox2.Location = new System.Drawing.Point(8, 424);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(360, 86);
-            this.groupBox2.TabIndex = 2;
-            this.groupBox2.Text = "자료 백업";
-            this.groupBox2.Visible = false;
-            // 
-            // Button_backup
-            // 
-            this.Button_backup.Location = new System.Drawing.Point(280, 51);
-            this.Button_backup.Name = "Button_backup";
-            this.Button_backup.Size = new System.Drawing.Size(48, 25);
-            this.Button_backup.TabIndex = 8;
-            this.Button_backup.Text = "백업";
-            this.Button_backup.Click += new System.EventHandler(this.Button_backup_Click);
-            this.Button_backup.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Button_backup_KeyPress);
-            // 
-            // Button_file
-            // 
-            this.Button_file.Location = new System.Drawing.Point(228, 51);
-            this.Button_file.Name = "Button_file";
-            this.Button_file.Size = new System.Drawing.Size(48, 25);
-            this.Button_file.TabIndex = 7;
-            this.Button_file.Text = "검색";
-            this.Button_file.Click += new System.EventHandler(this.Button_file_Click);
-            this.Button_file.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Button_file_KeyPress);
-            // 
-            // label4
-            // 
-            this.label4.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label4.Location = new System.Drawing.Point(12, 28);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(24, 14);
-            this.label4.TabIndex = 1;
-            this.label4.Text = "경로:";
-            // 
-            // Textbox_basic_backup
-            // 
-            this.Textbox_basic_backup.Location = new System.Drawing.Point(52, 24);
-            this.Textbox_basic_backup.Name = "Textbox_basic_backup";
-            this.Textbox_basic_backup.Properties.Appearance.BackColor = System.Drawing.Color.White;
-            this.Textbox_basic_backup.Properties.Appearance.Options.UseBackColor = true;
-            this.Textbox_basic_backup.Properties.MaxLength = 80;
-            this.Textbox_basic_backup.Properties.ReadOnly = true;
-            this.Textbox_basic_backup.Size = new System.Drawing.Size(276, 20);
-            this.Textbox_basic_backup.TabIndex = 6;
-            // 
-            // Combo_tax
-            // 
-            this.Combo_tax.Location = new System.Drawing.Point(217, 333);
-            this.Combo_tax.Name = "Combo_tax";
-            this.Combo_tax.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tax.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tax.Properties.Appearance.Options.UseFont = true;
-            this.Combo_tax.Properties.Appearance.Options.UseForeColor = true;
-            this.Combo_tax.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tax.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tax.Properties.AppearanceDropDown.Options.UseFont = true;
-            this.Combo_tax.Properties.AppearanceDropDown.Options.UseForeColor = true;
-            this.Combo_tax.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tax.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tax.Properties.AppearanceFocused.Options.UseFont = true;
-            this.Combo_tax.Properties.AppearanceFocused.Options.UseForeColor = true;
-            this.Combo_tax.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-										new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.Combo_tax.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combo_tax.Size = new System.Drawing.Size(121, 18);
-            this.Combo_tax.TabIndex = 12;
-            this.Combo_tax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combo_tax_KeyPress);
-            // 
-            // label35
-            // 
-            this.label35.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label35.Location = new System.Drawing.Point(31, 336);
-            this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(180, 12);
-            this.label35.TabIndex = 10;
-            this.label35.Text = "매출매입처리시 기본 부가세처리:";
-            // 
-            // groupBox3
-            // 
-            this.groupBox3.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox3.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox3.Appearance.Options.UseFont = true;
-            this.groupBox3.Appearance.Options.UseForeColor = true;
-            this.groupBox3.Controls.Add(this.Textbox_basic_db);
-            this.groupBox3.Controls.Add(this.label5);
-            this.groupBox3.Controls.Add(this.Button_db);
-            this.groupBox3.Location = new System.Drawing.Point(13, 81);
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(440, 56);
-            this.groupBox3.TabIndex = 2;
-            this.groupBox3.Text = "사업장 선택";
-            this.groupBox3.Visible = false;
-            // 
-            // Textbox_basic_db
-            // 
-            this.Textbox_basic_db.ImeMode = System.Windows.Forms.ImeMode.Alpha;
-            this.Textbox_basic_db.Location = new System.Drawing.Point(52, 24);
-            this.Textbox_basic_db.Name = "Textbox_basic_db";
-            this.Textbox_basic_db.Properties.Appearance.BackColor = System.Drawing.Color.White;
-            this.Textbox_basic_db.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_basic_db.Properties.Appearance.Options.UseBackColor = true;
-            this.Textbox_basic_db.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_basic_db.Properties.MaxLength = 80;
-            this.Textbox_basic_db.Properties.ReadOnly = true;
-            this.Textbox_basic_db.Size = new System.Drawing.Size(248, 18);
-            this.Textbox_basic_db.TabIndex = 7;
-            this.Textbox_basic_db.TextChanged += new System.EventHandler(this.Textbox_basic_db_TextChanged);
-            this.Textbox_basic_db.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_basic_db_KeyPress);
-            // 
-            // label5
-            // 
-            this.label5.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label5.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label5.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label5.Location = new System.Drawing.Point(18, 27);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(28, 12);
-            this.label5.TabIndex = 4;
-            this.label5.Text = "경로:";
-            // 
-            // Button_db
-            // 
-            this.Button_db.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Button_db.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.Button_db.Appearance.Options.UseFont = true;
-            this.Button_db.Appearance.Options.UseForeColor = true;
-            this.Button_db.Location = new System.Drawing.Point(304, 22);
-            this.Button_db.Name = "Button_db";
-            this.Button_db.Size = new System.Drawing.Size(48, 25);
-            this.Button_db.TabIndex = 8;
-            this.Button_db.Text = "검색";
-            this.Button_db.Click += new System.EventHandler(this.Button_db_Click);
-            this.Button_db.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Button_db_KeyPress);
-            // 
-            // Page_Office
-            // 
-            this.Page_Office.Controls.Add(this.groupBox8);
-            this.Page_Office.Controls.Add(this.groupBox9);
-            this.Page_Office.Controls.Add(this.groupBox10);
-            this.Page_Office.Name = "Page_Office";
-            this.Page_Office.Size = new System.Drawing.Size(590, 474);
-            this.Page_Office.Text = "사업장 설정";
-            // 
-            // groupBox8
-            // 
-            this.groupBox8.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox8.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox8.Appearance.Options.UseFont = true;
-            this.groupBox8.Appearance.Options.UseForeColor = true;
-            this.groupBox8.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox8.AppearanceCaption.Options.UseFont = true;
-            this.groupBox8.Controls.Add(this.labelControl29);
-            this.groupBox8.Controls.Add(this.labelControl30);
-            this.groupBox8.Controls.Add(this.label15);
-            this.groupBox8.Controls.Add(this.Textbox_office_web_id);
-            this.groupBox8.Location = new System.Drawing.Point(18, 356);
-            this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Size = new System.Drawing.Size(558, 100);
-            this.groupBox8.TabIndex = 3;
-            this.groupBox8.Text = "전자세금계산서 정보";
-            // 
-            // labelControl29
-            // 
-            this.labelControl29.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.labelControl29.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-            this.labelControl29.Location = new System.Drawing.Point(82, 62);
-            this.labelControl29.Name = "labelControl29";
-            this.labelControl29.Size = new System.Drawing.Size(446, 25);
-            this.labelControl29.TabIndex = 15;
-            this.labelControl29.Text = "아이디를 입력하셔야 전자세금계산서 발행 및 문자전송 기능이 사용가능 합니다.";
-            // 
-            // labelControl30
-            // 
-            this.labelControl30.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.labelControl30.Location = new System.Drawing.Point(72, 50);
-            this.labelControl30.Name = "labelControl30";
-            this.labelControl30.Size = new System.Drawing.Size(346, 12);
-            this.labelControl30.TabIndex = 14;
-            this.labelControl30.Text = "* 홈페이지에서 사용하시는 로그인 아이디를 입력하시면 됩니다.";
-            // 
-            // label15
-            // 
-            this.label15.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label15.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label15.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label15.Location = new System.Drawing.Point(14, 27);
-            this.label15.Name = "label15";
-            this.label15.Size = new System.Drawing.Size(52, 12);
-            this.label15.TabIndex = 6;
-            this.label15.Text = "웹아이디:";
-            // 
-            // Textbox_office_web_id
-            // 
-            this.Textbox_office_web_id.Location = new System.Drawing.Point(72, 26);
-            this.Textbox_office_web_id.Name = "Textbox_office_web_id";
-            this.Textbox_office_web_id.Properties.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-            this.Textbox_office_web_id.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_web_id.Properties.Appearance.Options.UseBackColor = true;
-            this.Textbox_office_web_id.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_web_id.Properties.MaxLength = 20;
-            this.Textbox_office_web_id.Size = new System.Drawing.Size(148, 18);
-            this.Textbox_office_web_id.TabIndex = 11;
-            this.Textbox_office_web_id.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_web_id_KeyPress);
-            // 
-            // groupBox9
-            // 
-            this.groupBox9.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox9.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox9.Appearance.Options.UseFont = true;
-            this.groupBox9.Appearance.Options.UseForeColor = true;
-            this.groupBox9.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox9.AppearanceCaption.Options.UseFont = true;
-            this.groupBox9.Controls.Add(this.labelControl2);
-            this.groupBox9.Controls.Add(this.label25);
-            this.groupBox9.Controls.Add(this.Textbox_office_item);
-            this.groupBox9.Controls.Add(this.label23);
-            this.groupBox9.Controls.Add(this.label17);
-            this.groupBox9.Controls.Add(this.label24);
-            this.groupBox9.Controls.Add(this.Textbox_office_number);
-            this.groupBox9.Controls.Add(this.Textbox_office_part);
-            this.groupBox9.Controls.Add(this.Textbox_office_name);
-            this.groupBox9.Controls.Add(this.Textbox_office_names);
-            this.groupBox9.Controls.Add(this.label22);
-            this.groupBox9.Location = new System.Drawing.Point(18, 9);
-            this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(558, 162);
-            this.groupBox9.TabIndex = 0;
-            this.groupBox9.Text = "사업장 기본정보";
-            // 
-            // labelControl2
-            // 
-            this.labelControl2.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.labelControl2.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.labelControl2.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.labelControl2.Location = new System.Drawing.Point(15, 57);
-            this.labelControl2.Name = "labelControl2";
-            this.labelControl2.Size = new System.Drawing.Size(52, 12);
-            this.labelControl2.TabIndex = 5;
-            this.labelControl2.Text = "등록번호:";
-            // 
-            // label25
-            // 
-            this.label25.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label25.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label25.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label25.Location = new System.Drawing.Point(40, 127);
-            this.label25.Name = "label25";
-            this.label25.Size = new System.Drawing.Size(28, 12);
-            this.label25.TabIndex = 4;
-            this.label25.Text = "종목:";
-            // 
-            // Textbox_office_item
-            // 
-            this.Textbox_office_item.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_item.Location = new System.Drawing.Point(74, 126);
-            this.Textbox_office_item.Name = "Textbox_office_item";
-            this.Textbox_office_item.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_item.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_item.Properties.MaxLength = 20;
-            this.Textbox_office_item.Size = new System.Drawing.Size(312, 18);
-            this.Textbox_office_item.TabIndex = 4;
-            this.Textbox_office_item.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_item_KeyPress);
-            // 
-            // label23
-            // 
-            this.label23.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label23.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label23.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label23.Location = new System.Drawing.Point(22, 44);
-            this.label23.Name = "label23";
-            this.label23.Size = new System.Drawing.Size(40, 12);
-            this.label23.TabIndex = 2;
-            this.label23.Text = " 사업자";
-            // 
-            // label17
-            // 
-            this.label17.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label17.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label17.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label17.Location = new System.Drawing.Point(40, 25);
-            this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(28, 12);
-            this.label17.TabIndex = 0;
-            this.label17.Text = "상호:";
-            // 
-            // label24
-            // 
-            this.label24.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label24.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label24.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label24.Location = new System.Drawing.Point(40, 102);
-            this.label24.Name = "label24";
-            this.label24.Size = new System.Drawing.Size(28, 12);
-            this.label24.TabIndex = 3;
-            this.label24.Text = "업태:";
-            // 
-            // Textbox_office_number
-            // 
-            this.Textbox_office_number.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_number.Location = new System.Drawing.Point(74, 49);
-            this.Textbox_office_number.Name = "Textbox_office_number";
-            this.Textbox_office_number.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_number.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_number.Properties.MaxLength = 15;
-            this.Textbox_office_number.Size = new System.Drawing.Size(312, 18);
-            this.Textbox_office_number.TabIndex = 1;
-            this.Textbox_office_number.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_number_KeyPress);
-            // 
-            // Textbox_office_part
-            // 
-            this.Textbox_office_part.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_part.Location = new System.Drawing.Point(74, 101);
-            this.Textbox_office_part.Name = "Textbox_office_part";
-            this.Textbox_office_part.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_part.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_part.Properties.MaxLength = 20;
-            this.Textbox_office_part.Size = new System.Drawing.Size(312, 18);
-            this.Textbox_office_part.TabIndex = 3;
-            this.Textbox_office_part.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_part_KeyPress);
-            // 
-            // Textbox_office_name
-            // 
-            this.Textbox_office_name.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_name.Location = new System.Drawing.Point(74, 75);
-            this.Textbox_office_name.Name = "Textbox_office_name";
-            this.Textbox_office_name.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_name.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_name.Properties.MaxLength = 10;
-            this.Textbox_office_name.Size = new System.Drawing.Size(312, 18);
-            this.Textbox_office_name.TabIndex = 2;
-            this.Textbox_office_name.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_name_KeyPress);
-            // 
-            // Textbox_office_names
-            // 
-            this.Textbox_office_names.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_names.Location = new System.Drawing.Point(74, 24);
-            this.Textbox_office_names.Name = "Textbox_office_names";
-            this.Textbox_office_names.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_names.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_names.Properties.MaxLength = 30;
-            this.Textbox_office_names.Size = new System.Drawing.Size(312, 18);
-            this.Textbox_office_names.TabIndex = 0;
-            this.Textbox_office_names.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_names_KeyPress);
-            // 
-            // label22
-            // 
-            this.label22.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label22.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label22.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label22.Location = new System.Drawing.Point(16, 76);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(52, 12);
-            this.label22.TabIndex = 1;
-            this.label22.Text = "대표자명:";
-            // 
-            // groupBox10
-            // 
-            this.groupBox10.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox10.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox10.Appearance.Options.UseFont = true;
-            this.groupBox10.Appearance.Options.UseForeColor = true;
-            this.groupBox10.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox10.AppearanceCaption.Options.UseFont = true;
-            this.groupBox10.Controls.Add(this.webBrowser);
-            this.groupBox10.Controls.Add(this.Textbox_office_zipcode);
-            this.groupBox10.Controls.Add(this.Button_office_search);
-            this.groupBox10.Controls.Add(this.Textbox_office_fax);
-            this.groupBox10.Controls.Add(this.label12);
-            this.groupBox10.Controls.Add(this.Textbox_office_tel);
-            this.groupBox10.Controls.Add(this.label27);
-            this.groupBox10.Controls.Add(this.Textbox_office_address2);
-            this.groupBox10.Controls.Add(this.Textbox_office_address1);
-            this.groupBox10.Controls.Add(this.label26);
-            this.groupBox10.Controls.Add(this.Textbox_office_mail);
-            this.groupBox10.Controls.Add(this.label8);
-            this.groupBox10.Location = new System.Drawing.Point(18, 180);
-            this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(558, 163);
-            this.groupBox10.TabIndex = 1;
-            this.groupBox10.Text = "연락처";
-            // 
-            // webBrowser
-            // 
-            this.webBrowser.Location = new System.Drawing.Point(399, 143);
-            this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser.Name = "webBrowser";
-            this.webBrowser.Size = new System.Drawing.Size(41, 20);
-            this.webBrowser.TabIndex = 34;
-            this.webBrowser.Visible = false;
-            this.webBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webBrowser_DocumentCompleted);
-            // 
-            // Textbox_office_zipcode
-            // 
-            this.Textbox_office_zipcode.Location = new System.Drawing.Point(74, 101);
-            this.Textbox_office_zipcode.Name = "Textbox_office_zipcode";
-            this.Textbox_office_zipcode.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_zipcode.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_zipcode.Size = new System.Drawing.Size(52, 18);
-            this.Textbox_office_zipcode.TabIndex = 33;
-            // 
-            // Button_office_search
-            // 
-            this.Button_office_search.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Button_office_search.Appearance.Options.UseFont = true;
-            this.Button_office_search.ImageIndex = 0;
-            this.Button_office_search.Location = new System.Drawing.Point(358, 99);
-            this.Button_office_search.Name = "Button_office_search";
-            this.Button_office_search.Size = new System.Drawing.Size(24, 24);
-            this.Button_office_search.TabIndex = 9;
-            this.Button_office_search.Text = "...";
-            this.Button_office_search.Click += new System.EventHandler(this.Button_office_search_Click);
-            this.Button_office_search.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Button_office_search_KeyPress);
-            // 
-            // Textbox_office_fax
-            // 
-            this.Textbox_office_fax.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_fax.Location = new System.Drawing.Point(74, 49);
-            this.Textbox_office_fax.Name = "Textbox_office_fax";
-            this.Textbox_office_fax.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_fax.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_fax.Properties.MaxLength = 20;
-            this.Textbox_office_fax.Size = new System.Drawing.Size(160, 18);
-            this.Textbox_office_fax.TabIndex = 6;
-            this.Textbox_office_fax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_fax_KeyPress_1);
-            // 
-            // label12
-            // 
-            this.label12.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label12.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label12.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label12.Location = new System.Drawing.Point(40, 50);
-            this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(28, 12);
-            this.label12.TabIndex = 20;
-            this.label12.Text = "팩스:";
-            // 
-            // Textbox_office_tel
-            // 
-            this.Textbox_office_tel.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_tel.Location = new System.Drawing.Point(74, 24);
-            this.Textbox_office_tel.Name = "Textbox_office_tel";
-            this.Textbox_office_tel.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_tel.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_tel.Properties.MaxLength = 20;
-            this.Textbox_office_tel.Size = new System.Drawing.Size(160, 18);
-            this.Textbox_office_tel.TabIndex = 5;
-            this.Textbox_office_tel.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_tel_KeyPress_1);
-            // 
-            // label27
-            // 
-            this.label27.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label27.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label27.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label27.Location = new System.Drawing.Point(16, 25);
-            this.label27.Name = "label27";
-            this.label27.Size = new System.Drawing.Size(52, 12);
-            this.label27.TabIndex = 18;
-            this.label27.Text = "전화번호:";
-            // 
-            // Textbox_office_address2
-            // 
-            this.Textbox_office_address2.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_address2.Location = new System.Drawing.Point(74, 126);
-            this.Textbox_office_address2.Name = "Textbox_office_address2";
-            this.Textbox_office_address2.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_address2.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_address2.Properties.MaxLength = 40;
-            this.Textbox_office_address2.Size = new System.Drawing.Size(308, 18);
-            this.Textbox_office_address2.TabIndex = 10;
-            this.Textbox_office_address2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_address2_KeyPress);
-            // 
-            // Textbox_office_address1
-            // 
-            this.Textbox_office_address1.ImeMode = System.Windows.Forms.ImeMode.Hangul;
-            this.Textbox_office_address1.Location = new System.Drawing.Point(130, 101);
-            this.Textbox_office_address1.Name = "Textbox_office_address1";
-            this.Textbox_office_address1.Properties.Appearance.BackColor = System.Drawing.Color.White;
-            this.Textbox_office_address1.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_address1.Properties.Appearance.Options.UseBackColor = true;
-            this.Textbox_office_address1.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_address1.Size = new System.Drawing.Size(224, 18);
-            this.Textbox_office_address1.TabIndex = 8;
-            this.Textbox_office_address1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_address1_KeyPress);
-            this.Textbox_office_address1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Textbox_office_address1_KeyUp);
-            // 
-            // label26
-            // 
-            this.label26.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label26.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label26.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label26.Location = new System.Drawing.Point(40, 102);
-            this.label26.Name = "label26";
-            this.label26.Size = new System.Drawing.Size(28, 12);
-            this.label26.TabIndex = 5;
-            this.label26.Text = "주소:";
-            // 
-            // Textbox_office_mail
-            // 
-            this.Textbox_office_mail.ImeMode = System.Windows.Forms.ImeMode.Alpha;
-            this.Textbox_office_mail.Location = new System.Drawing.Point(74, 75);
-            this.Textbox_office_mail.Name = "Textbox_office_mail";
-            this.Textbox_office_mail.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Textbox_office_mail.Properties.Appearance.Options.UseFont = true;
-            this.Textbox_office_mail.Properties.MaxLength = 40;
-            this.Textbox_office_mail.Size = new System.Drawing.Size(308, 18);
-            this.Textbox_office_mail.TabIndex = 7;
-            this.Textbox_office_mail.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Textbox_office_mail_KeyPress);
-            // 
-            // label8
-            // 
-            this.label8.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label8.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label8.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-            this.label8.Location = new System.Drawing.Point(26, 76);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(47, 12);
-            this.label8.TabIndex = 12;
-            this.label8.Text = "E-MAIL:";
-            // 
-            // Page_tran
-            // 
-            this.Page_tran.Controls.Add(this.label14);
-            this.Page_tran.Controls.Add(this.Combo_tform);
-            this.Page_tran.Controls.Add(this.label13);
-            this.Page_tran.Controls.Add(this.groupBox15);
-            this.Page_tran.Controls.Add(this.groupBox14);
-            this.Page_tran.Name = "Page_tran";
-            this.Page_tran.Size = new System.Drawing.Size(590, 474);
-            this.Page_tran.Text = "양식지";
-            // 
-            // label14
-            // 
-            this.label14.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label14.Appearance.ForeColor = System.Drawing.Color.Blue;
-            this.label14.Location = new System.Drawing.Point(48, 43);
-            this.label14.Name = "label14";
-            this.label14.Size = new System.Drawing.Size(382, 12);
-            this.label14.TabIndex = 8;
-            this.label14.Text = "* 양식지 종류를 변경하시면 그에 맞게 여백설정을 다시 하셔야 합니다.";
-            // 
-            // Combo_tform
-            // 
-            this.Combo_tform.Location = new System.Drawing.Point(128, 13);
-            this.Combo_tform.Name = "Combo_tform";
-            this.Combo_tform.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tform.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tform.Properties.Appearance.Options.UseFont = true;
-            this.Combo_tform.Properties.Appearance.Options.UseForeColor = true;
-            this.Combo_tform.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tform.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tform.Properties.AppearanceDropDown.Options.UseFont = true;
-            this.Combo_tform.Properties.AppearanceDropDown.Options.UseForeColor = true;
-            this.Combo_tform.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tform.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tform.Properties.AppearanceFocused.Options.UseFont = true;
-            this.Combo_tform.Properties.AppearanceFocused.Options.UseForeColor = true;
-            this.Combo_tform.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-										new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Plus)});
-            this.Combo_tform.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combo_tform.Size = new System.Drawing.Size(256, 18);
-            this.Combo_tform.TabIndex = 7;
-            // 
-            // label13
-            // 
-            this.label13.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label13.Location = new System.Drawing.Point(50, 16);
-            this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(72, 12);
-            this.label13.TabIndex = 6;
-            this.label13.Text = "양식지 종류 :";
-            // 
-            // groupBox15
-            // 
-            this.groupBox15.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox15.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox15.Appearance.Options.UseFont = true;
-            this.groupBox15.Appearance.Options.UseForeColor = true;
-            this.groupBox15.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox15.AppearanceCaption.Options.UseFont = true;
-            this.groupBox15.Controls.Add(this.Combo_taxitem);
-            this.groupBox15.Controls.Add(this.label42);
-            this.groupBox15.Controls.Add(this.Listview_tax);
-            this.groupBox15.Location = new System.Drawing.Point(18, 277);
-            this.groupBox15.Name = "groupBox15";
-            this.groupBox15.Size = new System.Drawing.Size(558, 137);
-            this.groupBox15.TabIndex = 1;
-            this.groupBox15.Text = "세금계산서";
-            // 
-            // Combo_taxitem
-            // 
-            this.Combo_taxitem.Location = new System.Drawing.Point(172, 103);
-            this.Combo_taxitem.Name = "Combo_taxitem";
-            this.Combo_taxitem.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_taxitem.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_taxitem.Properties.Appearance.Options.UseFont = true;
-            this.Combo_taxitem.Properties.Appearance.Options.UseForeColor = true;
-            this.Combo_taxitem.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_taxitem.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_taxitem.Properties.AppearanceDropDown.Options.UseFont = true;
-            this.Combo_taxitem.Properties.AppearanceDropDown.Options.UseForeColor = true;
-            this.Combo_taxitem.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_taxitem.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_taxitem.Properties.AppearanceFocused.Options.UseFont = true;
-            this.Combo_taxitem.Properties.AppearanceFocused.Options.UseForeColor = true;
-            this.Combo_taxitem.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-										new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.Combo_taxitem.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combo_taxitem.Size = new System.Drawing.Size(372, 18);
-            this.Combo_taxitem.TabIndex = 5;
-            this.Combo_taxitem.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combo_taxitem_KeyPress);
-            // 
-            // label42
-            // 
-            this.label42.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label42.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label42.Location = new System.Drawing.Point(16, 105);
-            this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(148, 12);
-            this.label42.TabIndex = 2;
-            this.label42.Text = "전표에서 발행시 항목 작성:";
-            // 
-            // Listview_tax
-            // 
-            this.Listview_tax.CheckBoxes = true;
-            this.Listview_tax.Font = new System.Drawing.Font("굴림", 9F);
-            this.Listview_tax.FullRowSelect = true;
-            this.Listview_tax.GridLines = true;
-            this.Listview_tax.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            this.Listview_tax.HideSelection = false;
-            this.Listview_tax.HoverSelection = true;
-            this.Listview_tax.Location = new System.Drawing.Point(12, 17);
-            this.Listview_tax.MultiSelect = false;
-            this.Listview_tax.Name = "Listview_tax";
-            this.Listview_tax.Size = new System.Drawing.Size(532, 77);
-            this.Listview_tax.TabIndex = 4;
-            this.Listview_tax.UseCompatibleStateImageBehavior = false;
-            this.Listview_tax.View = System.Windows.Forms.View.Details;
-            this.Listview_tax.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listview_tax_KeyPress);
-            // 
-            // groupBox14
-            // 
-            this.groupBox14.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox14.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(67)))), ((int)(((byte)(209)))));
-            this.groupBox14.Appearance.Options.UseFont = true;
-            this.groupBox14.Appearance.Options.UseForeColor = true;
-            this.groupBox14.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9F);
-            this.groupBox14.AppearanceCaption.Options.UseFont = true;
-            this.groupBox14.Controls.Add(this.Text_tmemo);
-            this.groupBox14.Controls.Add(this.Combo_tresult);
-            this.groupBox14.Controls.Add(this.Listview_tran);
-            this.groupBox14.Controls.Add(this.Check_tmemo);
-            this.groupBox14.Controls.Add(this.label41);
-            this.groupBox14.Location = new System.Drawing.Point(18, 67);
-            this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Size = new System.Drawing.Size(558, 197);
-            this.groupBox14.TabIndex = 0;
-            this.groupBox14.Text = "거래명세서";
-            // 
-            // Text_tmemo
-            // 
-            this.Text_tmemo.Location = new System.Drawing.Point(116, 163);
-            this.Text_tmemo.Name = "Text_tmemo";
-            this.Text_tmemo.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Text_tmemo.Properties.Appearance.Options.UseFont = true;
-            this.Text_tmemo.Properties.MaxLength = 50;
-            this.Text_tmemo.Size = new System.Drawing.Size(428, 18);
-            this.Text_tmemo.TabIndex = 3;
-            this.Text_tmemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Text_tmemo_KeyPress);
-            // 
-            // Combo_tresult
-            // 
-            this.Combo_tresult.Location = new System.Drawing.Point(108, 133);
-            this.Combo_tresult.Name = "Combo_tresult";
-            this.Combo_tresult.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tresult.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tresult.Properties.Appearance.Options.UseFont = true;
-            this.Combo_tresult.Properties.Appearance.Options.UseForeColor = true;
-            this.Combo_tresult.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tresult.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tresult.Properties.AppearanceDropDown.Options.UseFont = true;
-            this.Combo_tresult.Properties.AppearanceDropDown.Options.UseForeColor = true;
-            this.Combo_tresult.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9F);
-            this.Combo_tresult.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(27)))), ((int)(((byte)(41)))), ((int)(((byte)(62)))));
-            this.Combo_tresult.Properties.AppearanceFocused.Options.UseFont = true;
-            this.Combo_tresult.Properties.AppearanceFocused.Options.UseForeColor = true;
-            this.Combo_tresult.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
-										new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.Combo_tresult.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.Combo_tresult.Size = new System.Drawing.Size(436, 18);
-            this.Combo_tresult.TabIndex = 1;
-            this.Combo_tresult.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combo_tresult_KeyPress);
-            // 
-            // Listview_tran
-            // 
-            this.Listview_tran.CheckBoxes = true;
-            this.Listview_tran.Font = new System.Drawing.Font("굴림", 9F);
-            this.Listview_tran.FullRowSelect = true;
-            this.Listview_tran.GridLines = true;
-            this.Listview_tran.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
-            this.Listview_tran.HideSelection = false;
-            this.Listview_tran.HoverSelection = true;
-            this.Listview_tran.Location = new System.Drawing.Point(12, 26);
-            this.Listview_tran.MultiSelect = false;
-            this.Listview_tran.Name = "Listview_tran";
-            this.Listview_tran.Size = new System.Drawing.Size(532, 98);
-            this.Listview_tran.TabIndex = 0;
-            this.Listview_tran.UseCompatibleStateImageBehavior = false;
-            this.Listview_tran.View = System.Windows.Forms.View.Details;
-            this.Listview_tran.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Listview_tran_KeyPress);
-            // 
-            // Check_tmemo
-            // 
-            this.Check_tmemo.Font = new System.Drawing.Font("굴림", 9F);
-            this.Check_tmemo.ForeColor = System.Drawing.Color.Black;
-            this.Check_tmemo.Location = new System.Drawing.Point(16, 163);
-            this.Check_tmemo.Name = "Check_tmemo";
-            this.Check_tmemo.Size = new System.Drawing.Size(104, 21);
-            this.Check_tmemo.TabIndex = 2;
-            this.Check_tmemo.Text = "자동메모사용:";
-            this.Check_tmemo.CheckedChanged += new System.EventHandler(this.Check_tmemo_CheckedChanged);
-            this.Check_tmemo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Check_tmemo_KeyPress);
-            // 
-            // label41
-            // 
-            this.label41.Appearance.Font = new System.Drawing.Font("굴림", 9F);
-            this.label41.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.label41.Location = new System.Drawing.Point(16, 135);
-            this.label41.Name = "label41";
-            this.label41.Size = new System.Drawing.Size(84, 12);
-            this.label41.TabIndex = 1;
-            this.label41.Text = "합계 표시 방법:";
-            // 
-            // Page_barcode
-            // 
-            this.Page_barcode.Controls.Add(this.groupControl9);
-        }
-    }
+	public partial class INPUTCONFIG : XtraForm
+	{
+		/// <summary>
+		/// Creates all controls and suspends layout; setup continues in Part2 through Part5.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.Button_ok = new DevExpress.XtraEditors.SimpleButton();
+			this.Tabcontrol = new DevExpress.XtraTab.XtraTabControl();
+			this.Page_basic = new DevExpress.XtraTab.XtraTabPage();
+			this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+			this.Checkbox_stack_price = new System.Windows.Forms.CheckBox();
+			this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
+			this.Checkbox_limitprice = new System.Windows.Forms.CheckBox();
+			this.Checkbox_remainunit = new System.Windows.Forms.CheckBox();
+			this.Checkbox_basic_tax_add = new System.Windows.Forms.CheckBox();
+			this.Checkbox_exitcheck = new System.Windows.Forms.CheckBox();
+			this.Checkbox_basic_backup = new System.Windows.Forms.CheckBox();
+			this.groupBox11 = new DevExpress.XtraEditors.GroupControl();
+			this.label28 = new DevExpress.XtraEditors.LabelControl();
+			this.label1 = new DevExpress.XtraEditors.LabelControl();
+			this.Combobox_basic_process_price = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.Combobox_basic_num_price = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.Combobox_basic_process_unit = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.Combobox_basic_num_unit = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label29 = new DevExpress.XtraEditors.LabelControl();
+			this.label31 = new DevExpress.XtraEditors.LabelControl();
+			this.groupBox1 = new DevExpress.XtraEditors.GroupControl();
+			this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+			this.Combobox_masseage = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label9 = new DevExpress.XtraEditors.LabelControl();
+			this.Combobox_basic_stock = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label2 = new DevExpress.XtraEditors.LabelControl();
+			this.groupBox2 = new DevExpress.XtraEditors.GroupControl();
+			this.Button_backup = new DevExpress.XtraEditors.SimpleButton();
+			this.Button_file = new DevExpress.XtraEditors.SimpleButton();
+			this.label4 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_basic_backup = new DevExpress.XtraEditors.TextEdit();
+			this.Combo_tax = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label35 = new DevExpress.XtraEditors.LabelControl();
+			this.groupBox3 = new DevExpress.XtraEditors.GroupControl();
+			this.Textbox_basic_db = new DevExpress.XtraEditors.TextEdit();
+			this.label5 = new DevExpress.XtraEditors.LabelControl();
+			this.Button_db = new DevExpress.XtraEditors.SimpleButton();
+			this.Page_Office = new DevExpress.XtraTab.XtraTabPage();
+			this.groupBox8 = new DevExpress.XtraEditors.GroupControl();
+			this.labelControl29 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl30 = new DevExpress.XtraEditors.LabelControl();
+			this.label15 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_web_id = new DevExpress.XtraEditors.TextEdit();
+			this.groupBox9 = new DevExpress.XtraEditors.GroupControl();
+			this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+			this.label25 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_item = new DevExpress.XtraEditors.TextEdit();
+			this.label23 = new DevExpress.XtraEditors.LabelControl();
+			this.label17 = new DevExpress.XtraEditors.LabelControl();
+			this.label24 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_number = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_office_part = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_office_name = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_office_names = new DevExpress.XtraEditors.TextEdit();
+			this.label22 = new DevExpress.XtraEditors.LabelControl();
+			this.groupBox10 = new DevExpress.XtraEditors.GroupControl();
+			this.webBrowser = new System.Windows.Forms.WebBrowser();
+			this.Textbox_office_zipcode = new DevExpress.XtraEditors.TextEdit();
+			this.Button_office_search = new DevExpress.XtraEditors.SimpleButton();
+			this.Textbox_office_fax = new DevExpress.XtraEditors.TextEdit();
+			this.label12 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_tel = new DevExpress.XtraEditors.TextEdit();
+			this.label27 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_address2 = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_office_address1 = new DevExpress.XtraEditors.TextEdit();
+			this.label26 = new DevExpress.XtraEditors.LabelControl();
+			this.Textbox_office_mail = new DevExpress.XtraEditors.TextEdit();
+			this.label8 = new DevExpress.XtraEditors.LabelControl();
+			this.Page_tran = new DevExpress.XtraTab.XtraTabPage();
+			this.label14 = new DevExpress.XtraEditors.LabelControl();
+			this.Combo_tform = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label13 = new DevExpress.XtraEditors.LabelControl();
+			this.groupBox15 = new DevExpress.XtraEditors.GroupControl();
+			this.Combo_taxitem = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label42 = new DevExpress.XtraEditors.LabelControl();
+			this.Listview_tax = new System.Windows.Forms.ListView();
+			this.groupBox14 = new DevExpress.XtraEditors.GroupControl();
+			this.Text_tmemo = new DevExpress.XtraEditors.TextEdit();
+			this.Combo_tresult = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.Listview_tran = new System.Windows.Forms.ListView();
+			this.Check_tmemo = new System.Windows.Forms.CheckBox();
+			this.label41 = new DevExpress.XtraEditors.LabelControl();
+			this.Page_barcode = new DevExpress.XtraTab.XtraTabPage();
+			this.groupControl9 = new DevExpress.XtraEditors.GroupControl();
+			this.Checkbox_barcode_use = new System.Windows.Forms.CheckBox();
+			this.groupBox13 = new DevExpress.XtraEditors.GroupControl();
+			this.Combo_baddproduct = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label46 = new DevExpress.XtraEditors.LabelControl();
+			this.Text_boffice = new DevExpress.XtraEditors.TextEdit();
+			this.Combo_bselect = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label37 = new DevExpress.XtraEditors.LabelControl();
+			this.label38 = new DevExpress.XtraEditors.LabelControl();
+			this.Combo_bunit2 = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label39 = new DevExpress.XtraEditors.LabelControl();
+			this.Combo_bunit1 = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label40 = new DevExpress.XtraEditors.LabelControl();
+			this.Btn_boffice = new DevExpress.XtraEditors.SimpleButton();
+			this.groupBox12 = new DevExpress.XtraEditors.GroupControl();
+			this.Combo_saddproduct = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label44 = new DevExpress.XtraEditors.LabelControl();
+			this.Text_soffice = new DevExpress.XtraEditors.TextEdit();
+			this.Combo_sselect = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label34 = new DevExpress.XtraEditors.LabelControl();
+			this.label33 = new DevExpress.XtraEditors.LabelControl();
+			this.Combo_sunit2 = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label32 = new DevExpress.XtraEditors.LabelControl();
+			this.Combo_sunit1 = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label30 = new DevExpress.XtraEditors.LabelControl();
+			this.Btn_soffice = new DevExpress.XtraEditors.SimpleButton();
+			this.Page_print = new DevExpress.XtraTab.XtraTabPage();
+			this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
+			this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+			this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+			this.Picture_stamp = new System.Windows.Forms.PictureBox();
+			this.button1 = new DevExpress.XtraEditors.SimpleButton();
+			this.groupBox5 = new DevExpress.XtraEditors.GroupControl();
+			this.Checkbox_print_preview = new System.Windows.Forms.CheckBox();
+			this.Checkbox_print_color = new System.Windows.Forms.CheckBox();
+			this.Checkbox_print_vertical = new System.Windows.Forms.CheckBox();
+			this.groupBox6 = new DevExpress.XtraEditors.GroupControl();
+			this.Textbox_print_1 = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_print_4 = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_print_5 = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_print_2 = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_print_3 = new DevExpress.XtraEditors.TextEdit();
+			this.Page_etc = new DevExpress.XtraTab.XtraTabPage();
+			this.groupControlEtc_3 = new DevExpress.XtraEditors.GroupControl();
+			this.Checkbox_auto_cash = new System.Windows.Forms.CheckBox();
+			this.Checkbox_billalert = new System.Windows.Forms.CheckBox();
+			this.Checkbox_show_stock = new System.Windows.Forms.CheckBox();
+			this.Checkbox_auto_card_amount = new System.Windows.Forms.CheckBox();
+			this.Checkbox_business_sum_visible = new System.Windows.Forms.CheckBox();
+			this.Checkbox_secu_on = new System.Windows.Forms.CheckBox();
+			this.groupBox7 = new DevExpress.XtraEditors.GroupControl();
+			this.Textbox_secu_pass = new DevExpress.XtraEditors.TextEdit();
+			this.Textbox_secu_id = new DevExpress.XtraEditors.TextEdit();
+			this.label10 = new DevExpress.XtraEditors.LabelControl();
+			this.label11 = new DevExpress.XtraEditors.LabelControl();
+			this.groupControl3 = new DevExpress.XtraEditors.GroupControl();
+			this.checkBox1 = new System.Windows.Forms.CheckBox();
+			this.txt_etc_memo = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+			this.groupControl4 = new DevExpress.XtraEditors.GroupControl();
+			this.checkBox3 = new System.Windows.Forms.CheckBox();
+			this.Combobox_etc_lang = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.label3 = new DevExpress.XtraEditors.LabelControl();
+			this.Page_Mobile = new DevExpress.XtraTab.XtraTabPage();
+			this.Page_salary = new DevExpress.XtraTab.XtraTabPage();
+			this.groupControl8 = new DevExpress.XtraEditors.GroupControl();
+			this.labelControl28 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl27 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_employ2_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl22 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_accident_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl15 = new DevExpress.XtraEditors.LabelControl();
+			this.groupControl7 = new DevExpress.XtraEditors.GroupControl();
+			this.btn_taxfree_del = new DevExpress.XtraEditors.SimpleButton();
+			this.btn_taxfree_mod = new DevExpress.XtraEditors.SimpleButton();
+			this.btn_taxfree_add = new DevExpress.XtraEditors.SimpleButton();
+			this.gridSalary = new DevExpress.XtraGrid.GridControl();
+			this.gviewSalary = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.colNum = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.colCodeID = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.colCodeNM = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.colSort = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.colUseYN = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.groupControl5 = new DevExpress.XtraEditors.GroupControl();
+			this.ucSalaryAccount = new UC.sSearchLookUpTxt();
+			this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_salary_date = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+			this.groupControl6 = new DevExpress.XtraEditors.GroupControl();
+			this.labelControl26 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl25 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl24 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl23 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_accident_B = new DevExpress.XtraEditors.TextEdit();
+			this.txt_long_B = new DevExpress.XtraEditors.TextEdit();
+			this.txt_employ_B = new DevExpress.XtraEditors.TextEdit();
+			this.txt_health_B = new DevExpress.XtraEditors.TextEdit();
+			this.txt_long_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl16 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_employ_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_health_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl18 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl19 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl20 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_pension_B = new DevExpress.XtraEditors.TextEdit();
+			this.txt_pension_A = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl21 = new DevExpress.XtraEditors.LabelControl();
+			this.Page_sms = new DevExpress.XtraTab.XtraTabPage();
+			this.labelControl33 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl34 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl35 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl36 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl41 = new DevExpress.XtraEditors.LabelControl();
+			this.popupContainer2 = new DevExpress.XtraEditors.PopupContainerControl();
+			this.btnApply2 = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClear2 = new DevExpress.XtraEditors.SimpleButton();
+			this.Label_byte2 = new System.Windows.Forms.Label();
+			this.label19 = new System.Windows.Forms.Label();
+			this.tb_sms_content2 = new System.Windows.Forms.TextBox();
+			this.label20 = new System.Windows.Forms.Label();
+			this.popupContainer4 = new DevExpress.XtraEditors.PopupContainerControl();
+			this.btnApply4 = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClear4 = new DevExpress.XtraEditors.SimpleButton();
+			this.Label_byte4 = new System.Windows.Forms.Label();
+			this.label47 = new System.Windows.Forms.Label();
+			this.tb_sms_content4 = new System.Windows.Forms.TextBox();
+			this.label48 = new System.Windows.Forms.Label();
+			this.popupContainer3 = new DevExpress.XtraEditors.PopupContainerControl();
+			this.btnApply3 = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClear3 = new DevExpress.XtraEditors.SimpleButton();
+			this.Label_byte3 = new System.Windows.Forms.Label();
+			this.label36 = new System.Windows.Forms.Label();
+			this.tb_sms_content3 = new System.Windows.Forms.TextBox();
+			this.label43 = new System.Windows.Forms.Label();
+			this.popupContainer1 = new DevExpress.XtraEditors.PopupContainerControl();
+			this.btnApply1 = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClear1 = new DevExpress.XtraEditors.SimpleButton();
+			this.Label_byte1 = new System.Windows.Forms.Label();
+			this.label6 = new System.Windows.Forms.Label();
+			this.tb_sms_content1 = new System.Windows.Forms.TextBox();
+			this.label16 = new System.Windows.Forms.Label();
+			this.popupContainerFAX = new DevExpress.XtraEditors.PopupContainerControl();
+			this.btnApplyFAX = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClearFAX = new DevExpress.XtraEditors.SimpleButton();
+			this.Label_byteFAX = new System.Windows.Forms.Label();
+			this.label21 = new System.Windows.Forms.Label();
+			this.tb_sms_contentFAX = new System.Windows.Forms.TextBox();
+			this.label45 = new System.Windows.Forms.Label();
+			this.labelControl40 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl31 = new DevExpress.XtraEditors.LabelControl();
+			this.popupFAX = new DevExpress.XtraEditors.PopupContainerEdit();
+			this.labelControl39 = new DevExpress.XtraEditors.LabelControl();
+			this.labelControl38 = new DevExpress.XtraEditors.LabelControl();
+			this.txt_SMS_FAX = new DevExpress.XtraEditors.TextEdit();
+			this.labelControl37 = new DevExpress.XtraEditors.LabelControl();
+			this.chk_SMS_FAX = new System.Windows.Forms.CheckBox();
+			this.popupSMS4 = new DevExpress.XtraEditors.PopupContainerEdit();
+			this.popupSMS3 = new DevExpress.XtraEditors.PopupContainerEdit();
+			this.popupSMS2 = new DevExpress.XtraEditors.PopupContainerEdit();
+			this.popupSMS1 = new DevExpress.XtraEditors.PopupContainerEdit();
+			this.btn_sms_regi = new DevExpress.XtraEditors.SimpleButton();
+			this.tb_sms_sender = new System.Windows.Forms.ComboBox();
+			this.labelControl32 = new DevExpress.XtraEditors.LabelControl();
+			this.chk_SMS_TAX = new System.Windows.Forms.CheckBox();
+			this.Button_cancel = new DevExpress.XtraEditors.SimpleButton();
+			((System.ComponentModel.ISupportInitialize)this.Tabcontrol).BeginInit();
+			this.Tabcontrol.SuspendLayout();
+			this.Page_basic.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
+			this.groupControl1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox11)).BeginInit();
+			this.groupBox11.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_basic_process_price.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_basic_num_price.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_basic_process_unit.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_basic_num_unit.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox1)).BeginInit();
+			this.groupBox1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_masseage.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_basic_stock.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox2)).BeginInit();
+			this.groupBox2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_basic_backup.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_tax.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox3)).BeginInit();
+			this.groupBox3.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_basic_db.Properties)).BeginInit();
+			this.Page_Office.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox8)).BeginInit();
+			this.groupBox8.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_web_id.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox9)).BeginInit();
+			this.groupBox9.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_item.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_number.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_part.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_name.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_names.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox10)).BeginInit();
+			this.groupBox10.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_zipcode.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_fax.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_tel.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_address2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_address1.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_office_mail.Properties)).BeginInit();
+			this.Page_tran.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_tform.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox15)).BeginInit();
+			this.groupBox15.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_taxitem.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox14)).BeginInit();
+			this.groupBox14.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Text_tmemo.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_tresult.Properties)).BeginInit();
+			this.Page_barcode.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl9)).BeginInit();
+			this.groupControl9.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox13)).BeginInit();
+			this.groupBox13.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_baddproduct.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Text_boffice.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_bselect.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_bunit2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_bunit1.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox12)).BeginInit();
+			this.groupBox12.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_saddproduct.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Text_soffice.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_sselect.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_sunit2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Combo_sunit1.Properties)).BeginInit();
+			this.Page_print.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
+			this.groupControl2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Picture_stamp)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox5)).BeginInit();
+			this.groupBox5.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox6)).BeginInit();
+			this.groupBox6.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_print_1.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_print_4.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_print_5.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_print_2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_print_3.Properties)).BeginInit();
+			this.Page_etc.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupControlEtc_3)).BeginInit();
+			this.groupControlEtc_3.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupBox7)).BeginInit();
+			this.groupBox7.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_secu_pass.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.Textbox_secu_id.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
+			this.groupControl3.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.txt_etc_memo.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl4)).BeginInit();
+			this.groupControl4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Combobox_etc_lang.Properties)).BeginInit();
+			this.Page_salary.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl8)).BeginInit();
+			this.groupControl8.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.txt_employ2_A.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_accident_A.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl7)).BeginInit();
+			this.groupControl7.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.gridSalary)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.gviewSalary)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl5)).BeginInit();
+			this.groupControl5.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.txt_salary_date.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.groupControl6)).BeginInit();
+			this.groupControl6.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.txt_accident_B.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_long_B.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_employ_B.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_health_B.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_long_A.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_employ_A.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_health_A.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_pension_B.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_pension_A.Properties)).BeginInit();
+			this.Page_sms.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupContainer2)).BeginInit();
+			this.popupContainer2.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupContainer4)).BeginInit();
+			this.popupContainer4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupContainer3)).BeginInit();
+			this.popupContainer3.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupContainer1)).BeginInit();
+			this.popupContainer1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupContainerFAX)).BeginInit();
+			this.popupContainerFAX.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.popupFAX.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.txt_SMS_FAX.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.popupSMS4.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.popupSMS3.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.popupSMS2.Properties)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.popupSMS1.Properties)).BeginInit();
+			base.SuspendLayout();
+			this.Button_ok.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Button_ok.Appearance.Options.UseFont = true;
+			this.Button_ok.Location = new System.Drawing.Point(445, 516);
+			this.Button_ok.Name = "Button_ok";
+			this.Button_ok.Size = new System.Drawing.Size(75, 25);
+			this.Button_ok.TabIndex = 20;
+			this.Button_ok.Text = "저 장";
+			this.Button_ok.Click += new System.EventHandler(this.Button_ok_Click);
+			this.Tabcontrol.AppearancePage.Header.Font = new System.Drawing.Font("굴림", 9f);
+			this.Tabcontrol.AppearancePage.Header.Options.UseFont = true;
+			this.Tabcontrol.AppearancePage.HeaderActive.Font = new System.Drawing.Font("굴림", 9f);
+			this.Tabcontrol.AppearancePage.HeaderActive.Options.UseFont = true;
+			this.Tabcontrol.AppearancePage.HeaderDisabled.Font = new System.Drawing.Font("굴림", 9f);
+			this.Tabcontrol.AppearancePage.HeaderDisabled.Options.UseFont = true;
+			this.Tabcontrol.AppearancePage.HeaderHotTracked.Font = new System.Drawing.Font("굴림", 9f);
+			this.Tabcontrol.AppearancePage.HeaderHotTracked.Options.UseFont = true;
+			this.Tabcontrol.AppearancePage.PageClient.Font = new System.Drawing.Font("굴림", 9f);
+			this.Tabcontrol.AppearancePage.PageClient.Options.UseFont = true;
+			this.Tabcontrol.Location = new System.Drawing.Point(8, 4);
+			this.Tabcontrol.Name = "Tabcontrol";
+			this.Tabcontrol.SelectedTabPage = this.Page_basic;
+			this.Tabcontrol.Size = new System.Drawing.Size(592, 506);
+			this.Tabcontrol.TabIndex = 2;
+			this.Tabcontrol.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[]
+				{
+					this.Page_basic,
+					this.Page_Office,
+					this.Page_tran,
+					this.Page_barcode,
+					this.Page_print,
+					this.Page_etc,
+					this.Page_Mobile,
+					this.Page_salary,
+					this.Page_sms
+				});
+			this.Tabcontrol.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.Tabcontrol_SelectedPageChanged);
+			this.Page_basic.Controls.Add(this.labelControl4);
+			this.Page_basic.Controls.Add(this.labelControl3);
+			this.Page_basic.Controls.Add(this.Checkbox_stack_price);
+			this.Page_basic.Controls.Add(this.groupControl1);
+			this.Page_basic.Controls.Add(this.Checkbox_basic_tax_add);
+			this.Page_basic.Controls.Add(this.Checkbox_exitcheck);
+			this.Page_basic.Controls.Add(this.Checkbox_basic_backup);
+			this.Page_basic.Controls.Add(this.groupBox11);
+			this.Page_basic.Controls.Add(this.groupBox1);
+			this.Page_basic.Controls.Add(this.groupBox2);
+			this.Page_basic.Controls.Add(this.Combo_tax);
+			this.Page_basic.Controls.Add(this.label35);
+			this.Page_basic.Controls.Add(this.groupBox3);
+			this.Page_basic.Name = "Page_basic";
+			this.Page_basic.Size = new System.Drawing.Size(590, 474);
+			this.Page_basic.Text = "기본설정";
+			this.labelControl4.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.labelControl4.Appearance.ForeColor = System.Drawing.Color.Blue;
+			this.labelControl4.Location = new System.Drawing.Point(22, 303);
+			this.labelControl4.Name = "labelControl4";
+			this.labelControl4.Size = new System.Drawing.Size(450, 12);
+			this.labelControl4.TabIndex = 17;
+			this.labelControl4.Text = "* 체크해제시 원가관련 보고서를 확인하기 전에 원가재계산을 실행해주시면 됩니다.";
+			this.labelControl3.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.labelControl3.Appearance.ForeColor = System.Drawing.Color.Blue;
+			this.labelControl3.Location = new System.Drawing.Point(22, 287);
+			this.labelControl3.Name = "labelControl3";
+			this.labelControl3.Size = new System.Drawing.Size(402, 12);
+			this.labelControl3.TabIndex = 16;
+			this.labelControl3.Text = "* 매출전표 작성시 속도가 느릴경우 체크를 해제하시면 속도가 빨라집니다.";
+			this.Checkbox_stack_price.ForeColor = System.Drawing.Color.Black;
+			this.Checkbox_stack_price.Location = new System.Drawing.Point(31, 265);
+			this.Checkbox_stack_price.Name = "Checkbox_stack_price";
+			this.Checkbox_stack_price.Size = new System.Drawing.Size(218, 22);
+			this.Checkbox_stack_price.TabIndex = 11;
+			this.Checkbox_stack_price.Text = "매출전표작성시 원가계산";
+			this.Checkbox_stack_price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Checkbox_limitprice_KeyPress);
+			this.groupControl1.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupControl1.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 67, 209);
+			this.groupControl1.Appearance.Options.UseFont = true;
+			this.groupControl1.Appearance.Options.UseForeColor = true;
+			this.groupControl1.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupControl1.AppearanceCaption.Options.UseFont = true;
+			this.groupControl1.Controls.Add(this.Checkbox_limitprice);
+			this.groupControl1.Controls.Add(this.Checkbox_remainunit);
+			this.groupControl1.Location = new System.Drawing.Point(18, 209);
+			this.groupControl1.Name = "groupControl1";
+			this.groupControl1.Size = new System.Drawing.Size(557, 51);
+			this.groupControl1.TabIndex = 15;
+			this.groupControl1.Text = "자동 알림 기능";
+			this.Checkbox_limitprice.ForeColor = System.Drawing.Color.Black;
+			this.Checkbox_limitprice.Location = new System.Drawing.Point(224, 21);
+			this.Checkbox_limitprice.Name = "Checkbox_limitprice";
+			this.Checkbox_limitprice.Size = new System.Drawing.Size(132, 22);
+			this.Checkbox_limitprice.TabIndex = 10;
+			this.Checkbox_limitprice.Text = "한도액 초과시 알림";
+			this.Checkbox_remainunit.ForeColor = System.Drawing.Color.Black;
+			this.Checkbox_remainunit.Location = new System.Drawing.Point(48, 21);
+			this.Checkbox_remainunit.Name = "Checkbox_remainunit";
+			this.Checkbox_remainunit.Size = new System.Drawing.Size(120, 22);
+			this.Checkbox_remainunit.TabIndex = 9;
+			this.Checkbox_remainunit.Text = "재고 부족시 알림";
+			this.Checkbox_basic_tax_add.Checked = true;
+			this.Checkbox_basic_tax_add.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.Checkbox_basic_tax_add.Font = new System.Drawing.Font("굴림", 9f);
+			this.Checkbox_basic_tax_add.Location = new System.Drawing.Point(31, 357);
+			this.Checkbox_basic_tax_add.Name = "Checkbox_basic_tax_add";
+			this.Checkbox_basic_tax_add.Size = new System.Drawing.Size(264, 21);
+			this.Checkbox_basic_tax_add.TabIndex = 13;
+			this.Checkbox_basic_tax_add.Text = "매입/매출이익 계산시 세액 포함";
+			this.Checkbox_exitcheck.Font = new System.Drawing.Font("굴림", 9f);
+			this.Checkbox_exitcheck.Location = new System.Drawing.Point(31, 380);
+			this.Checkbox_exitcheck.Name = "Checkbox_exitcheck";
+			this.Checkbox_exitcheck.Size = new System.Drawing.Size(188, 21);
+			this.Checkbox_exitcheck.TabIndex = 15;
+			this.Checkbox_exitcheck.Text = "프로그램 종료시 확인창 표시";
+			this.Checkbox_exitcheck.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Checkbox_exitcheck_KeyPress);
+			this.Checkbox_basic_backup.Font = new System.Drawing.Font("굴림", 9f);
+			this.Checkbox_basic_backup.Location = new System.Drawing.Point(214, 408);
+			this.Checkbox_basic_backup.Name = "Checkbox_basic_backup";
+			this.Checkbox_basic_backup.Size = new System.Drawing.Size(264, 22);
+			this.Checkbox_basic_backup.TabIndex = 14;
+			this.Checkbox_basic_backup.Text = "프로그램 종료시 자동으로 백업하기";
+			this.Checkbox_basic_backup.Visible = false;
+			this.Checkbox_basic_backup.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Checkbox_basic_backup_KeyPress);
+			this.groupBox11.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupBox11.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 67, 209);
+			this.groupBox11.Appearance.Options.UseFont = true;
+			this.groupBox11.Appearance.Options.UseForeColor = true;
+			this.groupBox11.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupBox11.AppearanceCaption.Options.UseFont = true;
+			this.groupBox11.Controls.Add(this.label28);
+			this.groupBox11.Controls.Add(this.label1);
+			this.groupBox11.Controls.Add(this.Combobox_basic_process_price);
+			this.groupBox11.Controls.Add(this.Combobox_basic_num_price);
+			this.groupBox11.Controls.Add(this.Combobox_basic_process_unit);
+			this.groupBox11.Controls.Add(this.Combobox_basic_num_unit);
+			this.groupBox11.Controls.Add(this.label29);
+			this.groupBox11.Controls.Add(this.label31);
+			this.groupBox11.Location = new System.Drawing.Point(18, 103);
+			this.groupBox11.Name = "groupBox11";
+			this.groupBox11.Size = new System.Drawing.Size(557, 100);
+			this.groupBox11.TabIndex = 1;
+			this.groupBox11.Text = "소수처리방법설정";
+			this.label28.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.label28.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.label28.Location = new System.Drawing.Point(164, 19);
+			this.label28.Name = "label28";
+			this.label28.Size = new System.Drawing.Size(116, 12);
+			this.label28.TabIndex = 5;
+			this.label28.Text = "자리수 이하 처리방법";
+			this.label1.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.label1.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.label1.Location = new System.Drawing.Point(96, 19);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(36, 12);
+			this.label1.TabIndex = 4;
+			this.label1.Text = "자리수";
+			this.Combobox_basic_process_price.Location = new System.Drawing.Point(144, 69);
+			this.Combobox_basic_process_price.Name = "Combobox_basic_process_price";
+			this.Combobox_basic_process_price.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_price.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_price.Properties.Appearance.Options.UseFont = true;
+			this.Combobox_basic_process_price.Properties.Appearance.Options.UseForeColor = true;
+			this.Combobox_basic_process_price.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_price.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_price.Properties.AppearanceDropDown.Options.UseFont = true;
+			this.Combobox_basic_process_price.Properties.AppearanceDropDown.Options.UseForeColor = true;
+			this.Combobox_basic_process_price.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_price.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_price.Properties.AppearanceFocused.Options.UseFont = true;
+			this.Combobox_basic_process_price.Properties.AppearanceFocused.Options.UseForeColor = true;
+			this.Combobox_basic_process_price.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+				{
+					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+				});
+			this.Combobox_basic_process_price.Properties.Items.AddRange(new object[]
+				{
+					"지정자리이하올림",
+					"지정자리이하반올림",
+					"지정자리이하버림",
+					"처리하지않음(입력값유지)"
+				});
+			this.Combobox_basic_process_price.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.Combobox_basic_process_price.Size = new System.Drawing.Size(208, 18);
+			this.Combobox_basic_process_price.TabIndex = 6;
+			this.Combobox_basic_process_price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_basic_process_price_KeyPress);
+			this.Combobox_basic_num_price.Location = new System.Drawing.Point(96, 69);
+			this.Combobox_basic_num_price.Name = "Combobox_basic_num_price";
+			this.Combobox_basic_num_price.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_price.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_price.Properties.Appearance.Options.UseFont = true;
+			this.Combobox_basic_num_price.Properties.Appearance.Options.UseForeColor = true;
+			this.Combobox_basic_num_price.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_price.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_price.Properties.AppearanceDropDown.Options.UseFont = true;
+			this.Combobox_basic_num_price.Properties.AppearanceDropDown.Options.UseForeColor = true;
+			this.Combobox_basic_num_price.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_price.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_price.Properties.AppearanceFocused.Options.UseFont = true;
+			this.Combobox_basic_num_price.Properties.AppearanceFocused.Options.UseForeColor = true;
+			this.Combobox_basic_num_price.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+				{
+					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+				});
+			this.Combobox_basic_num_price.Properties.Items.AddRange(new object[]
+				{
+					"0",
+					"1",
+					"2"
+				});
+			this.Combobox_basic_num_price.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.Combobox_basic_num_price.Size = new System.Drawing.Size(42, 18);
+			this.Combobox_basic_num_price.TabIndex = 5;
+			this.Combobox_basic_num_price.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_basic_num_price_KeyPress);
+			this.Combobox_basic_process_unit.Location = new System.Drawing.Point(144, 41);
+			this.Combobox_basic_process_unit.Name = "Combobox_basic_process_unit";
+			this.Combobox_basic_process_unit.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_unit.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_unit.Properties.Appearance.Options.UseFont = true;
+			this.Combobox_basic_process_unit.Properties.Appearance.Options.UseForeColor = true;
+			this.Combobox_basic_process_unit.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_unit.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_unit.Properties.AppearanceDropDown.Options.UseFont = true;
+			this.Combobox_basic_process_unit.Properties.AppearanceDropDown.Options.UseForeColor = true;
+			this.Combobox_basic_process_unit.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_process_unit.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_process_unit.Properties.AppearanceFocused.Options.UseFont = true;
+			this.Combobox_basic_process_unit.Properties.AppearanceFocused.Options.UseForeColor = true;
+			this.Combobox_basic_process_unit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+				{
+					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+				});
+			this.Combobox_basic_process_unit.Properties.Items.AddRange(new object[]
+				{
+					"지정자리이하올림",
+					"지정자리이하반올림",
+					"지정자리이하버림",
+					"처리하지않음(입력값유지)"
+				});
+			this.Combobox_basic_process_unit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.Combobox_basic_process_unit.Size = new System.Drawing.Size(208, 18);
+			this.Combobox_basic_process_unit.TabIndex = 4;
+			this.Combobox_basic_process_unit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_basic_process_unit_KeyPress);
+			this.Combobox_basic_num_unit.Location = new System.Drawing.Point(96, 41);
+			this.Combobox_basic_num_unit.Name = "Combobox_basic_num_unit";
+			this.Combobox_basic_num_unit.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_unit.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_unit.Properties.Appearance.Options.UseFont = true;
+			this.Combobox_basic_num_unit.Properties.Appearance.Options.UseForeColor = true;
+			this.Combobox_basic_num_unit.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_unit.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_unit.Properties.AppearanceDropDown.Options.UseFont = true;
+			this.Combobox_basic_num_unit.Properties.AppearanceDropDown.Options.UseForeColor = true;
+			this.Combobox_basic_num_unit.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_num_unit.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_num_unit.Properties.AppearanceFocused.Options.UseFont = true;
+			this.Combobox_basic_num_unit.Properties.AppearanceFocused.Options.UseForeColor = true;
+			this.Combobox_basic_num_unit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+				{
+					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+				});
+			this.Combobox_basic_num_unit.Properties.Items.AddRange(new object[]
+				{
+					"0",
+					"1",
+					"2"
+				});
+			this.Combobox_basic_num_unit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.Combobox_basic_num_unit.Size = new System.Drawing.Size(42, 18);
+			this.Combobox_basic_num_unit.TabIndex = 3;
+			this.Combobox_basic_num_unit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_basic_num_unit_KeyPress);
+			this.label29.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.label29.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.label29.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+			this.label29.Location = new System.Drawing.Point(62, 70);
+			this.label29.Name = "label29";
+			this.label29.Size = new System.Drawing.Size(28, 12);
+			this.label29.TabIndex = 2;
+			this.label29.Text = "금액:";
+			this.label31.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.label31.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.label31.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+			this.label31.Location = new System.Drawing.Point(62, 42);
+			this.label31.Name = "label31";
+			this.label31.Size = new System.Drawing.Size(28, 12);
+			this.label31.TabIndex = 0;
+			this.label31.Text = "수량:";
+			this.groupBox1.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupBox1.Appearance.ForeColor = System.Drawing.Color.FromArgb(0, 67, 209);
+			this.groupBox1.Appearance.Options.UseFont = true;
+			this.groupBox1.Appearance.Options.UseForeColor = true;
+			this.groupBox1.AppearanceCaption.Font = new System.Drawing.Font("굴림", 9f);
+			this.groupBox1.AppearanceCaption.Options.UseFont = true;
+			this.groupBox1.Controls.Add(this.labelControl1);
+			this.groupBox1.Controls.Add(this.Combobox_masseage);
+			this.groupBox1.Controls.Add(this.label9);
+			this.groupBox1.Controls.Add(this.Combobox_basic_stock);
+			this.groupBox1.Controls.Add(this.label2);
+			this.groupBox1.Location = new System.Drawing.Point(18, 9);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new System.Drawing.Size(557, 85);
+			this.groupBox1.TabIndex = 0;
+			this.groupBox1.Text = "기본환경설정";
+			this.labelControl1.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.labelControl1.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.labelControl1.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+			this.labelControl1.Location = new System.Drawing.Point(70, 58);
+			this.labelControl1.Name = "labelControl1";
+			this.labelControl1.Size = new System.Drawing.Size(68, 12);
+			this.labelControl1.TabIndex = 9;
+			this.labelControl1.Text = "메세지 표시:";
+			this.Combobox_masseage.Location = new System.Drawing.Point(144, 49);
+			this.Combobox_masseage.Name = "Combobox_masseage";
+			this.Combobox_masseage.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_masseage.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_masseage.Properties.Appearance.Options.UseFont = true;
+			this.Combobox_masseage.Properties.Appearance.Options.UseForeColor = true;
+			this.Combobox_masseage.Properties.AppearanceDropDown.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_masseage.Properties.AppearanceDropDown.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_masseage.Properties.AppearanceDropDown.Options.UseFont = true;
+			this.Combobox_masseage.Properties.AppearanceDropDown.Options.UseForeColor = true;
+			this.Combobox_masseage.Properties.AppearanceFocused.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_masseage.Properties.AppearanceFocused.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_masseage.Properties.AppearanceFocused.Options.UseFont = true;
+			this.Combobox_masseage.Properties.AppearanceFocused.Options.UseForeColor = true;
+			this.Combobox_masseage.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
+				{
+					new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
+				});
+			this.Combobox_masseage.Properties.Items.AddRange(new object[]
+				{
+					"메세지 표시함",
+					"메세지 표시하지 않음"
+				});
+			this.Combobox_masseage.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+			this.Combobox_masseage.Size = new System.Drawing.Size(208, 18);
+			this.Combobox_masseage.TabIndex = 2;
+			this.Combobox_masseage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Combobox_masseage_KeyPress);
+			this.label9.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.label9.Appearance.ForeColor = System.Drawing.Color.Black;
+			this.label9.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+			this.label9.Location = new System.Drawing.Point(29, 44);
+			this.label9.Name = "label9";
+			this.label9.Size = new System.Drawing.Size(104, 12);
+			this.label9.TabIndex = 8;
+			this.label9.Text = "저장하지 않을 경우";
+			this.Combobox_basic_stock.Location = new System.Drawing.Point(144, 19);
+			this.Combobox_basic_stock.Name = "Combobox_basic_stock";
+			this.Combobox_basic_stock.Properties.Appearance.Font = new System.Drawing.Font("굴림", 9f);
+			this.Combobox_basic_stock.Properties.Appearance.ForeColor = System.Drawing.Color.FromArgb(27, 41, 62);
+			this.Combobox_basic_stock.Properties.Appearance.Options.UseFont = true;
+			this.InitializeComponentPart2();
+			this.InitializeComponentPart3();
+			this.InitializeComponentPart4();
+			this.InitializeComponentPart5();
+		}
+	}
 }
