@@ -1,832 +1,763 @@
-namespace selvalin
-{
-    partial class rptSalaryList
-    {
-        private void InitializeComponentPart2()
-        {
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.OTH_PAY", "{0:n0}")});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).Name = "xrTableCell64";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).Text = "xrTableCell64";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCell64.Weight = 0.43000000715349274D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforPirnt);
-            //
-            // xrTableCell99
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).BackColor = System.Drawing.Color.Transparent;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TOTAL1", "{0:n0}")});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).Name = "xrTableCell99";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).Text = "xrTableCell39";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCell99.Weight = 0.4800002377800855D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforPirnt);
+#region
 
-            //
-            // xrTable16
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).LocationFloat = new DevExpress.Utils.PointFloat(488F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).Name = "xrTable16";
-            this.xrTable16.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow19});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).SizeF = new System.Drawing.SizeF(183.9999F, 20F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable16)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.xrTable16_BeforePrint);
-            // 
-            // xrTableRow19
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow19)).BackColor = System.Drawing.Color.Transparent;
-            this.xrTableRow19.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.cellCostValue1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow19)).Name = "xrTableRow19";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow19)).StylePriority.UseBackColor = false;
-            this.xrTableRow19.Weight = 0.8D;
-            // 
-            // cellCostValue1
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
-            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.COST1", "{0:n0}")});
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).Name = "cellCostValue1";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellCostValue1.Weight = 6.840000379953931D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCostValue1)).WordWrap = false;
-            //
-            // TopMargin
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.TopMargin)).HeightF = 39F;
-            ((DevExpress.XtraReports.UI.XRControl)(this.TopMargin)).Name = "TopMargin";
-            ((DevExpress.XtraReports.UI.XRControl)(this.TopMargin)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.TopMargin)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            //
-            // BottomMargin
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.BottomMargin)).HeightF = 39F;
-            ((DevExpress.XtraReports.UI.XRControl)(this.BottomMargin)).Name = "BottomMargin";
-            ((DevExpress.XtraReports.UI.XRControl)(this.BottomMargin)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.BottomMargin)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-            //
-            // ReportHeader
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.ReportHeader)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrTable1,
-            this.xrTable11,
-            this.xrTable9,
-            this.xrTable13,
-            this.xrTable3,
-            this.xrTable4,
-            this.xrTable2,
-            this.xrTable7,
-            this.xrTable10,
-            this.xrTable12,
-            this.xrTable15});
-            ((DevExpress.XtraReports.UI.XRControl)(this.ReportHeader)).HeightF = 115F;
-            ((DevExpress.XtraReports.UI.XRControl)(this.ReportHeader)).Name = "ReportHeader";
-            //
-            // xrTable1
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable1)).Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable1)).LocationFloat = new DevExpress.Utils.PointFloat(848.79F, 60F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable1)).Name = "xrTable1";
-            this.xrTable1.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable1)).SizeF = new System.Drawing.SizeF(280.21F, 15F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable1)).StylePriority.UseFont = false;
-            // 
-            // xrTableRow1
-            // 
-            this.xrTableRow1.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCell7,
-            this.cellSalaryDate});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow1)).Name = "xrTableRow1";
-            this.xrTableRow1.Weight = 0.78461540955763602D;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 
-            // 
-            // xrTableCell7
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).Name = "xrTableCell7";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).Text = "급여일 : ";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.xrTableCell7.Weight = 0.67695067264573988D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell7)).WordWrap = false;
-            // 
-            // cellSalaryDate
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).Name = "cellSalaryDate";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).Padding = new DevExpress.XtraPrinting.PaddingInfo(50, 50, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).Text = "cellSalaryDate";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-            this.cellSalaryDate.Weight = 2.4845027599933441D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellSalaryDate)).WordWrap = false;
-            //
-            // xrTable11
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable11)).Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable11)).LocationFloat = new DevExpress.Utils.PointFloat(0F, 60F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable11)).Name = "xrTable11";
-            this.xrTable11.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow17});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable11)).SizeF = new System.Drawing.SizeF(250F, 15F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable11)).StylePriority.UseFont = false;
-            // 
-            // xrTableRow17
-            // 
-            this.xrTableRow17.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.cellCompanyNm});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow17)).Name = "xrTableRow17";
-            this.xrTableRow17.Weight = 0.78461540955763602D;
-            // 
-            // cellCompanyNm
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).Name = "cellCompanyNm";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).Padding = new DevExpress.XtraPrinting.PaddingInfo(50, 0, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).Text = "주식회사";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
-            this.cellCompanyNm.Weight = 2.8206278026905833D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCompanyNm)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cellCompanyNm_BeforePrint);
-            //
-            // xrTable9
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable9)).LocationFloat = new DevExpress.Utils.PointFloat(362.5F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable9)).Name = "xrTable9";
-            this.xrTable9.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow15});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable9)).SizeF = new System.Drawing.SizeF(405F, 35.125F);
-            this.xrTableRow15.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.cellTitle});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow15)).Name = "xrTableRow15";
-            this.xrTableRow15.Weight = 0.76D;
-
-            //
-            // cellTitle
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).Font = new System.Drawing.Font("굴림", 10F, System.Drawing.FontStyle.Bold);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).ForeColor = System.Drawing.Color.Black;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).Name = "cellTitle";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 5, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).StylePriority.UseForeColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).Text = "급여대장";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellTitle)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.cellTitle.Weight = 2.8210655284162387D;
-
-            //
-            // xrTable13
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable13)).LocationFloat = new DevExpress.Utils.PointFloat(974F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable13)).Name = "xrTable13";
-            this.xrTable13.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow21,
-            this.xrTableRow22});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable13)).SizeF = new System.Drawing.SizeF(155F, 60F);
-
-            // 
-            // xrTableRow21
-            // 
-            this.xrTableRow21.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCell43,
-            this.xrTableCell47,
-            this.xrTableCell44});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow21)).Name = "xrTableRow21";
-            this.xrTableRow21.Weight = 0.38333326021831643D;
-            // 
-            // xrTableCell43
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).Borders = DevExpress.XtraPrinting.BorderSide.All;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).Name = "xrTableCell43";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).Text = "결재";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell43)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell43.Weight = 0.7258064331546906D;
-            // 
-            // xrTableCell47
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).Name = "xrTableCell47";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).Text = "담당";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell47)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell47.Weight = 0.7258064331546907D;
-            // 
-            // xrTableCell44
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).Name = "xrTableCell44";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).Text = "대표이사";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell44)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell44.Weight = 0.7983871336906188D;
-            // 
-            // xrTableRow22
-            // 
-            this.xrTableRow22.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.idx_ApprovalAproActivePartner,
-            this.idx_ApprovalActiveExec,
-            this.idx_ApprovalOfficer});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow22)).Name = "xrTableRow22";
-            this.xrTableRow22.Weight = 0.9499998188019145D;
-            // 
-            // idx_ApprovalAproActivePartner
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(242)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).Name = "idx_ApprovalAproActivePartner";
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalAproActivePartner)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            this.idx_ApprovalAproActivePartner.Weight = 0.7258064331546906D;
-            // 
-            // idx_ApprovalActiveExec
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).Name = "idx_ApprovalActiveExec";
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 5, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalActiveExec)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            this.idx_ApprovalActiveExec.Weight = 0.7258064331546907D;
-            // 
-            // idx_ApprovalOfficer
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).Borders = DevExpress.XtraPrinting.BorderSide.Bottom | DevExpress.XtraPrinting.BorderSide.Right;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).Name = "idx_ApprovalOfficer";
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 5, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.idx_ApprovalOfficer)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
-            this.idx_ApprovalOfficer.Weight = 0.7983871336906188D;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
 
 
+#endregion
 
-            //
-            // xrTable3
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).LocationFloat = new DevExpress.Utils.PointFloat(0F, 75F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).Name = "xrTable3";
-            this.xrTable3.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow4});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).SizeF = new System.Drawing.SizeF(115F, 40F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable3)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow4)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow4)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            this.xrTableRow4.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell2,
-            this.xrTableCell5,
-            this.xrTableCell4,
-            this.xrTableCell1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow4)).Name = "xrTableRow4";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow4)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow4)).StylePriority.UseBorders = false;
-            this.xrTableRow4.Weight = 0.99999999999999989D;
+namespace selvalin {
+    public partial class rptSalaryList : XtraReport {
+        /// <summary>
+        /// Row numbers restart on each page; setup continues in Part2 to Part5.
+        /// </summary>
+        private void InitializeComponent() {
+            XRSummary xrSummary1 = new DevExpress.XtraReports.UI.XRSummary();
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.xrTable18 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow23 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell138 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell139 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell140 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell141 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell142 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell143 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell144 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell42 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell146 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell147 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable8 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow11 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell53 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell54 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell55 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell56 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell57 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell58 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell68 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell69 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell71 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell72 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell73 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell96 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell97 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell64 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell99 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable16 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow19 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellCostValue1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            this.xrTable1 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSalaryDate = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable11 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow17 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellCompanyNm = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable9 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow15 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellTitle = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable13 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow21 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell43 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell47 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell44 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow22 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.idx_ApprovalAproActivePartner = new DevExpress.XtraReports.UI.XRTableCell();
+            this.idx_ApprovalActiveExec = new DevExpress.XtraReports.UI.XRTableCell();
+            this.idx_ApprovalOfficer = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable3 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow4 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable4 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow6 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell15 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow7 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell16 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable5 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow8 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell17 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell18 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell19 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable2 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow2 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow3 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable6 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow5 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell10 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell11 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell12 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell13 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell14 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell63 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell20 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable7 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow9 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.colCostTop = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow10 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell22 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCost1 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowCost1 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellCost1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable10 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow12 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell26 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable12 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow13 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell27 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow14 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell28 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable14 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow16 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell29 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell30 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell31 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell32 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell33 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell35 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell46 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable15 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow18 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell37 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell38 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.ReportFooter = new DevExpress.XtraReports.UI.ReportFooterBand();
+            this.xrTableBigo = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow26 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell48 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellBigo = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable21 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow25 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell114 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell115 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell116 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell117 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell118 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell119 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell120 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell45 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell122 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell123 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable19 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow24 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell21 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell23 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell24 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell25 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell36 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell39 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell40 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell65 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell41 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable22 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow35 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell163 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCellTotal = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable17 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow20 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellCostSum1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableSum1 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow27 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell34 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell49 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell50 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell51 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell52 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell59 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell60 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableCell61 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRowSum1 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell103 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum1_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRowSum2 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell67 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum2_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRowSum3 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell100 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum3_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTable20 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRow28 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell62 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow30 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.cellSum1_total = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRow31 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell170 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableSum2 = new DevExpress.XtraReports.UI.XRTable();
+            this.xrTableRowSum4 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell98 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum4_9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRowSum5 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell126 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum5_9 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.xrTableRowSum6 = new DevExpress.XtraReports.UI.XRTableRow();
+            this.xrTableCell135 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_1 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_2 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_3 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_4 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_5 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_6 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_7 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_8 = new DevExpress.XtraReports.UI.XRTableCell();
+            this.cellSum6_9 = new DevExpress.XtraReports.UI.XRTableCell();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable18)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable16)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable11)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable13)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableCost1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable12)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable14)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable15)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableBigo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable21)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable19)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable22)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable17)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableSum1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTable20)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.xrTableSum2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
-            // xrTableCell2
+            // Detail
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).Borders = DevExpress.XtraPrinting.BorderSide.All;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).Name = "xrTableCell2";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).Text = "순 번";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell2.Weight = 0.041259387297058095D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell2)).WordWrap = false;
+            this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.xrTable18,
+            this.xrTable8,
+            this.xrTable16});
+            this.Detail.HeightF = 20F;
+            this.Detail.Name = "Detail";
+            this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
+            this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
             // 
-            // xrTableCell5
+            // xrTable18
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).Name = "xrTableCell5";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).Text = "사원번호";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell5.Weight = 0.0722039295034685D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell5)).WordWrap = false;
+            this.xrTable18.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.xrTable18.LocationFloat = new DevExpress.Utils.PointFloat(671.9999F, 0F);
+            this.xrTable18.Name = "xrTable18";
+            this.xrTable18.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow23});
+            this.xrTable18.SizeF = new System.Drawing.SizeF(457.0001F, 20F);
+            this.xrTable18.StylePriority.UseBorders = false;
             // 
-            // xrTableCell4
+            // xrTableRow23
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).Name = "xrTableCell4";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).Text = "성 명";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell4.Weight = 0.07220392556866674D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell4)).WordWrap = false;
+            this.xrTableRow23.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableRow23.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell138,
+            this.xrTableCell139,
+            this.xrTableCell140,
+            this.xrTableCell141,
+            this.xrTableCell142,
+            this.xrTableCell143,
+            this.xrTableCell144,
+            this.xrTableCell42,
+            this.xrTableCell146,
+            this.xrTableCell147});
+            this.xrTableRow23.Name = "xrTableRow23";
+            this.xrTableRow23.StylePriority.UseBackColor = false;
+            this.xrTableRow23.Weight = 0.8D;
             // 
-            // xrTableCell1
+            // xrTableCell138
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).Name = "xrTableCell1";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).Text = "직책";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell1.Weight = 0.051574232652612523D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell1)).WordWrap = false;
-            //
-            // xrTable4
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable4)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable4)).LocationFloat = new DevExpress.Utils.PointFloat(115F, 75F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable4)).Name = "xrTable4";
-            this.xrTable4.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow6,
-            this.xrTableRow7});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable4)).SizeF = new System.Drawing.SizeF(60F, 40F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable4)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow6)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            this.xrTableRow6.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell15});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow6)).Name = "xrTableRow6";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow6)).StylePriority.UseBorders = false;
-            this.xrTableRow6.Weight = 0.5000001907349361D;
+            this.xrTableCell138.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell138.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TOTAL_PAY", "{0:n0}")});
+            this.xrTableCell138.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell138.Name = "xrTableCell138";
+            this.xrTableCell138.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell138.StylePriority.UseBorders = false;
+            this.xrTableCell138.StylePriority.UseFont = false;
+            this.xrTableCell138.StylePriority.UsePadding = false;
+            this.xrTableCell138.StylePriority.UseTextAlignment = false;
+            this.xrTableCell138.Text = "xrTableCell59";
+            this.xrTableCell138.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell138.Weight = 0.4999999641162044D;
+            this.xrTableCell138.WordWrap = false;
+            this.xrTableCell138.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell15
+            // xrTableCell139
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).Name = "xrTableCell15";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).Text = "근무내역";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell15)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell15.Weight = 1.9D;
+            this.xrTableCell139.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell139.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_INCOME", "{0:n0}")});
+            this.xrTableCell139.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell139.Name = "xrTableCell139";
+            this.xrTableCell139.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell139.StylePriority.UseBorders = false;
+            this.xrTableCell139.StylePriority.UseFont = false;
+            this.xrTableCell139.StylePriority.UsePadding = false;
+            this.xrTableCell139.StylePriority.UseTextAlignment = false;
+            this.xrTableCell139.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell139.Weight = 0.4499999478365441D;
+            this.xrTableCell139.WordWrap = false;
+            this.xrTableCell139.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableRow7
+            // xrTableCell140
             // 
-            this.xrTableRow7.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell16});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow7)).Name = "xrTableRow7";
-            this.xrTableRow7.Weight = 0.5000001907349361D;
+            this.xrTableCell140.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell140.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_LOCAL", "{0:n0}")});
+            this.xrTableCell140.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell140.Name = "xrTableCell140";
+            this.xrTableCell140.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell140.StylePriority.UseBorders = false;
+            this.xrTableCell140.StylePriority.UseFont = false;
+            this.xrTableCell140.StylePriority.UsePadding = false;
+            this.xrTableCell140.StylePriority.UseTextAlignment = false;
+            this.xrTableCell140.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell140.Weight = 0.4299999497309244D;
+            this.xrTableCell140.WordWrap = false;
+            this.xrTableCell140.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell16
+            // xrTableCell141
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrTable5});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).Name = "xrTableCell16";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell16)).Text = "xrTableCell16";
-            this.xrTableCell16.Weight = 1.9D;
+            this.xrTableCell141.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell141.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_HEALTH", "{0:n0}")});
+            this.xrTableCell141.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell141.Name = "xrTableCell141";
+            this.xrTableCell141.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell141.StylePriority.UseBorders = false;
+            this.xrTableCell141.StylePriority.UseFont = false;
+            this.xrTableCell141.StylePriority.UsePadding = false;
+            this.xrTableCell141.StylePriority.UseTextAlignment = false;
+            this.xrTableCell141.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell141.Weight = 0.449999947836544D;
+            this.xrTableCell141.WordWrap = false;
+            this.xrTableCell141.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTable5
+            // xrTableCell142
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable5)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable5)).LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable5)).Name = "xrTable5";
-            this.xrTable5.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow8});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable5)).SizeF = new System.Drawing.SizeF(60F, 20F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable5)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow8)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            this.xrTableRow8.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell17,
-            this.xrTableCell18,
-            this.xrTableCell3,
-            this.xrTableCell19});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow8)).Name = "xrTableRow8";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow8)).StylePriority.UseBackColor = false;
-            this.xrTableRow8.Weight = 0.8D;
+            this.xrTableCell142.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell142.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_LONG_TERM", "{0:n0}")});
+            this.xrTableCell142.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell142.Name = "xrTableCell142";
+            this.xrTableCell142.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell142.StylePriority.UseBorders = false;
+            this.xrTableCell142.StylePriority.UseFont = false;
+            this.xrTableCell142.StylePriority.UsePadding = false;
+            this.xrTableCell142.StylePriority.UseTextAlignment = false;
+            this.xrTableCell142.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell142.Weight = 0.4299999688044088D;
+            this.xrTableCell142.WordWrap = false;
+            this.xrTableCell142.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell17
+            // xrTableCell143
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).Name = "xrTableCell17";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).Text = "근무";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell17.Weight = 0.1499999999999999D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell17)).WordWrap = false;
+            this.xrTableCell143.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell143.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_PENSION", "{0:n0}")});
+            this.xrTableCell143.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell143.Name = "xrTableCell143";
+            this.xrTableCell143.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell143.StylePriority.UseBorders = false;
+            this.xrTableCell143.StylePriority.UseFont = false;
+            this.xrTableCell143.StylePriority.UsePadding = false;
+            this.xrTableCell143.StylePriority.UseTextAlignment = false;
+            this.xrTableCell143.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell143.Weight = 0.4499999669100286D;
+            this.xrTableCell143.WordWrap = false;
+            this.xrTableCell143.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell18
+            // xrTableCell144
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).Name = "xrTableCell18";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).Text = "연장";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell18.Weight = 0.14999999999999994D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell18)).WordWrap = false;
+            this.xrTableCell144.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell144.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_EMPLOY", "{0:n0}")});
+            this.xrTableCell144.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell144.Name = "xrTableCell144";
+            this.xrTableCell144.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell144.StylePriority.UseBorders = false;
+            this.xrTableCell144.StylePriority.UseFont = false;
+            this.xrTableCell144.StylePriority.UsePadding = false;
+            this.xrTableCell144.StylePriority.UseTextAlignment = false;
+            this.xrTableCell144.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell144.Weight = 0.4299999688044087D;
+            this.xrTableCell144.WordWrap = false;
+            this.xrTableCell144.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell3
+            // xrTableCell42
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).Name = "xrTableCell3";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).Text = "야간";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell3.Weight = 0.15000000000000005D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell3)).WordWrap = false;
+            this.xrTableCell42.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell42.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TAX_OTH", "{0:n0}")});
+            this.xrTableCell42.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell42.Name = "xrTableCell42";
+            this.xrTableCell42.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell42.StylePriority.UseBorders = false;
+            this.xrTableCell42.StylePriority.UseFont = false;
+            this.xrTableCell42.StylePriority.UsePadding = false;
+            this.xrTableCell42.StylePriority.UseTextAlignment = false;
+            this.xrTableCell42.Text = "xrTableCell42";
+            this.xrTableCell42.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell42.Weight = 0.42999994152458737D;
+            this.xrTableCell42.WordWrap = false;
+            this.xrTableCell42.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell19
+            // xrTableCell146
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).BackColor = System.Drawing.Color.Yellow;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).Name = "xrTableCell19";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).Text = "휴일";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell19.Weight = 0.15000000000000024D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell19)).WordWrap = false;
+            this.xrTableCell146.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell146.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TOTAL2", "{0:n0}")});
+            this.xrTableCell146.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell146.Name = "xrTableCell146";
+            this.xrTableCell146.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell146.StylePriority.UseBorders = false;
+            this.xrTableCell146.StylePriority.UseFont = false;
+            this.xrTableCell146.StylePriority.UsePadding = false;
+            this.xrTableCell146.StylePriority.UseTextAlignment = false;
+            this.xrTableCell146.Text = "xrTableCell66";
+            this.xrTableCell146.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell146.Weight = 0.49999996541815206D;
+            this.xrTableCell146.WordWrap = false;
+            this.xrTableCell146.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTable2
+            // xrTableCell147
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable2)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable2)).LocationFloat = new DevExpress.Utils.PointFloat(175F, 75F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable2)).Name = "xrTable2";
-            this.xrTable2.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow2,
-            this.xrTableRow3});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable2)).SizeF = new System.Drawing.SizeF(313F, 40F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable2)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow2)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            this.xrTableRow2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell8});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow2)).Name = "xrTableRow2";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow2)).StylePriority.UseBorders = false;
-            this.xrTableRow2.Weight = 0.5000001907349361D;
+            this.xrTableCell147.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell147.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.TOTAL3", "{0:n0}")});
+            this.xrTableCell147.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell147.Name = "xrTableCell147";
+            this.xrTableCell147.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell147.StylePriority.UseBorders = false;
+            this.xrTableCell147.StylePriority.UseFont = false;
+            this.xrTableCell147.StylePriority.UsePadding = false;
+            this.xrTableCell147.StylePriority.UseTextAlignment = false;
+            this.xrTableCell147.Text = "xrTableCell41";
+            this.xrTableCell147.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell147.Weight = 0.5000008616796082D;
+            this.xrTableCell147.WordWrap = false;
+            this.xrTableCell147.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell8
+            // xrTable8
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).Name = "xrTableCell8";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).Text = "지급내역 (과세)";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell8)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell8.Weight = 7.2675000000000001D;
+            this.xrTable8.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.xrTable8.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.xrTable8.Name = "xrTable8";
+            this.xrTable8.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+            this.xrTableRow11});
+            this.xrTable8.SizeF = new System.Drawing.SizeF(488F, 20F);
+            this.xrTable8.StylePriority.UseBorders = false;
             // 
-            // xrTableRow3
+            // xrTableRow11
             // 
-            this.xrTableRow3.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell9});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow3)).Name = "xrTableRow3";
-            this.xrTableRow3.Weight = 0.5000001907349361D;
+            this.xrTableRow11.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableRow11.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
+            this.xrTableCell53,
+            this.xrTableCell54,
+            this.xrTableCell55,
+            this.xrTableCell56,
+            this.xrTableCell57,
+            this.xrTableCell58,
+            this.xrTableCell68,
+            this.xrTableCell69,
+            this.xrTableCell71,
+            this.xrTableCell72,
+            this.xrTableCell73,
+            this.xrTableCell96,
+            this.xrTableCell97,
+            this.xrTableCell64,
+            this.xrTableCell99});
+            this.xrTableRow11.Name = "xrTableRow11";
+            this.xrTableRow11.StylePriority.UseBackColor = false;
+            this.xrTableRow11.Weight = 0.8D;
             // 
-            // xrTableCell9
+            // xrTableCell53
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrTable6});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).Name = "xrTableCell9";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell9)).Text = "xrTableCell16";
-            this.xrTableCell9.Weight = 7.2675000000000001D;
+            this.xrTableCell53.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell53.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.UCODE")});
+            this.xrTableCell53.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell53.Name = "xrTableCell53";
+            this.xrTableCell53.StylePriority.UseBorders = false;
+            this.xrTableCell53.StylePriority.UseFont = false;
+            this.xrTableCell53.StylePriority.UseTextAlignment = false;
+            xrSummary1.FormatString = "{0:#}";
+            xrSummary1.Func = DevExpress.XtraReports.UI.SummaryFunc.RecordNumber;
+            xrSummary1.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+            this.xrTableCell53.Summary = xrSummary1;
+            this.xrTableCell53.Text = "xrTableCell50";
+            this.xrTableCell53.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell53.Weight = 0.19999998873695896D;
+            this.xrTableCell53.WordWrap = false;
             // 
-            // xrTable6
+            // xrTableCell54
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable6)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable6)).LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable6)).Name = "xrTable6";
-            this.xrTable6.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow5});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable6)).SizeF = new System.Drawing.SizeF(313F, 20F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable6)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow5)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            this.xrTableRow5.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell10,
-            this.xrTableCell11,
-            this.xrTableCell12,
-            this.xrTableCell13,
-            this.xrTableCell14,
-            this.xrTableCell63,
-            this.xrTableCell20});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow5)).Name = "xrTableRow5";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow5)).StylePriority.UseBackColor = false;
-            this.xrTableRow5.Weight = 0.8D;
+            this.xrTableCell54.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell54.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.UCODE")});
+            this.xrTableCell54.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell54.Name = "xrTableCell54";
+            this.xrTableCell54.StylePriority.UseBorders = false;
+            this.xrTableCell54.StylePriority.UseFont = false;
+            this.xrTableCell54.StylePriority.UseTextAlignment = false;
+            this.xrTableCell54.Text = "xrTableCell46";
+            this.xrTableCell54.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell54.Weight = 0.3499999836843798D;
+            this.xrTableCell54.WordWrap = false;
             // 
-            // xrTableCell10
+            // xrTableCell55
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).Name = "xrTableCell10";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).Text = "기본급";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell10.Weight = 0.4999999999999998D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell10)).WordWrap = false;
+            this.xrTableCell55.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell55.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.UNAME")});
+            this.xrTableCell55.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell55.Name = "xrTableCell55";
+            this.xrTableCell55.StylePriority.UseBorders = false;
+            this.xrTableCell55.StylePriority.UseFont = false;
+            this.xrTableCell55.StylePriority.UseTextAlignment = false;
+            this.xrTableCell55.Text = "xrTableCell42";
+            this.xrTableCell55.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell55.Weight = 0.34999997915811093D;
+            this.xrTableCell55.WordWrap = false;
             // 
-            // xrTableCell11
+            // xrTableCell56
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).Name = "xrTableCell11";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).Text = "직책수당";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell11.Weight = 0.4299999999999999D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell11)).WordWrap = false;
+            this.xrTableCell56.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell56.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.USTATUS")});
+            this.xrTableCell56.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell56.Name = "xrTableCell56";
+            this.xrTableCell56.StylePriority.UseBorders = false;
+            this.xrTableCell56.StylePriority.UseFont = false;
+            this.xrTableCell56.StylePriority.UseTextAlignment = false;
+            this.xrTableCell56.Text = "xrTableCell49";
+            this.xrTableCell56.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell56.Weight = 0.2499999870527659D;
+            this.xrTableCell56.WordWrap = false;
             // 
-            // xrTableCell12
+            // xrTableCell57
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).Name = "xrTableCell12";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).Text = "연장";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell12.Weight = 0.42999999999999994D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell12)).WordWrap = false;
+            this.xrTableCell57.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell57.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.WORK_DAY")});
+            this.xrTableCell57.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell57.Name = "xrTableCell57";
+            this.xrTableCell57.StylePriority.UseBorders = false;
+            this.xrTableCell57.StylePriority.UseFont = false;
+            this.xrTableCell57.StylePriority.UseTextAlignment = false;
+            this.xrTableCell57.Text = "xrTableCell45";
+            this.xrTableCell57.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell57.Weight = 0.149999990421152D;
+            this.xrTableCell57.WordWrap = false;
+            this.xrTableCell57.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell13
+            // xrTableCell58
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).Name = "xrTableCell13";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).Text = "야간";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell13.Weight = 0.43000000000000027D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell13)).WordWrap = false;
+            this.xrTableCell58.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell58.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.WORK_EXTENDED")});
+            this.xrTableCell58.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell58.Name = "xrTableCell58";
+            this.xrTableCell58.StylePriority.UseBorders = false;
+            this.xrTableCell58.StylePriority.UseFont = false;
+            this.xrTableCell58.StylePriority.UseTextAlignment = false;
+            this.xrTableCell58.Text = "xrTableCell48";
+            this.xrTableCell58.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell58.Weight = 0.149999990421152D;
+            this.xrTableCell58.WordWrap = false;
+            this.xrTableCell58.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell14
+            // xrTableCell68
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).Font = new System.Drawing.Font("굴림", 5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).Name = "xrTableCell14";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).Text = "휴일";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell14.Weight = 0.43000000000000027D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell14)).WordWrap = false;
+            this.xrTableCell68.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell68.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.WORK_NIGHT")});
+            this.xrTableCell68.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell68.Name = "xrTableCell68";
+            this.xrTableCell68.StylePriority.UseBorders = false;
+            this.xrTableCell68.StylePriority.UseFont = false;
+            this.xrTableCell68.StylePriority.UseTextAlignment = false;
+            this.xrTableCell68.Text = "xrTableCell51";
+            this.xrTableCell68.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell68.Weight = 0.14999999268428638D;
+            this.xrTableCell68.WordWrap = false;
+            this.xrTableCell68.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell63
+            // xrTableCell69
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).Name = "xrTableCell63";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).Text = "기타";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell63.Weight = 0.43000000000000005D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell63)).WordWrap = false;
+            this.xrTableCell69.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell69.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.WORK_HOLIDAY")});
+            this.xrTableCell69.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell69.Name = "xrTableCell69";
+            this.xrTableCell69.StylePriority.UseBorders = false;
+            this.xrTableCell69.StylePriority.UseFont = false;
+            this.xrTableCell69.StylePriority.UseTextAlignment = false;
+            this.xrTableCell69.Text = "xrTableCell40";
+            this.xrTableCell69.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            this.xrTableCell69.Weight = 0.14999999268428643D;
+            this.xrTableCell69.WordWrap = false;
+            this.xrTableCell69.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell20
+            // xrTableCell71
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).Name = "xrTableCell20";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).Text = "과세총액";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell20.Weight = 0.48000000000000009D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell20)).WordWrap = false;
-            //
-            // xrTable7
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable7)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable7)).LocationFloat = new DevExpress.Utils.PointFloat(487.9999F, 75F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable7)).Name = "xrTable7";
-            this.xrTable7.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow9,
-            this.xrTableRow10});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable7)).SizeF = new System.Drawing.SizeF(184F, 40F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable7)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow9)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            this.xrTableRow9.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.colCostTop});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow9)).Name = "xrTableRow9";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow9)).StylePriority.UseBorders = false;
-            this.xrTableRow9.Weight = 0.5000001907349361D;
+            this.xrTableCell71.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableCell71.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell71.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.BASE_PAY", "{0:n0}")});
+            this.xrTableCell71.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell71.Name = "xrTableCell71";
+            this.xrTableCell71.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell71.StylePriority.UseBackColor = false;
+            this.xrTableCell71.StylePriority.UseBorders = false;
+            this.xrTableCell71.StylePriority.UseFont = false;
+            this.xrTableCell71.StylePriority.UsePadding = false;
+            this.xrTableCell71.StylePriority.UseTextAlignment = false;
+            this.xrTableCell71.Text = "xrTableCell21";
+            this.xrTableCell71.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell71.Weight = 0.5000000198129222D;
+            this.xrTableCell71.WordWrap = false;
+            this.xrTableCell71.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // colCostTop
+            // xrTableCell72
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right;
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).Name = "colCostTop";
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).Text = "지급내역 (비과세)";
-            ((DevExpress.XtraReports.UI.XRControl)(this.colCostTop)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.colCostTop.Weight = 4.9526666666666666D;
+            this.xrTableCell72.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableCell72.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell72.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.POSITION_PAY", "{0:n0}")});
+            this.xrTableCell72.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell72.Name = "xrTableCell72";
+            this.xrTableCell72.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell72.StylePriority.UseBackColor = false;
+            this.xrTableCell72.StylePriority.UseBorders = false;
+            this.xrTableCell72.StylePriority.UseFont = false;
+            this.xrTableCell72.StylePriority.UsePadding = false;
+            this.xrTableCell72.StylePriority.UseTextAlignment = false;
+            this.xrTableCell72.Text = "xrTableCell23";
+            this.xrTableCell72.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell72.Weight = 0.4300000027915981D;
+            this.xrTableCell72.WordWrap = false;
+            this.xrTableCell72.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableRow10
+            // xrTableCell73
             // 
-            this.xrTableRow10.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.xrTableCell22});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow10)).Name = "xrTableRow10";
-            this.xrTableRow10.Weight = 0.5000001907349361D;
+            this.xrTableCell73.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableCell73.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell73.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.EXTENDED_PAY", "{0:n0}")});
+            this.xrTableCell73.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell73.Name = "xrTableCell73";
+            this.xrTableCell73.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell73.StylePriority.UseBackColor = false;
+            this.xrTableCell73.StylePriority.UseBorders = false;
+            this.xrTableCell73.StylePriority.UseFont = false;
+            this.xrTableCell73.StylePriority.UsePadding = false;
+            this.xrTableCell73.StylePriority.UseTextAlignment = false;
+            this.xrTableCell73.Text = "xrTableCell24";
+            this.xrTableCell73.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell73.Weight = 0.42999999930210053D;
+            this.xrTableCell73.WordWrap = false;
+            this.xrTableCell73.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCell22
+            // xrTableCell96
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrTableCost1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).Name = "xrTableCell22";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell22)).Text = "xrTableCell16";
-            this.xrTableCell22.Weight = 4.9526666666666666D;
+            this.xrTableCell96.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableCell96.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell96.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.NIGHT_PAY", "{0:n0}")});
+            this.xrTableCell96.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell96.Name = "xrTableCell96";
+            this.xrTableCell96.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell96.StylePriority.UseBackColor = false;
+            this.xrTableCell96.StylePriority.UseBorders = false;
+            this.xrTableCell96.StylePriority.UseFont = false;
+            this.xrTableCell96.StylePriority.UsePadding = false;
+            this.xrTableCell96.StylePriority.UseTextAlignment = false;
+            this.xrTableCell96.Text = "xrTableCell25";
+            this.xrTableCell96.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell96.Weight = 0.42999999930210053D;
+            this.xrTableCell96.WordWrap = false;
+            this.xrTableCell96.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableCost1
+            // xrTableCell97
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).Borders = DevExpress.XtraPrinting.BorderSide.None;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).Name = "xrTableCost1";
-            this.xrTableCost1.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRowCost1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).SizeF = new System.Drawing.SizeF(184F, 20F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCost1)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.xrTableCost1_BeforePrint);
+            this.xrTableCell97.BackColor = System.Drawing.Color.Transparent;
+            this.xrTableCell97.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.xrTableCell97.DataBindings.AddRange(new DevExpress.XtraReports.UI.XRBinding[] {
+            new DevExpress.XtraReports.UI.XRBinding("Text", null, "salary_personal.HOLIDAY_PAY", "{0:n0}")});
+            this.xrTableCell97.Font = new System.Drawing.Font("굴림", 5.5F);
+            this.xrTableCell97.Name = "xrTableCell97";
+            this.xrTableCell97.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 2, 0, 0, 100F);
+            this.xrTableCell97.StylePriority.UseBackColor = false;
+            this.xrTableCell97.StylePriority.UseBorders = false;
+            this.xrTableCell97.StylePriority.UseFont = false;
+            this.xrTableCell97.StylePriority.UsePadding = false;
+            this.xrTableCell97.StylePriority.UseTextAlignment = false;
+            this.xrTableCell97.Text = "xrTableCell36";
+            this.xrTableCell97.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            this.xrTableCell97.Weight = 0.42999999930210075D;
+            this.xrTableCell97.WordWrap = false;
+            this.xrTableCell97.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
             // 
-            // xrTableRowCost1
+            // xrTableCell64
             // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRowCost1)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            this.xrTableRowCost1.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[]{
-            this.cellCost1});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRowCost1)).Name = "xrTableRowCost1";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRowCost1)).StylePriority.UseBackColor = false;
-            this.xrTableRowCost1.Weight = 0.8D;
-            // 
-            // cellCost1
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).Font = new System.Drawing.Font("굴림", 5.5F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).Name = "cellCost1";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).StylePriority.UseTextAlignment = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).Text = "비과세1";
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.cellCost1.Weight = 1.8400000000000003D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.cellCost1)).WordWrap = false;
-            //
-            // xrTable10
-            //
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).Borders = DevExpress.XtraPrinting.BorderSide.All;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).LocationFloat = new DevExpress.Utils.PointFloat(671.9999F, 75F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).Name = "xrTable10";
-            this.xrTable10.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
-            this.xrTableRow12});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).SizeF = new System.Drawing.SizeF(50F, 40F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTable10)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow12)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            this.xrTableRow12.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {
-            this.xrTableCell26});
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow12)).Name = "xrTableRow12";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableRow12)).StylePriority.UseBackColor = false;
-            this.xrTableRow12.Weight = 0.99999999999999989D;
-            // 
-            // xrTableCell26
-            // 
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(204)))), ((int)(((byte)(204)))), ((int)(((byte)(255)))));
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).Borders = DevExpress.XtraPrinting.BorderSide.Top | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).Font = new System.Drawing.Font("굴림", 6F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).Name = "xrTableCell26";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100F);
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).StylePriority.UseBackColor = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).StylePriority.UseBorders = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).StylePriority.UseFont = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).StylePriority.UsePadding = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).StylePriority.UseTextAlignment = false;
-            this.xrTableCell26.Text = "지급총액";
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
-            this.xrTableCell26.Weight = 0.12033987863424936D;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell26)).WordWrap = false;
+            this.xrTableCell64.Borders = DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
         }
     }
 }
