@@ -136,7 +136,7 @@ namespace selvalin
                 for (int i = 0; i < dtf.Rows.Count; i++)
                 {
                     // The helper's result is read as [0] = ngive and [1] = nright.
-                    temp = nrihgt_ngive(dtf.Rows[i]["o_num"].ToString(), end_date);
+                    temp = nright_ngive(dtf.Rows[i]["o_num"].ToString(), end_date);
                     dtf.Rows[i]["ngive"] = temp[0];
                     dtf.Rows[i]["nright"] = temp[1];
                 }

@@ -327,11 +327,11 @@ namespace selvalin
                 // Both helpers clear the parameters, so they must run after the two lookups above.
                 if (chk)
                 {
-                    temp = nrihgt_ngive2(o_num,index);  
+                    temp = nright_ngive2(o_num,index);  
                 }
                 else
                 {
-                    temp = nrihgt_ngive(o_num,"");
+                    temp = nright_ngive(o_num,"");
                 }
                 
                 // ret[4] takes the atype 2/92 side and ret[5] the atype 1/91 side, the reverse of
@@ -491,7 +491,7 @@ namespace selvalin
             return dt;
         }
 
-        public string[] nrihgt_ngive(string o_num,string date)
+        public string[] nright_ngive(string o_num,string date)
         {
             // [0] is the BuySell atype 1/91 nright_price less Supply atype 4, and [1] is atype
             // 2/92 less Supply atype 3. An empty o_num covers all offices, and an empty date
@@ -512,7 +512,7 @@ namespace selvalin
             }
             else
             {
-                // Inclusive of the date, unlike nrihgt_ngive1, which counts only rows before it.
+                // Inclusive of the date, unlike nright_ngive1, which counts only rows before it.
                 str = " and adate<=@date ";
             }
             if (o_num != "")
@@ -550,9 +550,9 @@ namespace selvalin
             return ret;
         }
         //거래처 잔고금액
-        public string[] nrihgt_ngive2(string o_num,long index)
+        public string[] nright_ngive2(string o_num,long index)
         {
-            // Same layout as nrihgt_ngive ([0] the atype 1/91 side, [1] the atype 2/92 side), but
+            // Same layout as nright_ngive ([0] the atype 1/91 side, [1] the atype 2/92 side), but
             // always for one office and without a date limit.
             string[] ret = new string[2];
             long total1 = 0,total2=0;
@@ -590,7 +590,7 @@ namespace selvalin
             return ret;
         }
         //거래처 잔고금액
-        public string[] nrihgt_ngive1(string o_num,string date)
+        public string[] nright_ngive1(string o_num,string date)
         {
             // The office's otype picks the side. 1 or 3 computes the purchase side, 2, 3 or 4 the
             // sales side, and any other otype yields 0. With a date, only rows strictly before it

@@ -249,11 +249,11 @@ namespace selvalin
         //////// 업체 선택시 업체 부가 정보
         public string[] Db_search_inputother_office(string str)
         {
-            // Slots are 0 phone, 1 last BuySell date, 2 credit limit, 3 and 4 from nrihgt_ngive,
+            // Slots are 0 phone, 1 last BuySell date, 2 credit limit, 3 and 4 from nright_ngive,
             // and 5 commission. Starting each slot at "" means unfilled slots come back empty
             // rather than null.
             string[] max_sale_date = new string[] { "", "", "", "", "", ""}; // 반환 문자
-            string[] nrihgt_ngive_value = new string[3];
+            string[] nright_ngive_value = new string[3];
             try
             {
                 Odbccomm.Parameters.Clear();
@@ -294,9 +294,9 @@ namespace selvalin
                     }
                 }
                 Odbcreader.Close();
-                nrihgt_ngive_value=nrihgt_ngive(str,"");
-                max_sale_date[3] = com_clong(nrihgt_ngive_value[0],true);
-                max_sale_date[4] = com_clong(nrihgt_ngive_value[1],true);
+                nright_ngive_value=nright_ngive(str,"");
+                max_sale_date[3] = com_clong(nright_ngive_value[0],true);
+                max_sale_date[4] = com_clong(nright_ngive_value[1],true);
             }
             catch (Exception ex)
             {

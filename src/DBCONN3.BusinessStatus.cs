@@ -294,7 +294,7 @@ namespace selvalin
         }
 
         /// <summary>
-        /// Returns six amounts as strings: cash, bank, the two values from nrihgt_ngive for all
+        /// Returns six amounts as strings: cash, bank, the two values from nright_ngive for all
         /// offices, then investment and borrowing from bond_debt. Every slot starts at "0", so
         /// slots after a failing step stay "0".
         /// </summary>
@@ -313,8 +313,8 @@ namespace selvalin
                 
                 result[0] = cash_remain(date).ToString();
                 result[1] = bank_remain(date).ToString();
-                dt = nrihgt_ngive("", date);
-                // nrihgt_ngive returns the payable side first and the receivable side second, so
+                dt = nright_ngive("", date);
+                // nright_ngive returns the payable side first and the receivable side second, so
                 // result[2] is ngive and result[3] is nright.
                 result[2] = dt[0];
                 result[3] = dt[1];
@@ -477,7 +477,7 @@ namespace selvalin
         }
 
         //거래처의 받을돈/줄돈
-        public string[] nrihgt_ngive(string o_num, string date)
+        public string[] nright_ngive(string o_num, string date)
         {
             string[] result = new string[2];
             long nright = 0;

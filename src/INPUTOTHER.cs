@@ -454,7 +454,7 @@ namespace selvalin
         {
             if (atype == 5 || office_num == "0" || office_num == "")
                 return 0;
-            string[] both = Dbconn.nrihgt_ngive(office_num, "");
+            string[] both = Dbconn.nright_ngive(office_num, "");
             return Dbconn.ConvertInt64(atype == 3 ? both[1] : both[0]);
         }
 

@@ -105,7 +105,7 @@ namespace selvalin.Tests
 
             Assert.Equal("70000", Db("select cast(nright_price as signed) from BuySell where atype=92 and keyindex=-1 and o_num=" + office));
             Assert.Equal("20000", Db("select cast(nright_price as signed) from BuySell where atype=91 and keyindex=-1 and o_num=" + office));
-            Assert.Equal(new[] { "20000", "70000" }, main.Dbconn.nrihgt_ngive(office.ToString(), ""));
+            Assert.Equal(new[] { "20000", "70000" }, main.Dbconn.nright_ngive(office.ToString(), ""));
         }
 
         [Fact]

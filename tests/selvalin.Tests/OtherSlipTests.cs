@@ -81,8 +81,8 @@ namespace selvalin.Tests
             });
         }
 
-        static long Receivable(MAIN main, string o_num) { return main.Dbconn.ConvertInt64(main.Dbconn.nrihgt_ngive(o_num, "")[1]); }
-        static long Payable(MAIN main, string o_num) { return main.Dbconn.ConvertInt64(main.Dbconn.nrihgt_ngive(o_num, "")[0]); }
+        static long Receivable(MAIN main, string o_num) { return main.Dbconn.ConvertInt64(main.Dbconn.nright_ngive(o_num, "")[1]); }
+        static long Payable(MAIN main, string o_num) { return main.Dbconn.ConvertInt64(main.Dbconn.nright_ngive(o_num, "")[0]); }
 
         [Fact]
         public void ReceiptByCashIsSavedAndLowersTheCustomersBalance()
