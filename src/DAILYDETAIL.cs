@@ -587,7 +587,7 @@ namespace selvalin
          /// A true result from Dbconn.can_open means access is denied: a message is shown and false
          /// is returned. If the check throws, the error is logged and true is returned.
          /// </summary>
-         public bool can_oepn()
+         public bool can_open()
          {//메뉴오픈전에 사용가능 유무 권한체크
              try
              {

@@ -602,7 +602,7 @@ namespace selvalin
         #endregion
 
         #region 권한체크
-        public Boolean can_oepn()
+        public Boolean can_open()
         {
             try
             {

@@ -195,7 +195,7 @@ namespace selvalin
                     break;
                 case "일계표(상세포함)":
                     DAILYDETAIL_NEW detail = new DAILYDETAIL_NEW(name, this, id, Dbconn);
-                    if (detail.can_oepn()) show_child(detail, name); else detail.Dispose();
+                    if (detail.can_open()) show_child(detail, name); else detail.Dispose();
                     break;
                 case "급여대장":
                     frmSalary salary = new frmSalary(name, this);
@@ -245,7 +245,7 @@ namespace selvalin
                     break;
                 case "재고조정":
                     MOVECHANGELIST change = new MOVECHANGELIST(this, id, Dbconn);
-                    if (change.can_oepn()) show_child(change, name);
+                    if (change.can_open()) show_child(change, name);
                     break;
                 case "원가재계산":
                     RECALCU recalcu = new RECALCU(name, this, id, Dbconn);

@@ -416,7 +416,7 @@ namespace selvalin
         #endregion
 
         #region can open
-        public bool can_oepn()
+        public bool can_open()
         {
             try
             {
