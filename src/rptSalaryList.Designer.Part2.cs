@@ -17,7 +17,7 @@ namespace selvalin
             ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell64.Weight = 0.43000000715349274D;
             ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforPirnt);
+            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell64)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforePrint);
             //
             // xrTableCell99
             //
@@ -37,7 +37,7 @@ namespace selvalin
             ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell99.Weight = 0.4800002377800855D;
             ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).WordWrap = false;
-            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforPirnt);
+            ((DevExpress.XtraReports.UI.XRControl)(this.xrTableCell99)).BeforePrint += new System.Drawing.Printing.PrintEventHandler(cell_zero_BeforePrint);
 
             //
             // xrTable16

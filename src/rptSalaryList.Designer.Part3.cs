@@ -371,7 +371,7 @@ namespace selvalin
 			this.xrTableCell114.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell114.Weight = 0.49999996411616315;
 			this.xrTableCell114.WordWrap = false;
-			this.xrTableCell114.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell114.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell115
 			// 
@@ -394,7 +394,7 @@ namespace selvalin
 			this.xrTableCell115.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell115.Weight = 0.44999998293175598;
 			this.xrTableCell115.WordWrap = false;
-			this.xrTableCell115.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell115.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell116
 			// 
@@ -417,7 +417,7 @@ namespace selvalin
 			this.xrTableCell116.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell116.Weight = 0.42999998360543346;
 			this.xrTableCell116.WordWrap = false;
-			this.xrTableCell116.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell116.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell117
 			// 
@@ -440,7 +440,7 @@ namespace selvalin
 			this.xrTableCell117.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell117.Weight = 0.44999998293175592;
 			this.xrTableCell117.WordWrap = false;
-			this.xrTableCell117.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell117.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell118
 			// 
@@ -463,7 +463,7 @@ namespace selvalin
 			this.xrTableCell118.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell118.Weight = 0.42999998360543313;
 			this.xrTableCell118.WordWrap = false;
-			this.xrTableCell118.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell118.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell119
 			// 
@@ -486,7 +486,7 @@ namespace selvalin
 			this.xrTableCell119.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell119.Weight = 0.44999998293175597;
 			this.xrTableCell119.WordWrap = false;
-			this.xrTableCell119.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell119.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell120
 			// 
@@ -509,7 +509,7 @@ namespace selvalin
 			this.xrTableCell120.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell120.Weight = 0.42999998360543335;
 			this.xrTableCell120.WordWrap = false;
-			this.xrTableCell120.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell120.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell45
 			// 
@@ -530,7 +530,7 @@ namespace selvalin
 			this.xrTableCell45.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell45.Weight = 0.42999998073967372;
 			this.xrTableCell45.WordWrap = false;
-			this.xrTableCell45.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell45.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell122
 			// 
@@ -553,7 +553,7 @@ namespace selvalin
 			this.xrTableCell122.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell122.Weight = 0.49999998220281626;
 			this.xrTableCell122.WordWrap = false;
-			this.xrTableCell122.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell122.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell123
 			// 
@@ -576,7 +576,7 @@ namespace selvalin
 			this.xrTableCell123.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell123.Weight = 0.50000001939453438;
 			this.xrTableCell123.WordWrap = false;
-			this.xrTableCell123.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell123.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTable19
 			// 
@@ -659,7 +659,7 @@ namespace selvalin
 			this.xrTableCell24.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell24.Weight = 0.50000001981292229;
 			this.xrTableCell24.WordWrap = false;
-			this.xrTableCell24.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell24.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell25
 			// 
@@ -681,7 +681,7 @@ namespace selvalin
 			this.xrTableCell25.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell25.Weight = 0.43000000279159812;
 			this.xrTableCell25.WordWrap = false;
-			this.xrTableCell25.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell25.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell36
 			// 
@@ -704,7 +704,7 @@ namespace selvalin
 			this.xrTableCell36.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell36.Weight = 0.42999999930210053;
 			this.xrTableCell36.WordWrap = false;
-			this.xrTableCell36.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell36.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell39
 			// 
@@ -727,7 +727,7 @@ namespace selvalin
 			this.xrTableCell39.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell39.Weight = 0.42999999930210053;
 			this.xrTableCell39.WordWrap = false;
-			this.xrTableCell39.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell39.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell40
 			// 
@@ -750,7 +750,7 @@ namespace selvalin
 			this.xrTableCell40.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
 			this.xrTableCell40.Weight = 0.42999999930210075;
 			this.xrTableCell40.WordWrap = false;
-			this.xrTableCell40.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+			this.xrTableCell40.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
 			// 
 			// xrTableCell65
 			// 

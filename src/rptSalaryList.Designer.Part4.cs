@@ -20,7 +20,7 @@ namespace selvalin
             this.xrTableCell65.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell65.Weight = 0.43000000715349274;
             this.xrTableCell65.WordWrap = false;
-            this.xrTableCell65.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell65.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell41
             // 
@@ -43,7 +43,7 @@ namespace selvalin
             this.xrTableCell41.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell41.Weight = 0.4800002377800855;
             this.xrTableCell41.WordWrap = false;
-            this.xrTableCell41.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell41.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable22
             // 

@@ -332,7 +332,7 @@ namespace selvalin {
             this.xrTableCell138.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell138.Weight = 0.4999999641162044D;
             this.xrTableCell138.WordWrap = false;
-            this.xrTableCell138.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell138.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell139
             // 
@@ -349,7 +349,7 @@ namespace selvalin {
             this.xrTableCell139.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell139.Weight = 0.4499999478365441D;
             this.xrTableCell139.WordWrap = false;
-            this.xrTableCell139.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell139.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell140
             // 
@@ -366,7 +366,7 @@ namespace selvalin {
             this.xrTableCell140.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell140.Weight = 0.4299999497309244D;
             this.xrTableCell140.WordWrap = false;
-            this.xrTableCell140.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell140.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell141
             // 
@@ -383,7 +383,7 @@ namespace selvalin {
             this.xrTableCell141.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell141.Weight = 0.449999947836544D;
             this.xrTableCell141.WordWrap = false;
-            this.xrTableCell141.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell141.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell142
             // 
@@ -400,7 +400,7 @@ namespace selvalin {
             this.xrTableCell142.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell142.Weight = 0.4299999688044088D;
             this.xrTableCell142.WordWrap = false;
-            this.xrTableCell142.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell142.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell143
             // 
@@ -417,7 +417,7 @@ namespace selvalin {
             this.xrTableCell143.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell143.Weight = 0.4499999669100286D;
             this.xrTableCell143.WordWrap = false;
-            this.xrTableCell143.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell143.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell144
             // 
@@ -434,7 +434,7 @@ namespace selvalin {
             this.xrTableCell144.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell144.Weight = 0.4299999688044087D;
             this.xrTableCell144.WordWrap = false;
-            this.xrTableCell144.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell144.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell42
             // 
@@ -452,7 +452,7 @@ namespace selvalin {
             this.xrTableCell42.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell42.Weight = 0.42999994152458737D;
             this.xrTableCell42.WordWrap = false;
-            this.xrTableCell42.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell42.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell146
             // 
@@ -470,7 +470,7 @@ namespace selvalin {
             this.xrTableCell146.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell146.Weight = 0.49999996541815206D;
             this.xrTableCell146.WordWrap = false;
-            this.xrTableCell146.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell146.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell147
             // 
@@ -488,7 +488,7 @@ namespace selvalin {
             this.xrTableCell147.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell147.Weight = 0.5000008616796082D;
             this.xrTableCell147.WordWrap = false;
-            this.xrTableCell147.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell147.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTable8
             // 
@@ -601,7 +601,7 @@ namespace selvalin {
             this.xrTableCell57.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.xrTableCell57.Weight = 0.149999990421152D;
             this.xrTableCell57.WordWrap = false;
-            this.xrTableCell57.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell57.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell58
             // 
@@ -617,7 +617,7 @@ namespace selvalin {
             this.xrTableCell58.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.xrTableCell58.Weight = 0.149999990421152D;
             this.xrTableCell58.WordWrap = false;
-            this.xrTableCell58.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell58.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell68
             // 
@@ -633,7 +633,7 @@ namespace selvalin {
             this.xrTableCell68.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.xrTableCell68.Weight = 0.14999999268428638D;
             this.xrTableCell68.WordWrap = false;
-            this.xrTableCell68.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell68.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell69
             // 
@@ -649,7 +649,7 @@ namespace selvalin {
             this.xrTableCell69.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             this.xrTableCell69.Weight = 0.14999999268428643D;
             this.xrTableCell69.WordWrap = false;
-            this.xrTableCell69.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell69.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell71
             // 
@@ -669,7 +669,7 @@ namespace selvalin {
             this.xrTableCell71.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell71.Weight = 0.5000000198129222D;
             this.xrTableCell71.WordWrap = false;
-            this.xrTableCell71.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell71.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell72
             // 
@@ -689,7 +689,7 @@ namespace selvalin {
             this.xrTableCell72.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell72.Weight = 0.4300000027915981D;
             this.xrTableCell72.WordWrap = false;
-            this.xrTableCell72.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell72.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell73
             // 
@@ -709,7 +709,7 @@ namespace selvalin {
             this.xrTableCell73.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell73.Weight = 0.42999999930210053D;
             this.xrTableCell73.WordWrap = false;
-            this.xrTableCell73.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell73.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell96
             // 
@@ -729,7 +729,7 @@ namespace selvalin {
             this.xrTableCell96.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell96.Weight = 0.42999999930210053D;
             this.xrTableCell96.WordWrap = false;
-            this.xrTableCell96.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell96.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell97
             // 
@@ -749,7 +749,7 @@ namespace selvalin {
             this.xrTableCell97.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
             this.xrTableCell97.Weight = 0.42999999930210075D;
             this.xrTableCell97.WordWrap = false;
-            this.xrTableCell97.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforPirnt);
+            this.xrTableCell97.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.cell_zero_BeforePrint);
             // 
             // xrTableCell64
             // 

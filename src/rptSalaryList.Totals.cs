@@ -66,7 +66,7 @@ namespace selvalin
             }
         }
 
-        private void cell_zero_BeforPirnt(object sender, System.Drawing.Printing.PrintEventArgs e)
+        private void cell_zero_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             DevExpress.XtraReports.UI.XRTableCell cell = (DevExpress.XtraReports.UI.XRTableCell)sender;
             if (cell == null) return;
