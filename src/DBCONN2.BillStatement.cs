@@ -22,7 +22,7 @@ namespace selvalin
             string querystr = "";
             string num = "";
             string[] where_list = { "left(call_option,10)", "concat(ocode,',',onames)" };
-            string[] where_vlaues = { date_start, date_end, office1, office2 };
+            string[] where_values = { date_start, date_end, office1, office2 };
 
             try
             {
@@ -40,7 +40,7 @@ namespace selvalin
                 if (choice == "0")
                 {
                     querystr = "select out_num,call_option,call_price,o_num,cdate from Calls AS ca LEFT OUTER JOIN (select * from Office) AS oc ON oc.num=ca.o_num where call_type=21 and ";
-                    querystr += Diagram_where_pra(where_list, where_vlaues, true);
+                    querystr += Diagram_where_pra(where_list, where_values, true);
                     querystr += "order by call_option,keyindex";
 
                     Odbccomm.CommandText = querystr;
@@ -69,7 +69,7 @@ namespace selvalin
                 else if (choice == "1")
                 {
                     querystr = "select out_num,call_option,call_price,o_num,cdate from Calls AS ca LEFT OUTER JOIN (select * from Office) AS oc ON oc.num=ca.o_num where call_type=22 and ";
-                    querystr += Diagram_where_pra(where_list, where_vlaues, true);
+                    querystr += Diagram_where_pra(where_list, where_values, true);
                     querystr += "order by call_option,keyindex";
 
                     Odbccomm.CommandText = querystr;
@@ -262,9 +262,9 @@ namespace selvalin
 
                 //추심처리만 걸러내고 지점코드+지점명으로 묶어서 오름차순해서 뽑는다.
                 string[] where_list = { "cdate", "concat(ocode,',',onames)" };
-                string[] where_vlaues = { date_start, date_end, office1, office2 };
+                string[] where_values = { date_start, date_end, office1, office2 };
                 querystr = "select ca.num,onames,call_option,out_num,call_price,cdate,call_type,in_num from Calls AS ca LEFT OUTER JOIN (select * from Office) AS oc ON oc.num=ca.o_num where (call_type=21 or call_type=23) and ";
-                querystr += Diagram_where_pra(where_list, where_vlaues, true);
+                querystr += Diagram_where_pra(where_list, where_values, true);
                 querystr += "order by o_num,keyindex";
 
                 Odbccomm.CommandText = querystr;
@@ -349,9 +349,9 @@ namespace selvalin
 
                 //지급처리만 걸러내고 지점코드+지점명으로 묶어서 오름차순해서 뽑는다.
                 string[] where_list = { "cdate", "concat(ocode,',',onames)" };
-                string[] where_vlaues = { date_start, date_end, office1, office2 };
+                string[] where_values = { date_start, date_end, office1, office2 };
                 querystr = "select keyindex,onames,call_option,out_num,call_price,cdate from Calls AS ca LEFT OUTER JOIN (select * from Office) AS oc ON oc.num=ca.o_num where call_type=22 and ";
-                querystr += Diagram_where_pra(where_list, where_vlaues, true);
+                querystr += Diagram_where_pra(where_list, where_values, true);
                 querystr += "order by o_num,keyindex";
 
                 Odbccomm.CommandText = querystr;
