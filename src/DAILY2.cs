@@ -60,7 +60,7 @@ namespace selvalin
 
         DataSet ds_daily;
         DataTable dt_property;
-        DataTable dt_buisness;
+        DataTable dt_business;
         DataTable dt_today;
         DataTable dt_etc;
         DataTable dt_sign;
@@ -917,7 +917,7 @@ namespace selvalin
         #region 자산현황
         /// <summary>
         /// First section of the page, so its heading has no leading line breaks. Adds one row each
-        /// to dt_property and dt_buisness.
+        /// to dt_property and dt_business.
         /// </summary>
         private void property_status()
         {
@@ -1004,7 +1004,7 @@ namespace selvalin
             dr["td_bdresult"] = com_clong((Dbconn.ConvertInt64(property_data[4]) - Dbconn.ConvertInt64(property_data[5])).ToString(), true);
             dt_property.Rows.Add(dr);
 
-            dr = dt_buisness.NewRow();
+            dr = dt_business.NewRow();
             if (business_sum_visible)
             {
                 dr["b_stotal"] = com_clong(sale_data[0], true);
@@ -1025,7 +1025,7 @@ namespace selvalin
                 dr["b_give"] = "H";
                 dr["b_rgresult"] = "H";
             }
-            dt_buisness.Rows.Add(dr);
+            dt_business.Rows.Add(dr);
         }
         #endregion
 
@@ -1114,14 +1114,14 @@ namespace selvalin
                 dt_property.Columns.Add("td_debt");
                 dt_property.Columns.Add("td_bdresult");
 
-                dt_buisness = new DataTable("buisness");
-                dt_buisness.Clear();
-                dt_buisness.Columns.Add("b_stotal");
-                dt_buisness.Columns.Add("b_btotal");
-                dt_buisness.Columns.Add("b_sbresult");
-                dt_buisness.Columns.Add("b_right");
-                dt_buisness.Columns.Add("b_give");
-                dt_buisness.Columns.Add("b_rgresult");
+                dt_business = new DataTable("buisness");
+                dt_business.Clear();
+                dt_business.Columns.Add("b_stotal");
+                dt_business.Columns.Add("b_btotal");
+                dt_business.Columns.Add("b_sbresult");
+                dt_business.Columns.Add("b_right");
+                dt_business.Columns.Add("b_give");
+                dt_business.Columns.Add("b_rgresult");
 
                 dt_today = new DataTable("today");
                 dt_today.Clear();
@@ -1348,7 +1348,7 @@ namespace selvalin
         private void dataset_fill() // dataset 세팅
         {
             ds_daily.Tables.Add(dt_property);
-            ds_daily.Tables.Add(dt_buisness);
+            ds_daily.Tables.Add(dt_business);
             ds_daily.Tables.Add(dt_today);
             ds_daily.Tables.Add(dt_etc);
             ds_daily.Tables.Add(dt_sign);
