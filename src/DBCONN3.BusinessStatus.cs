@@ -27,7 +27,6 @@ namespace selvalin
             if (choice == "6")
                 choice = "7"; //조립을 생산으로 바꿈
 
-            string daysum = "";
             string monsum = "";
             string bef_date = "";
             long ds_money = 0;
@@ -159,7 +158,6 @@ namespace selvalin
                     {
                         //맨처음인 경우
                         monsum = Convert.ToDateTime(finalrow["date"].ToString()).ToString("u").Substring(0, 10);
-                        daysum = Convert.ToDateTime(finalrow["date"].ToString()).Day.ToString();
                         bef_date = Convert.ToDateTime(finalrow["date"].ToString()).Month.ToString();
                     }
 
@@ -178,7 +176,6 @@ namespace selvalin
                         dr["atype"] = "(일계:" + monsum + ")";
                         dr["total_price"] = ds_money;
                         dt.Rows.Add(dr);
-                        daysum = Convert.ToDateTime(finalrow["date"].ToString()).Day.ToString();
                         ds_money = 0;
                     }
 
@@ -231,7 +228,6 @@ namespace selvalin
                     ds_money += ConvertInt64(finalrow["total_price"].ToString());
                     ms_money += ConvertInt64(finalrow["total_price"].ToString());
 
-                    daysum = Convert.ToDateTime(finalrow["date"].ToString()).Day.ToString();
                     bef_date = Convert.ToDateTime(finalrow["date"].ToString()).Month.ToString();
                     monsum = Convert.ToDateTime(finalrow["date"].ToString()).ToString("u").Substring(0, 10);
                 }

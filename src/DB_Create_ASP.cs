@@ -49,7 +49,6 @@ namespace selvalin {
             try {
                 comm.Parameters.Clear();
                 comm.Parameters.AddWithValue("@DbName", strDbName);
-                comm.Parameters.AddWithValue("@DbPattern", strDbName + "%");
 
                 //스키마 확인.
                 comm.CommandText = "select schema_name from information_schema.schemata where schema_name = @DbName;";
@@ -90,7 +89,7 @@ namespace selvalin {
                 // Makes the new schema the default, so the unqualified CREATE, TRUNCATE, INSERT
                 // and UPDATE in createTable land there.
                 comm.ExecuteNonQuery();
-                // Drops @DbName and @DbPattern so they don't carry into later commands.
+                // Drops @DbName so it doesn't carry into later commands.
                 comm.Parameters.Clear();
 
                 //테이블 셋팅.
