@@ -73,7 +73,7 @@ namespace selvalin
                         break;
                     }
 
-                } while (ret == true);
+                } while (ret == false);
             }
             catch(Exception ex)
             {
