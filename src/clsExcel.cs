@@ -417,6 +417,15 @@ namespace selvalin
             {
                 // The Office version stays empty if the failure happens before Excel starts.
                 DBCONN_Helper.mdbconn.exception(ex.ToString() + "사용자 Office 버전 : " + strOfficeVersion);
+                // Excel started before the failure is quit and its objects released, so no hidden
+                // Excel stays running.
+                if (excel != null)
+                {
+                    excel.Quit();
+                    foreach (object com in new object[] { xlRange, worksheet, workbook, excel })
+                        if (com != null && Marshal.IsComObject(com))
+                            Marshal.ReleaseComObject(com);
+                }
             }
 
             return false;
