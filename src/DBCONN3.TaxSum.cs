@@ -633,7 +633,7 @@ namespace selvalin
                 }
                 if (rnd == 0)
                 {
-                    //버림//
+                    //올림//
                     str = Mathup(str, digit);
                 }
                 else if (rnd == 1)
@@ -643,7 +643,7 @@ namespace selvalin
                 }
                 else if (rnd == 2)
                 {
-                    //올림//
+                    //버림//
                     if (digit == 0)
                     {
                         // Mode 2 cuts the fraction after digit places: "1.239" with digit 2 gives
@@ -724,7 +724,7 @@ namespace selvalin
             }
         }
         //'######################################################
-        //'숫자를 버림하기 위한 함수
+        //'숫자를 올림하기 위한 함수
         //' value : 숫자 데이터
         //' digits : 해당자릿수
         //'######################################################
