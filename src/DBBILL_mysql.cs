@@ -1054,10 +1054,9 @@ namespace selvalin
 
             try
             {
-                // com is only assigned inside send_data. Any failure here, including a null com,
-                // returns an empty string.
-                com.CommandText = "SELECT DATE_FORMAT(now(), '%Y-%m-%d');";
-                ret = com.ExecuteScalar().ToString();
+                // Read on the company database's connection, leaving com to send_data. Any failure
+                // here, including a null dbconn, returns an empty string.
+                ret = new MySql.Data.MySqlClient.MySqlCommand("SELECT DATE_FORMAT(now(), '%Y-%m-%d');", dbconn.Odbcconn).ExecuteScalar().ToString();
             }
             catch
             {

@@ -27,5 +27,13 @@ namespace selvalin.Tests
             Program.SetCulture();
             Assert.Equal("2026-05-31 23:59:59", db.make_end(new DateTime(2026, 5, 17), "month").ToString());
         }
+
+        [Fact]
+        public void BillSenderReadsTheDatabaseDate()
+        {
+            MAIN main = Fixture.NewMain();
+            object bill = Activator.CreateInstance(typeof(MAIN).Assembly.GetType("selvalin.DBBILL_mysql"), new object[] { main.Dbconn });
+            Assert.Equal(Fixture.Scalar(Fixture.CompanyDb, "SELECT DATE_FORMAT(now(), '%Y-%m-%d')"), bill.GetType().GetMethod("getNowDate").Invoke(bill, null));
+        }
     }
 }
