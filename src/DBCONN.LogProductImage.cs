@@ -221,7 +221,7 @@ namespace selvalin
             {
                 Odbccomm.Parameters.Clear();
                 Odbccomm.Parameters.Add("@image_data",image_data);
-                Odbccomm.CommandText = "UPDATE Products_image SET image_data=@image_data where num%2=1;";
+                Odbccomm.CommandText = "INSERT INTO Products_image(image_data) VALUES(@image_data);";
                 Odbccomm.ExecuteNonQuery();
             }
             catch (Exception e)

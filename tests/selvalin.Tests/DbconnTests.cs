@@ -35,5 +35,15 @@ namespace selvalin.Tests
             object bill = Activator.CreateInstance(typeof(MAIN).Assembly.GetType("selvalin.DBBILL_mysql"), new object[] { main.Dbconn });
             Assert.Equal(Fixture.Scalar(Fixture.CompanyDb, "SELECT DATE_FORMAT(now(), '%Y-%m-%d')"), bill.GetType().GetMethod("getNowDate").Invoke(bill, null));
         }
+
+        [Fact]
+        public void AddedProductImageLeavesTheStoredImagesAlone()
+        {
+            MAIN main = Fixture.NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Products_image(p_num,image_data) values(1,'a'),(2,'b')");
+            main.Dbconn.Db_add_products_image(new byte[] { 1, 2, 3 });
+            Assert.Equal("a", Fixture.Scalar(Fixture.CompanyDb, "select cast(image_data as char) from Products_image where p_num=1"));
+            Assert.Equal(3L, Convert.ToInt64(Fixture.Scalar(Fixture.CompanyDb, "select count(*) from Products_image")));
+        }
     }
 }
