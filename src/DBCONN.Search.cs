@@ -623,7 +623,7 @@ namespace selvalin
                         search_option += (search_option == "" ? " AND" : " OR") + " pdstandard like @like_value5";
                     }
 
-                    if (search_type == "000")
+                    if (search_type == "00000")
                     {
                         Odbccomm.Parameters.Add("@like_value6", "%" + str + "%");
                         search_option = " AND CONCAT(pcode,pname,pbacode) like @like_value6";

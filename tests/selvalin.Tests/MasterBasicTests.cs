@@ -229,5 +229,21 @@ namespace selvalin.Tests
             Assert.Equal(num, search.select_num);
             Assert.Equal("국민은행", search.selectname);
         }
+
+        [Fact]
+        public void ProductSearchWithNoColumnTickedLooksInCodeNameAndBarcode()
+        {
+            MAIN main = NewMain();
+            main.Dbconn.ExcuteNonQuery("insert into Products(pcode,pname,punit) values('P01','볼펜','EA'),('P02','지우개','EA')");
+            var search = new MULTISEARCH("상품", "", main.Dbconn);
+            search.Show();
+            foreach (string box in new[] { "Checkbox_code", "Checkbox_name", "Checkbox_barcode", "Checkbox_standard", "Checkbox_dstandard" })
+                Fixture.Field<CheckBox>(search, box).Checked = false;
+            Fixture.Field<TextEdit>(search, "Textbox_search").Text = "볼펜";
+            Fixture.Call(search, "Textbox_search_KeyUp", search, new KeyEventArgs(Keys.Return));
+
+            var list = Fixture.Field<ListView>(search, "Listview_result");
+            Assert.Equal(main.Dbconn.ExcuteScalar("select num from Products where pcode='P01'").ToString(), list.Items.Cast<ListViewItem>().Single().Tag.ToString());
+        }
     }
 }
