@@ -635,16 +635,15 @@ namespace selvalin
                 {
                     Textbox_bank_innumber.Text = Input.selectinto;
                     
+                    i_num = Input.select_num;
+                    iname = Input.selectname;
+                    iinto = Input.selectinto;
+                    DBCONN4 Dbconn4 = new DBCONN4(Dbconn.Odbcconn);
+                    // The balance shown is as of the current time for the account just chosen.
+                    Label_remainbank.Text = com_clong(Dbconn4.bank_remain_price(i_num, DateTime.Now).ToString(),true);
+                    Label_banknum.Text = iinto.ToString();
+                    Label_bankname.Text = iname.ToString();
                 }
-                i_num = Input.select_num;
-                iname = Input.selectname;
-                iinto = Input.selectinto;
-                DBCONN4 Dbconn4 = new DBCONN4(Dbconn.Odbcconn);
-                // The balance shown is as of the current time for the account just chosen.
-                Label_remainbank.Text = com_clong(Dbconn4.bank_remain_price(i_num, DateTime.Now).ToString(),true);
-                Label_banknum.Text = iinto.ToString();
-                Label_bankname.Text = iname.ToString();
-                
             }
             catch (Exception exp)
             {
@@ -662,15 +661,14 @@ namespace selvalin
                 if (Output.DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     Textbox_bank_outnumber.Text = Output.selectinto;
+                    o_num = Output.select_num;
+                    oname = Output.selectname;
+                    ointo = Output.selectinto;
+                    DBCONN4 Dbconn4 = new DBCONN4(Dbconn.Odbcconn);
+                    Label_remainbank.Text = com_clong(Dbconn4.bank_remain_price(o_num, DateTime.Now).ToString(), true);
+                    Label_banknum.Text = ointo.ToString();
+                    Label_bankname.Text = oname.ToString();
                 }
-                o_num = Output.select_num;
-                oname = Output.selectname;
-                ointo = Output.selectinto;
-                DBCONN4 Dbconn4 = new DBCONN4(Dbconn.Odbcconn);
-                Label_remainbank.Text = com_clong(Dbconn4.bank_remain_price(o_num, DateTime.Now).ToString(), true);
-                Label_banknum.Text = ointo.ToString();
-                Label_bankname.Text = oname.ToString();
-
             }
             catch (Exception exp)
             {
