@@ -154,6 +154,7 @@ namespace selvalin
             catch (Exception exception)
             {
                 this.exception(exception.ToString());
+                return false;
             }
             return true;
         }
