@@ -39,9 +39,9 @@ namespace selvalin.Tests
 
         /// <summary>
         /// Picks the first row of the next search window, as a double click does, once its list
-        /// is on screen (a selection made before that is not seen).
+        /// is on screen (a selection made before that is not seen), or closes it unpicked.
         /// </summary>
-        static void Pick()
+        internal static void Pick(bool cancel = false)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -53,7 +53,8 @@ namespace selvalin.Tests
                 list.Items[0].Selected = true;
                 if (list.SelectedItems.Count == 0) return;
                 timer.Stop();
-                Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
+                if (cancel) search.Close();
+                else Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
             };
             timer.Start();
         }

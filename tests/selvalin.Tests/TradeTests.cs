@@ -196,25 +196,6 @@ namespace selvalin.Tests
             Assert.Equal("1", Text("select count(*) from Inouts where igname='카드채권'"));
         }
 
-        /// <summary>Picks the first row of the next search window once its list is on screen, or closes it unpicked.</summary>
-        static void Pick(bool cancel = false)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var search = Application.OpenForms.OfType<MULTISEARCH>().FirstOrDefault(f => f.Visible);
-                if (search == null) return;
-                ListView list = F<ListView>(search, "Listview_result");
-                if (list.Items.Count == 0) return;
-                list.Items[0].Selected = true;
-                if (list.SelectedItems.Count == 0) return;
-                timer.Stop();
-                if (cancel) search.Close();
-                else Fixture.Call(search, "Listview_result_DoubleClick", search, EventArgs.Empty);
-            };
-            timer.Start();
-        }
-
         [Theory]
         [InlineData("매출전표", "Button_bank_innumber_Click", "in_num")]
         [InlineData("매입전표", "Button_bank_outnumber_Click", "out_num")]
@@ -227,10 +208,10 @@ namespace selvalin.Tests
             AddLine(slip, "Pen", "1", "1000");
             Pay(slip, "Link_bank", d =>
             {
-                Pick();
+                OtherSlipTests.Pick();
                 Fixture.Call(d, lookup, d, EventArgs.Empty);
                 // The search opened again and closed without a pick keeps the account.
-                Pick(cancel: true);
+                OtherSlipTests.Pick(cancel: true);
                 Fixture.Call(d, lookup, d, EventArgs.Empty);
                 Fixture.Call(d, "Button_input_Click", d, EventArgs.Empty);
             });
