@@ -65,12 +65,12 @@ namespace selvalin
             ints.Add(intss);
         }
         /// <summary>
-        /// Adds a name without a type entry, even though Make_column and the Add_data methods read
-        /// ints at every column index.
+        /// Adds a text column.
         /// </summary>
         public void Add_column(string column)
         {
             Columns.Add(column);
+            ints.Add("0");
         }
         /// <summary>
         /// Writes the header row; the Add_data methods put each row below the last one.
