@@ -313,15 +313,15 @@ namespace selvalin
                                 }
 
 
-                                for (int i = 0; i < view.RowCount; i++)
+                                for (int i = 0; i < dt.Rows.Count; i++)
                                 {
                                     Microsoft.Office.Interop.Excel.Range row = (Microsoft.Office.Interop.Excel.Range)worksheet.Cells[i + (intstart + 1), 1];
                                     row = row.get_Resize(1, dt.Columns.Count);
 
                                     // RowError marks total rows: "일계", "월계" and "누계" each get a
-                                    // darker grey, and other rows stay unshaded. Row i of the view
-                                    // maps to sheet row i + intstart + 1.
-                                    switch (view.GetDataRow(i).RowError)
+                                    // darker grey, and other rows stay unshaded. Row i of the table
+                                    // was written to sheet row i + intstart + 1.
+                                    switch (dt.Rows[i].RowError)
                                     {
                                         case "일계":
                                             row.Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.WhiteSmoke);
@@ -384,14 +384,15 @@ namespace selvalin
                                     xlRange.RowHeight = 15.8;
                                 }
 
-                                // Excel 12 and later saves as xlsx and repeats the caption row on
-                                // every printed page. For example, "$2:$2" is used when a header
-                                // is present. Older versions save in the xls format.
+                                // Excel 12 and later repeats the caption row on every printed page
+                                // and saves in the format of the chosen filter (xlsx, or xls for
+                                // the second). For example, "$2:$2" is used when a header is
+                                // present. Older versions save in the xls format.
                                 if (Convert.ToDouble(excel.Version) >= 12)
                                 {
                                     worksheet.PageSetup.PrintTitleRows = "$" + intstart + ":$" + intstart;
                                     worksheet.PageSetup.ScaleWithDocHeaderFooter = true;
-                                    workbook.SaveAs(saveFileDialog1.FileName, XlFileFormat.xlOpenXMLWorkbook,
+                                    workbook.SaveAs(saveFileDialog1.FileName, saveFileDialog1.FilterIndex == 2 ? XlFileFormat.xlExcel8 : XlFileFormat.xlOpenXMLWorkbook,
                                               Type.Missing, Type.Missing, false, false,
                                               XlSaveAsAccessMode.xlNoChange, XlSaveConflictResolution.xlUserResolution,
                                               true, Type.Missing, Type.Missing, Type.Missing);
