@@ -38,9 +38,8 @@ namespace selvalin {
         }
 
         /// <summary>
-        /// Runs in order: schema, grant row, flush, USE, then tables. The first failure is logged
-        /// and skips all later steps. The method always returns true, so a caller cannot tell
-        /// success from failure.
+        /// Runs in order: schema, grant row, flush, USE, then tables. The first failure is logged,
+        /// skips all later steps and returns false.
         /// </summary>
         public bool MakeDatabase() {
 
@@ -108,6 +107,7 @@ namespace selvalin {
             }
             catch (System.Exception ee) {
                 this.exception(ee.ToString());
+                return false;
             }
 
             return true;
