@@ -565,8 +565,9 @@ namespace selvalin
             }
         }
         /// <summary>
-        /// Drop comes before rename because the original name must be free for the "1" copy to take
-        /// it. This pairs with the suffix used by AI_clear.
+        /// The "1" copy takes the original name in one rename, which moves the original aside, and
+        /// only then is the original dropped; a missing copy fails the rename and keeps the table.
+        /// This pairs with the suffix used by AI_clear.
         /// </summary>
         public void Al_clear2(System.Collections.ArrayList al)
         {
@@ -574,11 +575,11 @@ namespace selvalin
             {
                 try
                 {
-                    //delete table
-                    Odbccomm.CommandText = string.Format("DROP TABLE `{0}`", s);
+                    Odbccomm.CommandText = string.Format("RENAME TABLE `{0}` TO `{0}2`, `{0}1` TO `{0}`", s);
                     Odbccomm.ExecuteNonQuery();
 
-                    Odbccomm.CommandText = string.Format("RENAME TABLE `{0}1` TO `{0}`", s);
+                    //delete table
+                    Odbccomm.CommandText = string.Format("DROP TABLE `{0}2`", s);
                     Odbccomm.ExecuteNonQuery();
                 }
                 
