@@ -227,6 +227,14 @@ namespace selvalin
 
                             com.ExecuteNonQuery();
                             count++;
+
+                            if (sms_contents2.Trim() != "")
+                            {
+                                com.Parameters["@CMID"].Value = "easy_" + strWebid + "_" + DateTime.Now.ToString("yyyyMMddHHmmssffff");
+                                com.Parameters["@SMS_MSG"].Value = change_name ? sms_contents2.Replace("#", sms_sender_name) : sms_contents2;
+                                com.ExecuteNonQuery();
+                                count++;
+                            }
                     }
 
                     catch (Exception ex)

@@ -225,8 +225,16 @@ namespace selvalin
                     com.Parameters.AddWithValue("@CALLBACK", recive_number);
                     com.Parameters.AddWithValue("@DEST_INFO", "^" + sms_sender);
                     com.ExecuteNonQuery();
-                    // The count is either 0 or 1 here, since only one row is attempted.
+                    // The count is 0 or 1 for the first text, plus one for a second text that is
+                    // not blank, as in send_sms.
                     send_count++;
+
+                    if (sms_contents2.Trim() != "")
+                    {
+                        com.Parameters["@SMS_MSG"].Value = sms_contents2;
+                        com.ExecuteNonQuery();
+                        send_count++;
+                    }
 
 
                 }
