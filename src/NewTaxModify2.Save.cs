@@ -250,6 +250,9 @@ namespace selvalin
                             // the copied row.
                             if (dr["tax_option"].ToString() == "2") //과세였던 경우 이중부가 제거
                             {
+                                // The lines take their VAT into supply below, so the header supply
+                                // and total take the original total (supply + VAT) with them.
+                                origin_row["supply_price"] = origin_row["total_price"] = Dbconn.ConvertInt64(taxDt.Rows[0]["total_price"].ToString());
                                 origin_row["supply_0"] = Dbconn.ConvertInt64(origin_row["supply_0"]) + Dbconn.ConvertInt64(origin_row["tax_0"]);
 
                                 if (origin_row["supply_1"].ToString() != "")

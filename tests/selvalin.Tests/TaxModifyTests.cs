@@ -20,8 +20,9 @@ namespace selvalin.Tests
         /// supply 200,000, tax 20,000, total 220,000; then clicks the list's amendment menu item, lets
         /// fill set the amendment form's entries and saves. Returns the keys of the invoices NewTax2 then showed
         /// (each closed after review, if given, has run on it), in main if given, else in a new one.
+        /// The invoice is issued VAT excluded (tax_option 1) unless taxOption says otherwise.
         /// </summary>
-        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill, Action<NewTax2> review = null, MAIN main = null)
+        static List<long> Amend(string menuItem, Action<NewTaxModify2> fill, Action<NewTax2> review = null, MAIN main = null, int taxOption = 1)
         {
             main = main ?? Fixture.NewMain();
             Fixture.Scalar(Fixture.CompanyDb, "UPDATE Admin SET serial='123-45-67891', web_id='taxmodify', company_name='Seller', president='Kim'");
@@ -31,7 +32,7 @@ namespace selvalin.Tests
             Fixture.Scalar(Fixture.CompanyDb, "INSERT INTO New_tax (atype, pdate, tax_number, write_type, pay_type, tax_option, tax, supply_price, tax_price, total_price, " +
                 "search_date1, search_date2, search_option1, search_option2, onames, oname, oserial, monames, moname, moserial, " +
                 "month_0, day_0, product_0, unit_0, price_0, supply_0, tax_0, month_1, day_1, product_1, unit_1, price_1, supply_1, tax_1, issu_seqno, issu_id, stat_code) VALUES " +
-                "(2, '2026-11-20', '2026-11-0001-01', 1, 2, 1, '10', 200000, 20000, 220000, '2026-11-20', '2026-11-20', '1', '1', 'Buyer', 'Lee', '220-81-62517', 'Seller', 'Kim', '123-45-67891', " +
+                "(2, '2026-11-20', '2026-11-0001-01', 1, 2, " + taxOption + ", '10', 200000, 20000, 220000, '2026-11-20', '2026-11-20', '1', '1', 'Buyer', 'Lee', '220-81-62517', 'Seller', 'Kim', '123-45-67891', " +
                 "'11', '20', 'Widget', '10', '10000', '100000', '10000', '11', '20', 'Gadget', '5', '20000', '100000', '10000', '202611200001', 'ISSU-1', '00')");
             var shown = new List<long>();
             var timer = new Timer { Interval = 30 };
@@ -161,6 +162,22 @@ namespace selvalin.Tests
             Assert.Equal("10|1", Row(2, "tax, tax_option"));
             Assert.Equal("200000.0000|0.0000|200000.0000|10|100000|0|5|100000|0||", Row(3, Lines));
             Assert.Equal("2026-12-05|2026-11-0001-03|2026-12-03|05|1|202611200001|ISSU-1", Link(3));
+            Assert.Equal("0|4", Row(3, "tax, tax_option"));
+        }
+
+        [Fact]
+        public void LateLetterOfCreditReissuesAVatIncludedInvoiceWithTheHeaderOfItsLines()
+        {
+            // At zero rate the lines of a VAT-included invoice take their VAT into supply, and so does the header.
+            List<long> shown = Amend("barButtonrtaxM5", f =>
+            {
+                Date(f, "dtModify52", "2026-12-03");
+                Date(f, "dtModify53", "2026-12-05");
+            }, taxOption: 2);
+
+            Assert.Equal(new long[] { 2, 3 }, shown);
+            Assert.Equal("-200000.0000|-20000.0000|-220000.0000|-10|-100000|-10000|-5|-100000|-10000|0|0", Row(2, Lines));
+            Assert.Equal("220000.0000|0.0000|220000.0000|10|110000|0|5|110000|0||", Row(3, Lines));
             Assert.Equal("0|4", Row(3, "tax, tax_option"));
         }
 
