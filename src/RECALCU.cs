@@ -482,7 +482,7 @@ namespace selvalin
 
 
                     // start__num and end__num are passed as they stand; both stay empty when no
-                    // product was picked, which is the every-product run.
+                    // product was picked or both boxes were cleared, which is the every-product run.
                     DataTable p_table = Dbconn.recalcu_list(start__num, end__num);
 
                     for (int i = 0; i < p_table.Rows.Count; i++)
@@ -768,7 +768,8 @@ namespace selvalin
                     try
                     {
                         // Every other key reruns the quick search on the whole current text,
-                        // clearing the old results first; blank text hides the list instead.
+                        // clearing the old results first; blank text hides the list and drops the
+                        // picked start product instead.
                         Listbox_product1.Items.Clear();
 
                         if (Textbox_start.Text.Trim() != "")
@@ -797,6 +798,7 @@ namespace selvalin
                         {
                             if (Listbox_product1.Visible)
                                 Listbox_product1.Visible = false;
+                            start__num = "";
                         }
                     }
                     catch (Exception ex)
@@ -997,6 +999,7 @@ namespace selvalin
                         {
                             if (Listbox_product2.Visible)
                                 Listbox_product2.Visible = false;
+                            end__num = "";
                         }
                     }
                     catch (Exception ex)

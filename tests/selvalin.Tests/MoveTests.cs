@@ -209,6 +209,37 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void CostRecalculationOfEveryProductAfterThePickedOneIsCleared()
+        {
+            MAIN main = NewMain();
+            Product(main, "P01", "볼펜");
+            long note = Product(main, "P02", "공책");
+            // The second product: opening 5 at 100, bought 10 at 120, then sold 8, so the sale costs 107.5 a unit.
+            main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=5,remain_unit=5,stock_price=100 where atype=99 and p_num=" + note);
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(1,"
+                + note + ",1,7,10,10,120,0,'2024-01-05')");
+            long sale = Insert(main, "insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(2,"
+                + note + ",2,1,8,8,300,0,'2024-01-10')");
+            RECALCU recalcu = Open<RECALCU>(main, "원가재계산");
+            // The first product is picked from the start box's quick list, which fills the end box too.
+            DevExpress.XtraEditors.TextEdit start = Field<DevExpress.XtraEditors.TextEdit>(recalcu, "Textbox_start");
+            DevExpress.XtraEditors.TextEdit end = Field<DevExpress.XtraEditors.TextEdit>(recalcu, "Textbox_end");
+            start.Text = "볼펜";
+            Call(recalcu, "Textbox_start_KeyUp", recalcu, new KeyEventArgs(Keys.A));
+            Field<ListBox>(recalcu, "Listbox_product1").SelectedIndex = 0;
+            Call(recalcu, "Listbox_product1_KeyUp", recalcu, new KeyEventArgs(Keys.Return));
+            Assert.Equal("볼펜", end.Text);
+            // Both boxes are then emptied, for a run over every product.
+            start.Text = "";
+            Call(recalcu, "Textbox_start_KeyUp", recalcu, new KeyEventArgs(Keys.Back));
+            end.Text = "";
+            Call(recalcu, "Textbox_end_KeyUp", recalcu, new KeyEventArgs(Keys.Back));
+            Call(recalcu, "Button_go_Click", recalcu, EventArgs.Empty);
+
+            Assert.Equal("107.5000", Db("select stock_price from BuySell_products where num=" + sale));
+        }
+
+        [Fact]
         public void PeriodCloseCarriesTheBalancesForward()
         {
             MAIN main = NewMain();
