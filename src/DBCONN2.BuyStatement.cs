@@ -472,7 +472,7 @@ namespace selvalin
                     newdt["keyindex"] = Odbcreader["keyindex"];
                     newdt["onames"] = Odbcreader["onames"];
                     newdt["pname"] = Odbcreader["pname"];
-                    if (Odbcreader["subtype"].ToString().Length == 1)
+                    if (Odbcreader["subtype"].ToString().Length <= 2)
                     {
                         newdt["subtype"] = Convert_type2(Odbcreader["subtype"].ToString());
                     }

@@ -72,6 +72,20 @@ namespace selvalin.Tests
         }
 
         [Fact]
+        public void BuySaleDetailNamesTheKindOfARentalPurchaseLine()
+        {
+            MAIN main = TradeTests.NewCompany();
+            Form slip = TradeTests.Slip(main, "매입전표");
+            TradeTests.PickCustomer(slip, "Buyer");
+            TradeTests.AddLine(slip, "Ink", "1", "120", "대여");
+            TradeTests.Save(slip);
+
+            DataRow ink = LedgerTests.Search(LedgerTests.Report(main, "매입매출명세서_상세")).Single(r => r["pname"].ToString() == "Ink");
+            Assert.Equal("대여", ink["subtype"].ToString());
+            main.Dispose();
+        }
+
+        [Fact]
         public void TradeReportsHeadTheTaxOfTheLinesAndTheAmountsByWhatTheyHold()
         {
             MAIN main = SaleOf5000(null);
