@@ -620,7 +620,7 @@ namespace selvalin
                         date_start = DateTime.Now.ToString("u").Substring(0, 10);
                     }
 
-                    Odbccomm.CommandText += " cdate <= ('" + make_start(Convert.ToDateTime(date_start),"day") + "')";
+                    Odbccomm.CommandText += " cdate <= ('" + make_end(Convert.ToDateTime(date_start),"day") + "')";
                     Odbccomm.CommandText += "and in_num='" + bank_num_dt.Rows[i]["ba_num"].ToString() + "'";
                     Odbcreader = Odbccomm.ExecuteReader();
 
@@ -646,7 +646,7 @@ namespace selvalin
                     {
                         date_start = DateTime.Now.ToString("u").Substring(0, 10);
                     }
-                    Odbccomm.CommandText += " cdate <= ('" + make_start(Convert.ToDateTime(date_start),"day") + "')";
+                    Odbccomm.CommandText += " cdate <= ('" + make_end(Convert.ToDateTime(date_start),"day") + "')";
                     Odbccomm.CommandText += "and out_num='" + bank_num_dt.Rows[i]["ba_num"].ToString() + "'";
                     Odbcreader = Odbccomm.ExecuteReader();
 
