@@ -295,8 +295,9 @@ namespace selvalin
                 }
 
             }
-            catch
+            catch (Exception e)
             {
+                exception(e.ToString());
             }
 
             // This runs even after a failed query, so the returned table always has the same
