@@ -99,24 +99,23 @@ namespace selvalin
                         if (textReader.Value.Trim() != "")
                         {
                             // Convert.ToBoolean accepts only "true" or "false", in any case. Other
-                            // text throws into the catch below, which skips the remaining settings
-                            // and the command setup.
+                            // text throws into the catch below, which skips the remaining settings.
                             tax_add = Convert.ToBoolean(textReader.Value);
                         }
                     }
 
                 }
                 textReader.Close();
-                // A fresh command on every load carries no parameters over from an earlier report.
-                Odbccomm = new MySqlCommand();
-                Odbccomm.CommandTimeout = 120;
-                Odbcadapter = new MySqlDataAdapter();
-                Odbccomm.Connection = Odbcconn;
             }
             catch (Exception e)
             {
                 exception(e.ToString());
             }
+            // A fresh command on every load carries no parameters over from an earlier report.
+            Odbccomm = new MySqlCommand();
+            Odbccomm.CommandTimeout = 120;
+            Odbcadapter = new MySqlDataAdapter();
+            Odbccomm.Connection = Odbcconn;
         }
 
         //재무현황-미수미지급금 2014/11/07
