@@ -55,16 +55,17 @@ namespace selvalin
                 name1 = name;
 
                 //기존 백업파일이 이미 있는 경우는 이름에 숫자를 붙여 줌
-                while (File.Exists(name1 + ".pck"))
+                while (File.Exists(name1 + ".bak"))
                 {
                     name1 = name + "_" + i;
                     i++;
                 }
-                // The extension is appended only after the loop, so every suffix above is tried
-                // without it.
+                // The extension is appended only after the loop, which checks each name with it.
                 name1 += ".bak";
                 //File paste
-                File.Copy(Textbox_basic_db.Text, name1, true);
+                // The box holds only the data folder; the file is the office.mdb in it, the name
+                // Textbox_basic_db_TextChanged adds.
+                File.Copy(Textbox_basic_db.Text + "\\office.mdb", name1, true);
                 //백업 확인
                 if (File.Exists(name1))
                 {
