@@ -18,8 +18,8 @@ namespace selvalin
 		/// <summary>
 		/// Saves the statement for the current slip. It takes a statement number, updates the
 		/// record found for keyindex or inserts a new one, then rewrites the partner details and
-		/// product lines. Exceptions are logged through Dbconn.exception and not rethrown, so the
-		/// caller cannot tell that a save failed.
+		/// product lines. Exceptions are logged through Dbconn.exception and rethrown, so the
+		/// caller does not print a statement that was not saved.
 		/// </summary>
 		private void tran_list_add()
 		{
@@ -97,6 +97,7 @@ namespace selvalin
             catch (Exception e)
             {
                 Dbconn.exception(e.ToString());
+                throw;
             }
 		}
 
