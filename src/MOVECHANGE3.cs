@@ -175,6 +175,11 @@ namespace selvalin
                 {
                     MessageBox.Show(count + "개 상품 재고조정되었습니다." + "\n" + "정확한 원가산출을 위해, 조정이 된 상품은 상품원가재계산을 실행하기를 권장합니다.");
                 }
+                else
+                {
+                    // Move_product_save has logged its own error; throwing keeps the dialog open.
+                    throw new Exception("재고조정 저장에 실패했습니다.");
+                }
             }
             catch (Exception ex)
             {
