@@ -190,17 +190,25 @@ namespace selvalin.Tests
             Assert.Equal("7", Db("select cast(SUM(IF(atype in (1,7,93,99),unit,0))-SUM(IF(atype in (2,6),unit,0)) as signed) from BuySell_products where p_num=" + last["pnum"]));
         }
 
+        /// <summary>
+        /// Opening 5 at 100, bought 10 at 120, then sold 8: 5 x 100 + 3 x 120 = 860, or 107.5 a unit.
+        /// Returns the sale's row.
+        /// </summary>
+        static long FirstInFirstOut(MAIN main, long product)
+        {
+            main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=5,remain_unit=5,stock_price=100 where atype=99 and p_num=" + product);
+            main.Dbconn.ExcuteNonQuery("insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(1,"
+                + product + ",1,7,10,10,120,0,'2024-01-05')");
+            return Insert(main, "insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(2,"
+                + product + ",2,1,8,8,300,0,'2024-01-10')");
+        }
+
         [Fact]
         public void CostRecalculationIsFirstInFirstOut()
         {
             MAIN main = NewMain();
             long pen = Product(main, "P01", "볼펜");
-            // Opening 5 at 100, bought 10 at 120, then sold 8: 5 x 100 + 3 x 120 = 860, or 107.5 a unit.
-            main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=5,remain_unit=5,stock_price=100 where atype=99 and p_num=" + pen);
-            main.Dbconn.ExcuteNonQuery("insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(1,"
-                + pen + ",1,7,10,10,120,0,'2024-01-05')");
-            long sale = Insert(main, "insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(2,"
-                + pen + ",2,1,8,8,300,0,'2024-01-10')");
+            long sale = FirstInFirstOut(main, pen);
             RECALCU recalcu = Open<RECALCU>(main, "원가재계산");
             Call(recalcu, "Button_go_Click", recalcu, EventArgs.Empty);
 
@@ -213,13 +221,8 @@ namespace selvalin.Tests
         {
             MAIN main = NewMain();
             Product(main, "P01", "볼펜");
-            long note = Product(main, "P02", "공책");
-            // The second product: opening 5 at 100, bought 10 at 120, then sold 8, so the sale costs 107.5 a unit.
-            main.Dbconn.ExcuteNonQuery("update BuySell_products set unit=5,remain_unit=5,stock_price=100 where atype=99 and p_num=" + note);
-            main.Dbconn.ExcuteNonQuery("insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(1,"
-                + note + ",1,7,10,10,120,0,'2024-01-05')");
-            long sale = Insert(main, "insert into BuySell_products(keyindex,p_num,atype,sub_type,unit,remain_unit,unit_price,stock_price,bsdate) values(2,"
-                + note + ",2,1,8,8,300,0,'2024-01-10')");
+            // The second product's sale costs 107.5 a unit once it is recalculated.
+            long sale = FirstInFirstOut(main, Product(main, "P02", "공책"));
             RECALCU recalcu = Open<RECALCU>(main, "원가재계산");
             // The first product is picked from the start box's quick list, which fills the end box too.
             DevExpress.XtraEditors.TextEdit start = Field<DevExpress.XtraEditors.TextEdit>(recalcu, "Textbox_start");
